@@ -8,12 +8,8 @@ using System.Collections;
 using System.Runtime.Remoting.Messaging;
 using ElriMex.Controls;
 using SmartKeyTool.Help;
-using SmartKeyTool.Rdm;
-using SmartKeyTool.ProtocolType;
 using SmartKeyTool.ProtocolHandle;
 using SmartKeyTool.Dimming;
-using SmartKeyTool.ConverterType;
-using SmartKeyTool.Dispaly;
 
 namespace SmartKeyTool
 {

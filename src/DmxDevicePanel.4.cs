@@ -4,11 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SmartKeyTool.DmxProtocolEngine;
-using SmartKeyTool.Network;
 using SmartKeyTool.ProtocolHandle;
-using SmartKeyTool.TestItemDefinition;
-using SmartKeyTool.Tools;
 
 #endregion
 

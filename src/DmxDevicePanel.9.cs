@@ -4,10 +4,8 @@ using System.Linq;
 using SmartKeyTool.ProtocolHandle;
 using System.Drawing;
 using SmartKeyTool.Help;
-using SmartKeyTool.Lang;
 using System.Windows;
 using System.Windows.Forms;
-using SmartKeyTool.Help.DeviceTools.DeviceNetworkTool;
 using System.Linq.Expressions;
 
 namespace SmartKeyTool

@@ -18,10 +18,10 @@ namespace SmartKeyTool
             {
                 byte[] frame;
                 byte[] destinationAddress = null;
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.GET, 321, destinationAddress, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, GET_COMMAND, 321, destinationAddress, (byte)0xCC, 0x00);
                 ReceiveAppPackage RepFrame = SendOrReceivePackage(frame, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
                 // A missing reply or a transport error throws.
-                if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.ApplicationReceiveReplyFrameStatus.ReceiveOk)
+                if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                 {
                     throw new MacReceiveFrameException("fail  read  device infor command(1)");
                 }
@@ -53,9 +53,9 @@ namespace SmartKeyTool
             {
                 byte[] frame;
                 byte[] destinationAddress = null;
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.GET, 0xe201, destinationAddress, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, GET_COMMAND, 0xe201, destinationAddress, (byte)0xCC, 0x00);
                 ReceiveAppPackage RepFrame = SendOrReceivePackage(frame, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-                if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.ApplicationReceiveReplyFrameStatus.ReceiveOk)
+                if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                 {
                     throw new MacReceiveFrameException("fail  read  twinkle settings");
                 }
@@ -71,7 +71,7 @@ namespace SmartKeyTool
                 {
                     // Byte 0 is the channel state. Bytes 1 and 2 hold the frequency big-endian, so
                     // 0x00, 0x64 gives 100.
-                    dmxRdmDeviceParameter.ChannelTwinkleState = (int)(frame[0]);
+                    dmxRdmDeviceParameter.ChannelTwinkleState = frame[0];
                     int hi = (int)(frame[1]);
                     int lo = (int)(frame[2]);
                     int value;
@@ -84,9 +84,9 @@ namespace SmartKeyTool
             {
                 byte[] frame;
                 byte[] destinationAddress = null;
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.GET, 0xe202, destinationAddress, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, GET_COMMAND, 0xe202, destinationAddress, (byte)0xCC, 0x00);
                 ReceiveAppPackage RepFrame = SendOrReceivePackage(frame, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-                if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.ApplicationReceiveReplyFrameStatus.ReceiveOk)
+                if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                 {
                     throw new MacReceiveFrameException("fail  read  twinkle settings");
                 }
@@ -114,9 +114,9 @@ namespace SmartKeyTool
             {
                 byte[] frame;
                 byte[] destinationAddress = null;
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.GET, 0xe181, destinationAddress, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, GET_COMMAND, 0xe181, destinationAddress, (byte)0xCC, 0x00);
                 ReceiveAppPackage RepFrame = SendOrReceivePackage(frame, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-                if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.ApplicationReceiveReplyFrameStatus.ReceiveOk)
+                if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                 {
                     throw new MacReceiveFrameException("fail  read power on level");
                 }
@@ -206,7 +206,7 @@ namespace SmartKeyTool
                         // matched.
                         frame = BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE18F, new byte[] { 0x45, 0x85, 0x48, 0x81, 0x02, 0x14, 0x20, 0x00, 0x0B, 0x78, 0x00, 0x1C }, 0xCC, 0x00);
                         ReceiveAppPackage RepFrame = SendOrReceivePackage(frame, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-                        if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.ApplicationReceiveReplyFrameStatus.ReceiveOk)
+                        if (RepFrame == null || RepFrame.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                         {
                             continue;
                         }
@@ -685,7 +685,7 @@ namespace SmartKeyTool
                 dataReturn = new byte[length];
                 Array.Copy(dataArray, 0, dataReturn, 0, length);
                 byte[] frame;
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 130, dataReturn, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 130, dataReturn, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 130, 110, 30, 1);
             }
 
@@ -703,7 +703,7 @@ namespace SmartKeyTool
                         dataArray = new byte[1] { 0x00 };                        
                     }
                     byte[] frame;
-                    frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0x1000, dataArray, (byte)0xCC, 0x00);
+                    frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0x1000, dataArray, (byte)0xCC, 0x00);
                     ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0x1000, 110, 30, 1);
                 }
 
@@ -724,7 +724,7 @@ namespace SmartKeyTool
                 {
                     try
                     {
-                        frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0x00F0, new byte[2] { ((byte)(startAddress >> 8)), ((byte)(startAddress)) }, (byte)0xCC, 0x00);
+                        frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0x00F0, new byte[2] { ((byte)(startAddress >> 8)), ((byte)(startAddress)) }, (byte)0xCC, 0x00);
                         ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0x00F0, 110, 30, 1);
                         if (replyAppPkg == null)
                         {
@@ -823,7 +823,7 @@ namespace SmartKeyTool
                 int daisyChainMode = dmxRdmDeviceParameter.DaisyChainMode;
                 byte[] frame;
                 // Only the low byte of the mode is sent.
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE059, new byte[1] { ((byte)(daisyChainMode)) }, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE059, new byte[1] { ((byte)(daisyChainMode)) }, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE059, 110, 30, 1);
             }
 
@@ -832,7 +832,7 @@ namespace SmartKeyTool
                 int mode = dmxRdmDeviceParameter.SlaveCount;
                 byte[] frame;
                 // Only the low byte of the slave count is sent.
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE054, new byte[1] { (byte)mode }, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE054, new byte[1] { (byte)mode }, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE054, 110, 30, 1);
             }
 
@@ -841,7 +841,7 @@ namespace SmartKeyTool
                 int value = dmxRdmDeviceParameter.NTCValue;
                 byte[] frame;
                 // Only the low byte is sent. The -1 "absent" value would go out as 0xFF.
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE157, new byte[1] { (byte)(value) }, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE157, new byte[1] { (byte)(value) }, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE157, 110, 30, 1);
             }
             
@@ -854,7 +854,7 @@ namespace SmartKeyTool
                 if (aux == AuxOutputType.Disable || aux == AuxOutputType.Enable)
                 {
                     byte[] frame;
-                    frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE185, new byte[1] { (byte)aux }, (byte)0xCC, 0x00);
+                    frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE185, new byte[1] { (byte)aux }, (byte)0xCC, 0x00);
                     ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE185, 110, 30, 1);
                 }
             }
@@ -865,7 +865,7 @@ namespace SmartKeyTool
                 int value = dmxRdmDeviceParameter.AddressCount;
                 byte[] frame;
                 // The count is sent as 16-bit big-endian. For example, 513 becomes 0x02, 0x01.
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE301, new byte[2] { (byte)(value >> 8), (byte)(value & 0xFF) }, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE301, new byte[2] { (byte)(value >> 8), (byte)(value & 0xFF) }, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE301, 110, 30, 1);
             }
 
@@ -874,7 +874,7 @@ namespace SmartKeyTool
                 int value = dmxRdmDeviceParameter.OutputPowerLimit;
                 byte[] frame;
                 // The limit is sent as 16-bit big-endian, high byte first.
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE302, new byte[2] { (byte)(value >> 8), (byte)(value & 0xFF) }, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE302, new byte[2] { (byte)(value >> 8), (byte)(value & 0xFF) }, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE302, 110, 30, 1);
             }
 
@@ -883,7 +883,7 @@ namespace SmartKeyTool
                 // Only the low byte is sent, so the -1 "unsupported" marker would become 0xFF.
                 int bits = dmxRdmDeviceParameter.BitControl;
                 byte[] frame;
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE183, new byte[1] { (byte)bits }, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE183, new byte[1] { (byte)bits }, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE183, 110, 30, 1);
             }
             #endregion 接口板
@@ -899,7 +899,7 @@ namespace SmartKeyTool
                     byte[] ctValue = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)(dmxRdmDeviceParameter.Current[i])));
                     byte[] data = new byte[] { (byte)i, ctValue[0], ctValue[1] };
                     byte[] frame;
-                    frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE170, data, (byte)0xCC, 0x00);
+                    frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE170, data, (byte)0xCC, 0x00);
                     ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE170, 110, 30, 1);
                 }
             }
@@ -937,7 +937,7 @@ namespace SmartKeyTool
                     data[i++] = (byte)((int)dmxRdmDeviceParameter.PowerOnCt[0]);
                 }
                 
-                byte[] frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE181, data, (byte)0xCC, 0x00);
+                byte[] frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE181, data, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE181, 110, 30, 1);
             }
             #endregion 功率板
@@ -949,7 +949,7 @@ namespace SmartKeyTool
                 // unless DmxFadeTime is between -1 and 254.
                 byte fadeTime = Convert.ToByte(dmxRdmDeviceParameter.DmxFadeTime + 1);
                 byte[] frame;
-                frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0x0345, new byte[1] { fadeTime }, (byte)0xCC, 0x00);
+                frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0x0345, new byte[1] { fadeTime }, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0x0345, 110, 30, 1);
             }
 
@@ -958,7 +958,7 @@ namespace SmartKeyTool
                 // A null or empty output setting sends nothing.
                 if (dmxRdmDeviceParameter.OutputSet != null && dmxRdmDeviceParameter.OutputSet.Count() > 0)
                 {
-                    byte[] frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE084, dmxRdmDeviceParameter.OutputSet, (byte)0xCC, 0x00);
+                    byte[] frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE084, dmxRdmDeviceParameter.OutputSet, (byte)0xCC, 0x00);
                     ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE084, 110, 30, 1);
                 }
             }
@@ -980,7 +980,7 @@ namespace SmartKeyTool
                 data[i++] = (byte)(dmxRdmDeviceParameter.CCTAttr.LogicWarmest >> 8);
                 data[i++] = (byte)dmxRdmDeviceParameter.CCTAttr.LogicWarmest;
 
-                byte[] frame = BuildRdmFrame(dmxRdmDeviceParameter, RDMCommandClass.SET, 0xE182, data, (byte)0xCC, 0x00);
+                byte[] frame = BuildRdmFrame(dmxRdmDeviceParameter, SET_COMMAND, 0xE182, data, (byte)0xCC, 0x00);
                 ReceiveAppPackage replyAppPkg = WriteParameter(frame, 0xE182, 110, 30, 1);
             }
             #endregion 写CCT

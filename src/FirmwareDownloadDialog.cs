@@ -7,7 +7,6 @@ using System.Threading;
 using System.Drawing;
 using System.Runtime.Remoting.Messaging;
 using SmartKeyTool.ProtocolHandle;
-using SmartKeyTool.Lang;
 using SmartKeyTool.Help;
 
 namespace SmartKeyTool

@@ -5,7 +5,7 @@ using SmartKeyTool.Controls;
 
 namespace SmartKeyTool.Help
 {
-    public class InputValueValidCheck
+    public static partial class InputValueValidCheck
     {
         /// <summary>
         /// 检查输入的Int值是否有效

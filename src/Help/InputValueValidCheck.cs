@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace SmartKeyTool.Help
 {
-    public static class InputValueValidCheck
+    public static partial class InputValueValidCheck
     {
         /// <summary>
         /// Validates a text box as the user types. An empty box or a lone "-" is taken as valid,
@@ -41,42 +41,6 @@ namespace SmartKeyTool.Help
                 ctl.Text = min.ToString();
                 ctl.SelectionStart = ctl.Text.Length;
                 value = (int)min;
-                return false;
-            }
-            return true;
-        }
-
-        /// <summary>
-        /// Double version of the check above. Bounds are written back with one decimal, so a max of
-        /// 10 shows as "10.0".
-        /// </summary>
-        public static bool CheckTextBoxValueValid(TextBox ctl, double max, double min, out double value)
-        {
-            value = -1;
-            if (ctl.Text == "" || ctl.Text == "-")
-                return true;
-            if (!double.TryParse(ctl.Text, out value))
-            {
-                if (ctl.Text != "")
-                {
-                    ctl.Text = ctl.Text.Substring(0, ctl.Text.Length - 1);
-                    ctl.SelectionStart = ctl.Text.Length;
-                    value = 0;
-                    return false;
-                }
-            }
-            if (value > max)
-            {
-                ctl.Text = max.ToString("0.0");
-                ctl.SelectionStart = ctl.Text.Length;
-                value = max;
-                return false;
-            }
-            if (value < min)
-            {
-                ctl.Text = min.ToString("0.0");
-                ctl.SelectionStart = ctl.Text.Length;
-                value = min;
                 return false;
             }
             return true;

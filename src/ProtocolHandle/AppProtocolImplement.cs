@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Net;
 using System.IO.Ports;
-using Common;
 
 namespace SmartKeyTool.ProtocolHandle
 {
@@ -41,7 +40,7 @@ namespace SmartKeyTool.ProtocolHandle
 
         public abstract ReceiveAppPackage SendUpgradeFirmwareFrame(DeviceParameter downloadDevice, int frameNum, byte[] content, int timeout, int repeat = 0);
 
-        public abstract string GetDeviceVersion();
+        public virtual string GetDeviceVersion() { return null; }
 
         /// <summary>
         /// Number of download start frame

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Security.Cryptography;
 using System.Net;
-using Common;
 
 namespace SmartKeyTool.ProtocolHandle
 {

@@ -5,7 +5,6 @@ using SmartKeyTool.Dimming;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.Resources;
-using SmartKeyTool.Forms;
 
 namespace SmartKeyTool.ProtocolHandle
 {

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Net;
-using SmartKeyTool.MacProtocolFrameImplement;
 using SmartKeyTool.ProtocolHandle;
 namespace SmartKeyTool.ProtocolHandle
 {
@@ -140,7 +139,7 @@ namespace SmartKeyTool.ProtocolHandle
             Array.Copy(frame, 9, sourceUId, 0, 6);
             // Offset 16 holds the response type. Any value other than ACK is thrown as an
             // RdmException carrying that value.
-            if (frame[16] != (byte)AckType.ACK)
+            if (frame[16] != RESPONSE_TYPE_ACK)
             {
                 throw new RdmException((RdmException.AckError)frame[16]);
             }
@@ -217,14 +216,14 @@ namespace SmartKeyTool.ProtocolHandle
         }
         /// <summary>
         /// A failed ACK at the transport level throws, while a reply with no data sets
-        /// DeviceModelDescription to an empty string.
+        /// ManufacturerLabel to an empty string.
         /// </summary>
         public void ReadManufactureCommand(DmxRdmDeviceParameter dmxRdmDeviceParameter)
         {
             //read  manufacture label command
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 129, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read  manufacture label command");
             }
@@ -232,7 +231,7 @@ namespace SmartKeyTool.ProtocolHandle
             var package = this.AnalyseRdmResponseFrame(receive.Package, 129, out sourceUId);
             if (package == null)
             {
-                dmxRdmDeviceParameter.DeviceModelDescription = "";
+                dmxRdmDeviceParameter.ManufacturerLabel = "";
             }
             else
             {
@@ -250,7 +249,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xF001, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 return null;
             }
@@ -273,7 +272,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE059, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 dmxRdmDeviceParameter.DaisyChainMode = -1;
                 return -1;
@@ -300,7 +299,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE157, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 dmxRdmDeviceParameter.NTCValue = -1;
                 return -1;
@@ -325,7 +324,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE185, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 dmxRdmDeviceParameter.AuxEnable = AuxOutputType.Unknown;
                 return -1;
@@ -352,7 +351,7 @@ namespace SmartKeyTool.ProtocolHandle
             //read  identify  command
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0x1000, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 dmxRdmDeviceParameter.IdentifyDevice = -1;
                 return -1;
@@ -377,7 +376,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE054, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 dmxRdmDeviceParameter.SlaveCount = -1;
                 return -1;
@@ -407,7 +406,7 @@ namespace SmartKeyTool.ProtocolHandle
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xEE21, null, 0xCC);
             // This request waits with 110 instead of 55, as the curve reads also do.
             var receive = SendOrReceivePackage(send, 110, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 return null;
             }
@@ -434,7 +433,7 @@ namespace SmartKeyTool.ProtocolHandle
             //read  firmware  version command
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xC0, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read  manufacture label command");
             }
@@ -485,7 +484,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE301, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read address count");
             }
@@ -518,7 +517,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE052, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read group count");
             }
@@ -556,7 +555,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE302, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read address count");
             }
@@ -584,7 +583,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE183, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read bit control");
             }
@@ -606,7 +605,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE004, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read bit control");
             }
@@ -625,7 +624,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE181, null, 0xCC);//power  level
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read power on level");
             }
@@ -686,7 +685,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xEE0B, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail read System Failure level");
             }
@@ -711,7 +710,7 @@ namespace SmartKeyTool.ProtocolHandle
         {
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xE182, null, 0xCC);
             var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read  cct profile");
             }
@@ -788,7 +787,7 @@ namespace SmartKeyTool.ProtocolHandle
             //read  support  curve
             var send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0x0343, null, 0xCC);
             var receive = SendOrReceivePackage(send, 110, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
             {
                 throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read  curve label command");
             }
@@ -825,7 +824,7 @@ namespace SmartKeyTool.ProtocolHandle
                     send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0x0344, new byte[] { (byte)(i + 1) }, 0xCC);
                     receive = SendOrReceivePackage(send, 110, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
                     dmxRdmDeviceParameter.CurveDescriptionArray[i] = new CurveDescription();
-                    if (receive == null || receive.AckCode != (byte)AckType.ACK)
+                    if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                     {
                         // When a description cannot be read, the fallback text is the 0-based
                         // index, while CurveNumber stays 1-based.
@@ -875,7 +874,7 @@ namespace SmartKeyTool.ProtocolHandle
                 var receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
                 // A missing ACK here is outside the try block, so it throws to the caller and
                 // stops the remaining channels.
-                if (receive == null || receive.AckCode != (byte)AckType.ACK)
+                if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                 {
                     throw new SmartKeyTool.ProtocolHandle.MacReceiveFrameException("fail  read  curve label command");
                 }
@@ -909,7 +908,7 @@ namespace SmartKeyTool.ProtocolHandle
                             send = this.BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0x0344, new byte[] { (byte)(j + 1) }, 0xCC);
                             receive = SendOrReceivePackage(send, 55, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
                             dmxRdmDeviceParameter.CurveDescriptionArray[j] = new CurveDescription();
-                            if (receive == null || receive.AckCode != (byte)AckType.ACK)
+                            if (receive == null || receive.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                             {
                                 dmxRdmDeviceParameter.CurveDescriptionArray[j].Description = j.ToString();
                                 dmxRdmDeviceParameter.CurveDescriptionArray[j].CurveNumber = number;

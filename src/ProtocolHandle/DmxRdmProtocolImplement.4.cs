@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using DmxRdmFrameProtocol.SerialPortHandle;
 using System.IO;
 
 namespace SmartKeyTool.ProtocolHandle

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using SmartKeyTool.Com;
-using SmartKeyTool.HexFileSegment.HexFileData;
 
 #endregion
 

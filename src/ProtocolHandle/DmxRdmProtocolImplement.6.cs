@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Security.Cryptography;
-using Common;
 using System.Threading;
 
 namespace SmartKeyTool.ProtocolHandle
@@ -46,7 +45,7 @@ namespace SmartKeyTool.ProtocolHandle
                 {
                     byte[] messageContent = BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xe190, null);
                     ReceiveAppPackage resposeData = SendOrReceivePackage(messageContent, 0x37, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-                    if ((resposeData == null) || (resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageOk))
+                    if ((resposeData == null) || (resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
                     {
                         dmxRdmDeviceParameter.DaisyChainMode = -1;
                         break;
@@ -225,7 +224,7 @@ namespace SmartKeyTool.ProtocolHandle
 
             byte[] content = BuildRdmFrame(dmxRdmDeviceParameter, 0x30, 0xee09, message);
             ReceiveAppPackage resposeData = SendOrReceivePackage(content, 0x6e, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if ((resposeData == null) || (resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageOk))
+            if ((resposeData == null) || (resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
                 throw new MacReceiveFrameException("fail write show scene, device no resphonse");
             byte responseCode;
             byte[] replayData;
@@ -242,7 +241,7 @@ namespace SmartKeyTool.ProtocolHandle
             byte[] content = BuildRdmFrame(dmxRdmDeviceParameter, 0x30, 0xee11, new byte[] { (byte)sceneCount });
 
             ReceiveAppPackage resposeData = SendOrReceivePackage(content, 0x6e, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if ((resposeData == null) || (resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageOk))
+            if ((resposeData == null) || (resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
                 throw new MacReceiveFrameException("fail to write show scene number, device no resphonse");
             byte responseCode;
             byte[] replayData;
@@ -259,7 +258,7 @@ namespace SmartKeyTool.ProtocolHandle
             byte[] content = BuildRdmFrame(dmxRdmDeviceParameter, 0x30, 0xee10, new byte[] { (byte)sceneCount });
 
             ReceiveAppPackage resposeData = SendOrReceivePackage(content, 0x6e, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-            if (resposeData == null || resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageOk)
+            if (resposeData == null || resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                 throw new MacReceiveFrameException("fail to write show scene number, device no resphonse");
             byte responseCode;
             byte[] replayData;
@@ -282,7 +281,7 @@ namespace SmartKeyTool.ProtocolHandle
                 {
                     byte[] messageContent = BuildRdmFrame(dmxRdmDeviceParameter, 0x20, 0xe171, null);
                     ReceiveAppPackage resposeData = SendOrReceivePackage(messageContent, 0x37, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-                    if (resposeData == null || resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageOk)
+                    if (resposeData == null || resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageValid)
                     {
                         repeatNum++;
                         continue;
@@ -357,7 +356,7 @@ namespace SmartKeyTool.ProtocolHandle
                 {
                     byte[] messageContent = BuildRdmFrame(dmxRdmDeviceParameter, 0x30, 0xe171, parameterData);
                     ReceiveAppPackage resposeData = SendOrReceivePackage(messageContent, 0x37, MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
-                    if ((resposeData == null) || (resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageOk))
+                    if ((resposeData == null) || (resposeData.AckCode != ReceiveAppPackage.PackageAck.PackageValid))
                     {
                         repeatNum++;
                         continue;

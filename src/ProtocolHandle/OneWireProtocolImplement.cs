@@ -470,7 +470,7 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 throw new CommunicationException("read NTC communication exception");
             }
-            oneWireDeviceParameter.NTCValue = (float)response.Package[0];
+            oneWireDeviceParameter.NTCValue = (int)response.Package[0];
         }
 
         public void ReadDaliDriverType(OneWireDeviceParameter oneWireDeviceParameter)

@@ -1,0 +1,72 @@
+// Stand-in for the Smart Key box itself: its version query, the RDM reply timeout, the one-wire
+// line's baud rate and supply, and the download of the box's own firmware.
+using System;
+using System.Linq;
+
+namespace StandIn
+{
+    public class SmartKeyBox : IDevice
+    {
+        readonly byte major, minor;
+        FirmwareImage image;
+        public int RdmTimeout = 150;
+
+        public SmartKeyBox(string version)
+        {
+            string[] parts = version.Split('.');
+            major = byte.Parse(parts[0]);
+            minor = byte.Parse(parts[1]);
+        }
+
+        public bool IsCrcCommand(byte command)
+        {
+            return false;
+        }
+
+        public byte[] DmxRdm(byte address, byte breakLength, byte[] content)
+        {
+            return null;
+        }
+
+        public byte[] Led(byte address, byte command, byte[] payload)
+        {
+            switch (command)
+            {
+                case 0xF1:
+                    return Program.Reply(command, major, minor);
+                case 0xF4:
+                    RdmTimeout = payload[0] << 8 | payload[1];
+                    Program.Log("RDM reply timeout " + RdmTimeout + " ms");
+                    return Program.Reply(command);
+                case 0xF3:
+                    Program.Log("one-wire line at " + (payload[0] << 8 | payload[1]) + " baud");
+                    return Program.Reply(command);
+                case 0xF5:
+                    Program.Log("one-wire supply " + (payload[0] != 0 ? "on" : "off"));
+                    return Program.Reply(command);
+            }
+            if (address != 0x00)
+                return null;
+            switch (command)
+            {
+                case 0x01:
+                    image = new FirmwareImage("Smart Key");
+                    return Program.Reply(command);
+                case 0x02:
+                    if (image == null) return null;
+                    image.Announced = payload[0] << 24 | payload[1] << 16 | payload[2] << 8 | payload[3];
+                    return Program.Reply(command);
+                case 0x03:
+                    if (image == null) return null;
+                    // Each chunk starts with its frame number, big-endian.
+                    image.Add(payload.Skip(2));
+                    return Program.Reply(command, payload[0], payload[1]);
+                case 0x04:
+                    if (image != null) image.Finish();
+                    image = null;
+                    return Program.Reply(command);
+            }
+            return null;
+        }
+    }
+}

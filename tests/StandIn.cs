@@ -1,0 +1,67 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Threading;
+using SmartKeyTool.ProtocolHandle;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SmartKeyTool.Tests
+{
+    /// <summary>
+    /// Starts the serial stand-in (stubs/StandIn) on a pty of its own with the given data file, and
+    /// connects the tool's MAC layer to it as MainForm does.
+    /// </summary>
+    public sealed class StandIn : IDisposable
+    {
+        readonly Process process;
+        public readonly string Link;
+        public readonly StringWriter Output = new StringWriter();
+        public readonly MacProtocolFrameImplement Mac;
+
+        public StandIn(string data, string version = "2.05")
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "standin.ini"), data);
+            Link = Path.Combine(dir, "ttyUSB0");
+            var ready = new ManualResetEventSlim();
+            process = Process.Start(new ProcessStartInfo("mono", string.Format("\"{0}\" --link \"{1}\" --data \"{2}\" --version {3}",
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StandIn.exe"), Link, Path.Combine(dir, "standin.ini"), version))
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            process.OutputDataReceived += (s, e) =>
+            {
+                lock (Output) Output.WriteLine(e.Data);
+                if (e.Data != null && e.Data.Contains("ready")) ready.Set();
+            };
+            process.BeginOutputReadLine();
+            Assert.True(ready.Wait(20000), "the stand-in did not start");
+            Mac = Connect(Link);
+        }
+
+        public static MacProtocolFrameImplement Connect(string port)
+        {
+            var mac = (MacProtocolFrameImplement)Activator.CreateInstance(
+                typeof(MacProtocolFrameImplement).Assembly.GetType("SmartKeyTool.ProtocolHandle.MacToolBoxProtocolImplement"),
+                new object[] { null });
+            mac.macProtocolPhyLayerStatusHandle = (handle, status) => { };
+            mac.Connect(new SerialPort(port, 256000, Parity.None, 8, StopBits.One));
+            Assert.True(mac.CheckConnect(null));
+            return mac;
+        }
+
+        public string Log
+        {
+            get { lock (Output) return Output.ToString(); }
+        }
+
+        public void Dispose()
+        {
+            Mac.Disconnect(null);
+            process.Kill();
+            process.WaitForExit();
+        }
+    }
+}
