@@ -8,7 +8,7 @@ namespace SmartKeyTool
     /// Orders device entries by DmxStartAddress, with the same rule as the grid comparer: a gap
     /// over 256 flips the result. Example: 5 vs 400 gives 1, 5 vs 100 gives -1.
     /// </summary>
-    class DeviceListComare:IComparer<KeyValuePair<String,Object>>
+    class DeviceListComareByDmxAddressAsc:IComparer<KeyValuePair<String,Object>>
     {
         public int Compare(KeyValuePair<String, Object> x, KeyValuePair<String, Object> y)
         {

@@ -357,11 +357,11 @@ namespace SmartKeyTool
             }
             else
             {
-                ComStatusLabel.Text = activePort.PortName + ":Active";
                 serialPort = activePort;
                 serialPort.BaudRate = 256000;
 
                 macProtocolFrameImplement.Connect(serialPort);
+                ComStatusLabel.Text = activePort.PortName + (macProtocolFrameImplement.CheckConnect(serialPort) ? ":Active" : " Inactive");
                 Configure configure=new Configure();
                 if (configure.GetCommunicationProtocol() == Configure.CommunicationProtocol.OneWireProtocol)
                 {

@@ -229,6 +229,7 @@ public class Configure
             if (File.Exists(Path))
                 File.Delete(Path);
 
+            CreatDefaultXml();
             xmlDoc.Load(Path);
         }
 
