@@ -287,7 +287,7 @@ namespace SmartKeyTool.ProtocolHandle
         }
 
         /// <summary>
-        /// Reports each key ("Led [TC ]Device A&lt;n&gt;") whose gear does not answer; others are skipped.
+        /// Reports each key ("Led [TC ]Device A&lt;n&gt;") whose gear does not answer; "Broadcast" is skipped.
         /// </summary>
         public void TestExistDevices(List<string> keys, Func<string, bool> onMissing)
         {
