@@ -1975,7 +1975,8 @@ namespace SmartKeyTool
         /// <summary>
         /// Samples x and y on an 800 x 800 grid with z = 1 - x - y, converts each sample to RGB and
         /// plots it. The plot side is the smaller of width - 30 and height - 40. Example: a 442 x
-        /// 491 panel gives side 412, scale 412 / 800 = 0.515, and a 443 x 453 bitmap.
+        /// 491 panel gives side 412, scale 412 / 800 = 0.515, and a 443 x 492 bitmap: it is as tall
+        /// as the panel, because points are placed up from the panel's bottom edge.
         /// </summary>
         private void InitCIE1931Img()
         {
@@ -2005,7 +2006,7 @@ namespace SmartKeyTool
 
             colorMax = Math.Min((rectFrame.Width - CIEXYLeftWidth - CIEXYWidth), (rectFrame.Height - CIEXYHeight - FootSideHeight));
             vPixel = ((double)Math.Min((rectFrame.Width - CIEXYLeftWidth - CIEXYWidth), (rectFrame.Height - CIEXYHeight - FootSideHeight))) / ((double)RGB_DATA_ARR_LEN);
-            img_RGB = new Bitmap((int)colorMax + CIEXYLeftWidth + CIEXYWidth + 1, (int)colorMax + CIEXYHeight + FootSideHeight + 1);
+            img_RGB = new Bitmap((int)colorMax + CIEXYLeftWidth + CIEXYWidth + 1, rectFrame.Height + 1);
 
             for (row = 0; row < RGB_DATA_ARR_LEN; row++)
                 for (col = 0; col < RGB_DATA_ARR_LEN; col++)
@@ -2121,7 +2122,9 @@ namespace SmartKeyTool
             reg.Union(path);
 
             // The clip excludes the outline region, so the black fill covers only the area outside
-            // it.
+            // it. It starts as the bitmap's bounds: Mono's libgdiplus cannot exclude a path from
+            // the unbounded default clip and would black out the whole chart.
+            gr.SetClip(new Rectangle(0, 0, img_RGB.Width, img_RGB.Height));
             gr.ExcludeClip(reg);
 
             SolidBrush pincel = new SolidBrush(Color.Black);

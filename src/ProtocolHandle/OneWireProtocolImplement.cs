@@ -272,11 +272,13 @@ namespace SmartKeyTool.ProtocolHandle
                 throw new CommunicationException("read failure level exception");
             }
             // At least 4 bytes are required before SetData parses the failure settings for the
-            // current channel count.
+            // current channel count. The settings object is created on first use.
             if (response.Package.Length < 4)
             {
                 throw new MacReceiveFrameException("read System Failure level response error");
             }
+            if (oneWireDeviceParameter.SystemFailureLevelSetting == null)
+                oneWireDeviceParameter.SystemFailureLevelSetting = new SystemFailureLevel();
             oneWireDeviceParameter.SystemFailureLevelSetting.SetData(response.Package, oneWireDeviceParameter.ChannleNumber);
         }
         public void ReadDMXAddress(OneWireDeviceParameter oneWireDeviceParameter)
@@ -1093,10 +1095,9 @@ namespace SmartKeyTool.ProtocolHandle
                 return;
             int i;
             int length = oneWireDeviceParameter.SystemFailureLevelSetting.Level.Length;
-            // The buffer is sized as two bytes per level plus four. The loops below fill Action,
-            // Level, the two-byte wait time and two bytes per Cct in that order. Together they
-            // must fit this size, or the writes throw IndexOutOfRangeException.
-            byte[] value = new byte[length * 2 + 4];
+            // The buffer holds what the loops below fill: Action, Level, the two-byte wait time
+            // and two bytes per Cct, in that order.
+            byte[] value = new byte[length * 2 + 2 + oneWireDeviceParameter.SystemFailureLevelSetting.Cct.Length * 2];
             int index = 0;
             for (i = 0; i < oneWireDeviceParameter.SystemFailureLevelSetting.Action.Length; i++)
             {
