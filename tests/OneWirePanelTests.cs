@@ -15,19 +15,25 @@ namespace SmartKeyTool.Tests
     /// The one-wire jobs from the screen: the panel as MainForm hosts it, and the dialogs it opens,
     /// driven through their controls over the stand-in.
     /// </summary>
-    public class OneWirePanelTests
+    public class OneWirePanelTests : IDisposable
     {
         readonly List<string> status = new List<string>();
+        readonly Form host = new Form();
 
         public OneWirePanelTests()
         {
             DimmingValue.InitGammaCurve();
         }
 
+        public void Dispose()
+        {
+            host.Dispose();
+        }
+
         OneWireDevicePanel Show(StandIn standIn)
         {
             var panel = new OneWireDevicePanel(new OneWireProtocolImplement(standIn.Mac), status.Add);
-            var host = new Form { ClientSize = panel.Size };
+            host.ClientSize = panel.Size;
             host.Controls.Add(panel);
             host.Show();
             return panel;
@@ -105,6 +111,118 @@ namespace SmartKeyTool.Tests
                 Assert.True(white.R > 190 && white.G > 190 && white.B > 190, white.ToString());
                 Assert.True(green.G > 200 && green.R < 150 && green.B < 150, green.ToString());
                 Assert.Equal(Color.Black.ToArgb(), outside.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void SaveAllIsReadBackIntoThePanel()
+        {
+            using (var standIn = new StandIn("[onewire]\ntype = 0x31\nchannels = 2\n0xB9 = 31 02\n"))
+            {
+                var panel = Show(standIn);
+                panel.SetPanelParameter(null, true);
+                Assert.Equal("DMX TW Driver", Find<ComboBox>(panel, "driverTypeComboBox").Text);
+                Assert.Equal("Hold", Find<ComboBox>(panel, "failureLevelComboBox").Text);
+                Assert.Equal("1", Find<DomainUpDown>(panel, "dmxAddressDomainUpDown").Text);
+
+                var entries = new[]
+                {
+                    "ch1CurrentTextBox=600", "dmxAddressDomainUpDown=100", "logicWarmestTextBox=3000", "logicCoolestTextBox=6000",
+                    "powerOnTextBox=50.0", "powerONCTTextBox=4000", "failureLevelComboBox=25.0", "failureCTComboBox=3500", "delayTimeTextBox=2000",
+                }.Select(e => e.Split('='));
+                foreach (var e in entries)
+                    panel.Controls.Find(e[0], true).Single().Text = e[1];
+                panel.SaveAllParameter();
+                Assert.Equal("Write All Parameters Success", status.Last());
+
+                panel.SetPanelParameter(null, true);
+                Assert.Equal("Read All Parameters Success", status.Last());
+                // Levels come back on the driver's 0..255 scale.
+                Assert.Equal(new[] { "600", "100", "3000", "6000", "50.2", "4000", "25.1", "3500", "2000" },
+                    entries.Select(e => panel.Controls.Find(e[0], true).Single().Text));
+            }
+        }
+
+        [Fact]
+        public void FirmwareUpdateSendsTheChosenFile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "onewire-" + Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(file, Enumerable.Range(0, 100).Select(i => (byte)(i * 7)).ToArray());
+            using (var standIn = new StandIn(SmartKeyAndOneWireTests.TwoChannelDriver))
+            {
+                var panel = Show(standIn);
+                const string title = "0-10 V Driver Firmware Download";
+                string result = null;
+                AsUser(panel.UpdateFirmware,
+                    () => { var d = Open(title); if (d != null) Click(d, "Browse"); return d != null; },
+                    () =>
+                    {
+                        var chooser = Open("Open");
+                        if (chooser == null) return false;
+                        All(chooser).Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = file;
+                        Click(chooser, "Open");
+                        return true;
+                    },
+                    () => { var d = Open(title); if (d != null) Click(d, "Download"); return d != null && Open("Open") == null; },
+                    () =>
+                    {
+                        var box = Open("Message") ?? Open("Error");
+                        if (box == null) return false;
+                        result = box.Text + " " + Find<Label>(Open(title), "downloadPercentLabel").Text;
+                        box.Close();
+                        return true;
+                    },
+                    () => { Open(title).Close(); return true; });
+                Assert.Equal("Message 100%", result);
+                Assert.Contains(string.Format("firmware image received: 100 bytes in 4 frames (announced 100), sum 0x{0:X8}",
+                    File.ReadAllBytes(file).Sum(b => b)), standIn.Log);
+            }
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void CommandDialogShowsTheReply()
+        {
+            using (var standIn = new StandIn(SmartKeyAndOneWireTests.TwoChannelDriver))
+            {
+                var dialog = new OneWireCommandDlg(new OneWireProtocolImplement(standIn.Mac));
+                var replies = new List<string>();
+                Func<string, Func<bool>> send = line => () =>
+                {
+                    if (!dialog.Visible) return false;
+                    string[] fields = line.Split(new[] { ' ' }, 3);
+                    Find<TextBox>(dialog, "addressTextBox").Text = fields[0];
+                    Find<TextBox>(dialog, "commandTextBox").Text = fields[1];
+                    Find<TextBox>(dialog, "dataTextBox").Text = fields.Length > 2 ? fields[2] : "";
+                    Find<Button>(dialog, "sendButton").PerformClick();
+                    replies.Add(Find<TextBox>(dialog, "replyTextBox").Text);
+                    return true;
+                };
+                AsUser(() => dialog.ShowDialog(), send("01 11 01 2C"), send("01 16"), () => { dialog.Close(); return true; });
+                Assert.Equal(new[] { "Command 11: no data", "Command 16: 01 2C" }, replies);
+            }
+        }
+
+        [Fact]
+        public void FailureLevelLayoutFollowsTheChannelCount()
+        {
+            using (var standIn = new StandIn("[onewire]\ntype = 0x31\nchannels = 2\n"))
+            {
+                var oneWire = new OneWireProtocolImplement(standIn.Mac);
+                // Actions, levels, wait time, then one CCT word for 2 channels and two for 4.
+                foreach (var layout in new[] { "01 40 03 E8", "01 00 40 FF 07 D0 0D AC", "01 01 00 00 40 40 FF FF 07 D0 0D AC 10 68" })
+                {
+                    byte[] bytes = layout.Split(' ').Select(h => Convert.ToByte(h, 16)).ToArray();
+                    int channels = bytes.Length < 8 ? 1 : bytes.Length < 14 ? 2 : 4;
+                    var written = new OneWireDeviceParameter { ChannleNumber = channels, SystemFailureLevelSetting = new SystemFailureLevel() };
+                    written.SystemFailureLevelSetting.SetData(bytes, channels);
+                    oneWire.WriteFailureLevel(written);
+                    Assert.Contains("one-wire write B2 to 0: " + layout + Environment.NewLine, standIn.Log);
+
+                    var read = new OneWireDeviceParameter { ChannleNumber = channels };
+                    oneWire.ReadFailureLevel(read);
+                    Assert.Equal(bytes, read.SystemFailureLevelSetting.GetData(channels));
+                }
             }
         }
     }
