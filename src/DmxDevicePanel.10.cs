@@ -179,7 +179,7 @@ namespace SmartKeyTool
                         // With per-channel configuration, the channel variants replace the global
                         // curve, minimum and failure writes, and the loss-of-signal delay and
                         // level are not queued.
-                        if (dmxRdmDeviceParameter.ManufactureSupportParameter.Contains((ushort)ManufactureParamId.MA_CHANNEL_CONFIG))
+                        if (dmxRdmDeviceParameter.ManufactureSupportParameter.Contains((ushort)CHANNEL_SETTING))
                         {
                             PushChannelCurveParameter(pushQueue);
                             PushChannelMinLevelParameter(pushQueue);

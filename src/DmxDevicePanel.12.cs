@@ -956,14 +956,6 @@ namespace SmartKeyTool
             }
         }
 
-        enum HandleAction
-        {
-            NoAction,
-            HandleRDM,
-            Dimming,
-            Others
-        };
-
         private void DmxDeviceReadShowScene()
         {
             ProgressForm progressForm = new ProgressForm("Read Show Scene");

@@ -451,17 +451,6 @@ namespace SmartKeyTool
 
         }
 
-        enum AddressType
-        {
-            solo,
-            dual,
-            cct,
-            ThreeChannel,
-            Triple,
-            FourChannel,
-            unknown
-        }
-
         private AddressType GetAddressTypeFromStr(string s)
         {
             AddressType at = AddressType.unknown;

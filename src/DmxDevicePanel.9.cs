@@ -7,6 +7,7 @@ using SmartKeyTool.Help;
 using System.Windows;
 using System.Windows.Forms;
 using System.Linq.Expressions;
+using DmxDeviceType = SmartKeyTool.ProtocolHandle.KeyCommand.DeviceType;
 
 namespace SmartKeyTool
 {
