@@ -1203,9 +1203,9 @@ namespace SmartKeyTool
                     DmxScene dmxScene = new DmxScene();
                     dmxScene.Name = "Scene 1";
                     dmxScene.Channel1Level = 100;
-                    dmxScene.Channel1Level = 100;
-                    dmxScene.Channel1Level = 100;
-                    dmxScene.Channel1Level = 100;
+                    dmxScene.Channel2Level = 100;
+                    dmxScene.Channel3Level = 100;
+                    dmxScene.Channel4Level = 100;
                     dmxScene.FadeTime = 1;
                     dmxScene.WaitTime = 3;
                     dmxShow.ListDmxScene.Add(dmxScene);

@@ -114,10 +114,9 @@ namespace SmartKeyTool
             }
             // Slot 0 of both lbShow and ListDmxShowFile is always the device entry, and file N
             // sits at slot N + 1 in both. All other code indexes ListDmxShowFile with the list box
-            // index. Nothing is added when no CSV file exists.
-            if (ListDmxSceneFileName.Count > 0)
+            // index.
             {
-                if (dmxRdmDeviceParameter.SceneData != null)
+                if (dmxRdmDeviceParameter != null && dmxRdmDeviceParameter.SceneData != null)
                 {
                     if(dmxRdmDeviceParameter.Name == "" || dmxRdmDeviceParameter.Name == "")
                     {

@@ -175,7 +175,7 @@ namespace SmartKeyTool
                 if (tmp != null)
                 {
                     str = str + DeviceUid + "   Start Counter: " + ddp.StartCounter.ToString() + ", Use Flash Counter: " + ddp.UseFlashCounter.ToString()
-                           + ", WDT Reset Counter: " + ddp.WdtResetCounter.ToString() + ", Eeprom Error Counter: " + ddp.UseFlashCounter.ToString()
+                           + ", WDT Reset Counter: " + ddp.WdtResetCounter.ToString() + ", Eeprom Error Counter: " + ddp.EepromReadErrorCounter.ToString()
                            + ", Temperature Max: " + ddp.TemperatureMax.ToString() + ", Light On Time: " + ddp.LightOnTime.ToString();
                     if (TestSupportFlag == true) //支持测试数据字段读取
                     {

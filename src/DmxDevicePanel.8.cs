@@ -401,7 +401,7 @@ namespace SmartKeyTool
                 else
                 {
                     control.Text =
-                    dmxRdmDeviceParameter.LevelToPercent(dmxRdmDeviceParameter.PowerOnLevel[0], dmxRdmDeviceParameter.CurrentCurve[0])
+                    dmxRdmDeviceParameter.LevelToPercent(dmxRdmDeviceParameter.PowerOnLevel[i], dmxRdmDeviceParameter.CurrentCurve[i])
                         .ToString("0.0");
                 }
             }

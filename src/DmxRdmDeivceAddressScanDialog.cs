@@ -475,7 +475,7 @@ namespace SmartKeyTool
 
                 if (dmxAddress > 512 || ((dmxAddress + footprint) > 513))
                 {
-                    device.DmxStartAddress -= 512;
+                    dmxAddress = 1;
                 }
                 // Each device gets the running address, and the next device starts right after its
                 // footprint.

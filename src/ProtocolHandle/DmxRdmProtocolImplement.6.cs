@@ -81,18 +81,18 @@ namespace SmartKeyTool.ProtocolHandle
 
         /// <summary>
         /// Writes one level per channel under PID 0xe053 with sub-command byte 0x03 and the channel
-        /// index. The value sent for each channel is taken from MinLevel[i]. Nothing is written
+        /// index. The value sent for each channel is taken from MaxLevel[i]. Nothing is written
         /// unless the list holds at least ChannelNum entries.
         /// </summary>
         public void WriteChannelMaxLevel(DmxRdmDeviceParameter dmxRdmDeviceParameter)
         {
             if (dmxRdmDeviceParameter.MaxLevel == null)
                 return;
-            if (dmxRdmDeviceParameter.MinLevel.Count() < dmxRdmDeviceParameter.ChannelNum)
+            if (dmxRdmDeviceParameter.MaxLevel.Count() < dmxRdmDeviceParameter.ChannelNum)
                 return;
             for (int i = 0; i < dmxRdmDeviceParameter.ChannelNum; i++)
             {
-                int level = dmxRdmDeviceParameter.MinLevel[i];
+                int level = dmxRdmDeviceParameter.MaxLevel[i];
                 // The level is cast to a byte, so only its low 8 bits are sent.
                 byte[] content = BuildRdmFrame(dmxRdmDeviceParameter, 0x30, 0xe053, new byte[] { 0x03, (byte)i, (byte)level });
                 WriteParameter(content, 0xe053, 0x6e, 30, 1);

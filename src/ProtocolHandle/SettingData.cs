@@ -256,7 +256,7 @@ namespace SmartKeyTool.ProtocolHandle
         }
 
         /// <summary>
-        /// Writes this object back into the same 37-byte layout that CopyDataFrom reads.
+        /// Writes this object back into the 37-byte layout that CopyDataFrom reads, then LostDmxMode at offset 37.
         /// </summary>
         public void CopyDataTo(byte[] data)
         {
@@ -315,6 +315,7 @@ namespace SmartKeyTool.ProtocolHandle
             data[34] = this.ProtectTemp;
             data[35] = this.SubstructTemp;
             data[36] = this.SlaveCountNumber;
+            data[37] = this.LostDmxMode;
         }
     }
 }
