@@ -503,6 +503,9 @@ namespace SmartKeyTool
                             int keyNum = StrTable.Count();
                             int num = 0;
                             int ActiveIndex = 0;
+                            // Mono's DomainUpDown reads the old selected item when the index is set,
+                            // so the selection is cleared before the items are.
+                            dud.SelectedIndex = -1;
                             dud.Items.Clear();
                             // Rebuilds the up-down items from StrTable[start..], so item k of the
                             // control matches table index k + start. ActiveIndex ends as the last

@@ -10,7 +10,7 @@ namespace SmartKeyTool.Tests
     public class DmxRdmProtocolTests
     {
         const string A = "030300000021", B = "030300000042", C = "030300000063";
-        const string Line =
+        internal const string Line =
             "[rdm]\nuid = 03 03 00 00 00 21\naddress = 1\ntype = 0x30\nchannels = 2\nlabel = Hall\nsoftware = V 000002.20\n" +
             "current = 700 700\ncurves = linear; gamma\ncurve = 1 1\nminlevel = 0 0\npersonalities = 2 CCT dual; 2 Independent\n" +
             "fadetimes = 0 s; 1 s\nsensor0 = 0 1 0 -40 150 0 85 35 Board\n0xE182 = 19 64 0A 8C 19 64 0A 8C\n0xE181 = FF FF 0F A0\n" +
