@@ -24,7 +24,7 @@ namespace SmartKeyTool.Tests
         public readonly DmxDevicePanel Panel;
         public readonly Form Form = new Form { ClientSize = new Size(1000, 720) };
         public readonly List<string> Boxes = new List<string>(), Status = new List<string>();
-        /// <summary>Answers a dialog other than a message box; false closes it.</summary>
+        /// <summary>Answers a dialog; false closes it with OK (message boxes are all answered so).</summary>
         public Func<Form, bool> Answer = dialog => false;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
@@ -32,12 +32,14 @@ namespace SmartKeyTool.Tests
             "[rdm]\nuid = 03 03 00 00 00 21\naddress = 1\ntype = 0x30\nchannels = 2\nlabel = Hall\nsoftware = V 000002.20\n" +
             "current = 700 700\ncurves = linear; gamma\ncurve = 1 1\nminlevel = 1 1\npersonalities = 2 CCT dual; 2 Independent\n" +
             "fadetimes = 0 s; 1 s\nsensor0 = 0 1 0 -40 150 0 85 35 Board\n0xE182 = 19 64 0A 8C 19 64 0A 8C\n0xE181 = FF 80 0F A0\n" +
-            "0xEE0B = 00 00 FF FF 03 E8 0F A0\n0xE059 = 02\n0xE054 = 00\n0xE183 = 00\n0xE157 = 55\n0xE185 = 00\n0xEE22 = 11 94\n" +
+            "0xEE0B = 00 00 FF FF 03 E8 0F A0\n0xE059 = 02\n" +
+            "0xE18F@45 85 48 81 02 14 20 00 0B 78 00 1C = 00 00 00 00 39 30 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 A0 5B 00 00\n" +
+            "0xE054 = 00\n0xE183 = 00\n0xE157 = 55\n0xE185 = 00\n0xEE22 = 11 94\n" +
             "[rdm]\nuid = 03 03 00 00 00 42\naddress = 3\ntype = 0x31\nchannels = 4\ncurrent = 350 350 350 350\ncurves = linear; gamma\n" +
             "curve = 1 1 1 1\nminlevel = 1 1 1 1\npersonalities = 4 RGBW; 2 CCT dual\nfadetimes = 0 s; 1 s\nscenes = 255 0 0 0 2 1; 0 255 0 0 1.5 0.5\n" +
             "loops = 1 1 1 1 1 1 1 1 1 1\n0xE182 = 19 64 0A 8C 19 64 0A 8C\n0xE181 = FF FF FF FF 0F A0\n0xEE0B = 00 00 00 00 FF FF FF FF 03 E8 0F A0 0F A0\n" +
-            "0xE183 = 00\n0xEE0A = 00 00 01 64 64 00 FF 64 64 64 64 64 64 64 64 64 00 01 00 04 00 01 02 03 04 00 00 00 00 00 00 00 00 50 55 05 00 00\n" +
-            "[rdm]\nuid = 03 03 00 00 00 63\naddress = 7\ntype = 0x30\nchannels = 1\ncurrent = 1050\ncurves = linear; gamma\ncurve = 2\nminlevel = 1\n" +
+            "0xE183 = 00\n0xEE0A = 00 00 01 01 01 00 FF 64 64 64 64 64 64 64 64 64 00 01 00 04 00 01 02 03 04 00 00 00 00 00 00 00 00 50 55 05 00 00\n" +
+            "[rdm]\nuid = 03 03 00 00 00 63\naddress = 7\ntype = 0x30\nchannels = 1\ncurrent = 1050\ncurves = linear; gamma\ncurve = 2\nminlevel = 1\npersonalities = 1 Solo\n" +
             "0x0141 = 00 00 00 3C FF FF 00\n0xE181 = FF\n0xEE0B = 00 FF 03 E8\n";
 
         public DmxPanelHost(string data = Devices, bool withPanel = true)
@@ -47,13 +49,14 @@ namespace SmartKeyTool.Tests
             DimmingValue.InitGammaCurve(); // as MainForm's constructor does
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != Form && f.Modal && !(f is ProgressForm)).ToList())
-                    if (!Answer(box))
-                    {
-                        FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Boxes.Add(text != null ? (string)text.GetValue(box) : box.Text);
-                        box.Close();
-                    }
+                // Only the topmost box is answered; a progress box closes by itself.
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (box != null && !(box is ProgressForm) && !Answer(box))
+                {
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Boxes.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
             };
             timer.Start();
             if (!withPanel)
@@ -61,6 +64,7 @@ namespace SmartKeyTool.Tests
             Panel = new DmxDevicePanel(Rdm, true, Status.Add) { Dock = DockStyle.Fill, ListDevice = new List<DmxRdmDeviceParameter>() };
             Form.Controls.Add(Panel);
             Form.Show();
+            Panel.SetDebugControlVisible(true); // as MainForm does after the debug key sequence
         }
 
         public static T Get<T>(object owner, string field)
@@ -164,6 +168,125 @@ namespace SmartKeyTool.Tests
                 host.Select(DmxPanelHost.A);
                 Assert.Equal(edited.Concat(new[] { "Independent", "gamma" }), boxes.Concat(new[] { "cbPersonality2Ch", "cbCh2Curve2Ch" }).Select(host.Text).Select(t => t.TrimEnd('\0')));
                 Assert.Contains("RDM 030300000021 settings stored", host.StandIn.Log);
+            }
+        }
+    
+        [Fact]
+        public void D4_SlidersAndStartAddressSendDmxLevels()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                host.Get<NumericUpDown>("dmxAddressNumericUpDown").Value = 3;
+                int[] values = { 1000, 500, 0, 200 };
+                for (int i = 0; i < values.Length; i++)
+                {
+                    var slider = host.Get<ElriMex.Controls.CustomSilder>("ch" + (i + 1) + "DimmingSilder");
+                    slider.Value = values[i];
+                    DmxPanelHost.Call(host.Panel, "DimmingSilder_Scroll", slider, null); // as the slider's Scroll does
+                }
+                DmxPanelHost.Wait(() => host.StandIn.Log.Contains("RDM 030300000042 DMX 3-6: 255 128 0 51"));
+                Assert.Equal("A3", host.Text("labAddr1"));
+            }
+        }
+    
+        [Fact]
+        public void D5_SensorsAreRefreshedAndOutputVoltagesRecorded()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                host.Select(DmxPanelHost.A);
+                host.Get<TabControl>("dmxTabControl").SelectedTab = host.Get<TabPage>("tpSensor");
+                host.Click("btnRefreshSensor");
+                DmxPanelHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 1");
+                ListViewItem sensor = host.Get<ListView>("sensorListView").Items[0];
+                Assert.Equal("Board\0 35 ℃", sensor.Text + " " + sensor.SubItems[1].Text);
+                host.Get<CheckBox>("cbAutoRefresh").Checked = true;
+                DmxPanelHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 3");
+                host.Get<CheckBox>("cbAutoRefresh").Checked = false;
+                host.Get<CheckBox>("checkAutoRecVoltage").Checked = true;
+                DmxPanelHost.Wait(() => host.Text("rtbOutputVoltage") == "12345\t23456\r\n");
+            }
+        }
+    
+        [Fact]
+        public void D6_ShowIsMadeSavedWrittenReadBackSimulatedAndDeleted()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                string folder = Path.Combine(Path.GetTempPath(), "shows-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Path.Combine(folder, "Dmx", "SceneFiles"));
+                host.Get<object>("MyDocPath"); // the user's profile folder, where the panel keeps its shows
+                typeof(DmxDevicePanel).GetField("MyDocPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(host.Panel, folder);
+                host.Select(DmxPanelHost.B);
+                var shows = host.Get<ListBox>("lbShow");
+                var grid = host.Get<DataGridView>("dgvDmxScene");
+                FormSceneSimulate simulate = null;
+                host.Answer = dialog =>
+                {
+                    if (dialog is FormInputFileName)
+                    {
+                        DmxPanelHost.Get<TextBox>(dialog, "fileNameTextBox").Text = "Show1";
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                    else if (dialog is FormSceneSimulate && DmxPanelHost.Get<Label>(dialog, "label2").Text == "Simulate success")
+                        (simulate = (FormSceneSimulate)dialog).Close();
+                    else if (!(dialog is FormSceneSimulate))
+                        return false;
+                    return true;
+                };
+                host.Click("tsmiNewShow");
+                Assert.Equal(new[] { "Current Device", "Show1.csv" }, shows.Items.Cast<string>());
+                shows.SelectedIndex = 1;
+                host.Click("tsmiAddScene");
+                host.Click("tsmiSaveShow");
+                string file = Path.Combine(folder, "Dmx", "SceneFiles", "Show1.csv");
+                Assert.Equal(new[] { "100,5", "Scene 1,100,100,100,100,1,3,0", "Scene 2,0,0,0,0,0,0,0" }, File.ReadAllLines(file));
+                host.Click("tsmiWriteShow");
+                shows.SelectedIndex = 0;
+                host.Click("tsmiReadShow");
+                Assert.Equal(new[] { "100", "100", "3", "0", "0", "0" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .SelectMany(r => new[] { r.Cells[1].Value, r.Cells[4].Value, r.Cells[6].Value }).Select(v => v.ToString()));
+                shows.SelectedIndex = 1;
+                host.Click("tsmiSimulate");
+                Assert.NotNull(simulate);
+                Assert.Equal(2, host.StandIn.Log.Split('\n').Count(l => l.Contains("RDM 030300000042 SET EE09")));
+                host.Click("tsmiDeleteShow");
+                Assert.False(File.Exists(file));
+                Assert.Equal(new[] { "Current Device" }, shows.Items.Cast<string>());
+                Directory.Delete(folder, true);
+            }
+        }
+    
+        [Fact]
+        public void D7_FirmwareReachesTheSelectedDevice()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                string file = Path.GetTempFileName();
+                byte[] image = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
+                image[2] = 0x18;
+                File.WriteAllBytes(file, image);
+                host.Select(DmxPanelHost.C);
+                host.Answer = dialog =>
+                {
+                    if (!(dialog is FirmwareDownloadDialog))
+                        return false;
+                    var download = DmxPanelHost.Get<Button>(dialog, "downLoadButton");
+                    if (DmxPanelHost.Get<string>(dialog, "filePath") == null)
+                    {
+                        // the file picked with Browse
+                        dialog.GetType().GetField("filePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, file);
+                        download.Enabled = true;
+                        download.PerformClick();
+                    }
+                    else if (download.Enabled)
+                        dialog.Close();
+                    return true;
+                };
+                host.Panel.UpdateFirmware();
+                File.Delete(file);
+                Assert.Equal(new[] { "Download Success" }, host.Boxes);
+                Assert.Contains(string.Format("RDM 030300000063 firmware image received: 300 bytes in 10 frames (announced 300), sum 0x{0:X8}", image.Sum(b => b)), host.StandIn.Log);
             }
         }
     }
