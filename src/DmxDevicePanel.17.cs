@@ -98,6 +98,7 @@ namespace SmartKeyTool
                 ddp.SystemFailureLevelSetting = new SystemFailureLevel();
                 // The channel count comes from the device shown in the panel, not from the target
                 // device.
+                ddp.ChannelNum = dmxRdmDeviceParameter.ChannelNum;
                 ddp.SystemFailureLevelSetting.SetData(FailCfg, dmxRdmDeviceParameter.ChannelNum);
 
                 // The curve table comes from the displayed device. The combo indices below only

@@ -18,7 +18,7 @@ namespace SmartKeyTool.Tests
     /// </summary>
     sealed class DmxPanelHost : IDisposable
     {
-        public const string A = "030300000021", B = "030300000042", C = "030300000063";
+        public const string A = "030300000021", B = "030300000042", C = "030300000063", D = "030300000084";
         public readonly StandIn StandIn;
         public readonly DmxRdmProtocolImplement Rdm;
         public readonly DmxDevicePanel Panel;
@@ -32,15 +32,19 @@ namespace SmartKeyTool.Tests
             "[rdm]\nuid = 03 03 00 00 00 21\naddress = 1\ntype = 0x30\nchannels = 2\nlabel = Hall\nsoftware = V 000002.20\n" +
             "current = 700 700\ncurves = linear; gamma\ncurve = 1 1\nminlevel = 1 1\npersonalities = 2 CCT dual; 2 Independent\n" +
             "fadetimes = 0 s; 1 s\nsensor0 = 0 1 0 -40 150 0 85 35 Board\n0xE182 = 19 64 0A 8C 19 64 0A 8C\n0xE181 = FF 80 0F A0\n" +
-            "0xEE0B = 00 00 FF FF 03 E8 0F A0\n0xE059 = 02\n" +
+            "0xEE0B = 00 00 FF FF 03 E8 0F A0\n0xE059 = 02\n0xE18E = 00\n" +
+            "0xF003 = 4D 41 49 4E 30 32 32 30 42 4F 4F 54 30 31 30 33 50 57 52 30 30 31 30 35\n" +
+            "0xE18D@04 00 00 = 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 05 00 64 00 00 00 00 00 00 00 01 03 00 07 2A 00 00 00 00\n" +
             "0xE18F@45 85 48 81 02 14 20 00 0B 78 00 1C = 00 00 00 00 39 30 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 A0 5B 00 00\n" +
             "0xE054 = 00\n0xE183 = 00\n0xE157 = 55\n0xE185 = 00\n0xEE22 = 11 94\n" +
             "[rdm]\nuid = 03 03 00 00 00 42\naddress = 3\ntype = 0x31\nchannels = 4\ncurrent = 350 350 350 350\ncurves = linear; gamma\n" +
             "curve = 1 1 1 1\nminlevel = 1 1 1 1\npersonalities = 4 RGBW; 2 CCT dual\nfadetimes = 0 s; 1 s\nscenes = 255 0 0 0 2 1; 0 255 0 0 1.5 0.5\n" +
             "loops = 1 1 1 1 1 1 1 1 1 1\n0xE182 = 19 64 0A 8C 19 64 0A 8C\n0xE181 = FF FF FF FF 0F A0\n0xEE0B = 00 00 00 00 FF FF FF FF 03 E8 0F A0 0F A0\n" +
-            "0xE183 = 00\n0xEE0A = 00 00 01 01 01 00 FF 64 64 64 64 64 64 64 64 64 00 01 00 04 00 01 02 03 04 00 00 00 00 00 00 00 00 50 55 05 00 00\n" +
+            "0xE183 = 00\n0xF003 = 4D 41 49 4E 30 32 32 30 42 4F 4F 54 30 31 30 33 50 57 52 30 30 31 30 35\n0xEE0A = 00 00 01 01 01 00 FF 64 64 64 64 64 64 64 64 64 00 01 00 04 00 01 02 03 04 00 00 00 00 00 00 00 00 50 55 05 00 00\n" +
             "[rdm]\nuid = 03 03 00 00 00 63\naddress = 7\ntype = 0x30\nchannels = 1\ncurrent = 1050\ncurves = linear; gamma\ncurve = 2\nminlevel = 1\npersonalities = 1 Solo\n" +
-            "0x0141 = 00 00 00 3C FF FF 00\n0xE181 = FF\n0xEE0B = 00 FF 03 E8\n";
+            "0x0141 = 00 00 00 3C FF FF 00\n0xE181 = FF\n0xEE0B = 00 FF 03 E8\n" +
+            "[rdm]\nuid = 03 03 00 00 00 84\naddress = 10\ntype = 0x33\nchannels = 3\ncurrent = 500 500 500\ncurves = linear; gamma\ncurve = 1\n" +
+            "minlevel = 1\npersonalities = 3 Triple\n0xE181 = FF\n0xEE0B = 00 00 00 FF FF FF 03 E8\n0xE201 = 00 00 64\n0xE202 = 01 F4\n";
 
         public DmxPanelHost(string data = Devices, bool withPanel = true)
         {
@@ -80,6 +84,13 @@ namespace SmartKeyTool.Tests
         public string Text(string field)
         {
             return Get<Control>(field).Text;
+        }
+
+        /// <summary>Brings a page of the panel to the front, as a click on its tab does.</summary>
+        public void ShowPage(string page)
+        {
+            Get<TabControl>("dmxTabControl").SelectedTab = Get<TabPage>(page);
+            Wait(() => true);
         }
 
         public static void Call(object owner, string method, params object[] args)
@@ -136,6 +147,46 @@ namespace SmartKeyTool.Tests
     public class DmxPanelTests
     {
         [Fact]
+        public void D1_ScanFindsAutoAddressesIdentifiesAndSetsTheDevices()
+        {
+            using (var host = new DmxPanelHost(withPanel: false))
+            {
+                var devices = new Dictionary<string, object>();
+                var dialog = new DmxRdmDeivceAddressScanDialog(host.Rdm, devices, true);
+                dialog.Show();
+                host.Answer = box =>
+                {
+                    if (!(box is frmChangeStartAddress))
+                        return false;
+                    DmxPanelHost.Get<NumericUpDown>(box, "startAddressNumericUpDown").Value = 509; // the start asked for
+                    box.DialogResult = DialogResult.Yes;
+                    return true;
+                };
+                DmxPanelHost.Get<CheckBox>(dialog, "cbAutoAddress").Checked = true;
+                DmxPanelHost.Get<NumericUpDown>(dialog, "dmxAddressNumericUpDown").Value = 509;
+                DmxPanelHost.Get<Button>(dialog, "searchButton").PerformClick();
+                var label = DmxPanelHost.Get<Label>(dialog, "searchLabel");
+                DmxPanelHost.Wait(() => label.Text == "Finish Searching Device. Find 4 devices", 60);
+                // 509 leaves room for the first device only; the next ones start again at 1
+                Assert.Equal(new[] { "Dmx 030300000021 509", "Dmx 030300000042 1", "Dmx 030300000063 5", "Dmx 030300000084 6" },
+                    devices.Select(d => d.Key + " " + ((DmxRdmDeviceParameter)d.Value).DmxStartAddress));
+                Assert.Contains("RDM 030300000042 SET 00F0: 00 01", host.StandIn.Log);
+
+                var grid = DmxPanelHost.Get<DataGridView>(dialog, "listDataGridView");
+                DataGridViewCell identify = grid.Rows[0].Cells["identifyButton"];
+                DmxPanelHost.Call(dialog, "listDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(identify.ColumnIndex, 0));
+                Assert.Equal("Identify OFF", identify.Value);
+                grid.Rows[0].Cells["dmxAddressCBText"].Value = "100";
+                grid.Rows[0].Cells["deviceLabelTextBox"].Value = "Front";
+                DmxPanelHost.Get<ToolStripMenuItem>(dialog, "setttingToolStripMenuItem").PerformClick();
+                Assert.Equal("Success to write device parameter", host.Boxes.Last());
+                foreach (string set in new[] { "1000: 01", "00F0: 00 64", "0082: 46 72 6F 6E 74" })
+                    Assert.Contains("RDM 030300000021 SET " + set, host.StandIn.Log);
+                dialog.Close();
+            }
+        }
+
+        [Fact]
         public void D2_SelectedDeviceIsReadIntoTheLayoutOfItsChannelCount()
         {
             using (var host = new DmxPanelHost())
@@ -170,7 +221,7 @@ namespace SmartKeyTool.Tests
                 Assert.Contains("RDM 030300000021 settings stored", host.StandIn.Log);
             }
         }
-    
+
         [Fact]
         public void D4_SlidersAndStartAddressSendDmxLevels()
         {
@@ -188,14 +239,14 @@ namespace SmartKeyTool.Tests
                 Assert.Equal("A3", host.Text("labAddr1"));
             }
         }
-    
+
         [Fact]
         public void D5_SensorsAreRefreshedAndOutputVoltagesRecorded()
         {
             using (var host = new DmxPanelHost())
             {
                 host.Select(DmxPanelHost.A);
-                host.Get<TabControl>("dmxTabControl").SelectedTab = host.Get<TabPage>("tpSensor");
+                host.ShowPage("tpSensor");
                 host.Click("btnRefreshSensor");
                 DmxPanelHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 1");
                 ListViewItem sensor = host.Get<ListView>("sensorListView").Items[0];
@@ -207,7 +258,7 @@ namespace SmartKeyTool.Tests
                 DmxPanelHost.Wait(() => host.Text("rtbOutputVoltage") == "12345\t23456\r\n");
             }
         }
-    
+
         [Fact]
         public void D6_ShowIsMadeSavedWrittenReadBackSimulatedAndDeleted()
         {
@@ -215,7 +266,7 @@ namespace SmartKeyTool.Tests
             {
                 string folder = Path.Combine(Path.GetTempPath(), "shows-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(Path.Combine(folder, "Dmx", "SceneFiles"));
-                host.Get<object>("MyDocPath"); // the user's profile folder, where the panel keeps its shows
+                // the user's profile folder, where the panel keeps its shows
                 typeof(DmxDevicePanel).GetField("MyDocPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(host.Panel, folder);
                 host.Select(DmxPanelHost.B);
                 var shows = host.Get<ListBox>("lbShow");
@@ -256,7 +307,7 @@ namespace SmartKeyTool.Tests
                 Directory.Delete(folder, true);
             }
         }
-    
+
         [Fact]
         public void D7_FirmwareReachesTheSelectedDevice()
         {
@@ -287,6 +338,49 @@ namespace SmartKeyTool.Tests
                 File.Delete(file);
                 Assert.Equal(new[] { "Download Success" }, host.Boxes);
                 Assert.Contains(string.Format("RDM 030300000063 firmware image received: 300 bytes in 10 frames (announced 300), sum 0x{0:X8}", image.Sum(b => b)), host.StandIn.Log);
+            }
+        }
+
+        [Fact]
+        public void D8_DebugToolsActOnAllDevicesAndOnTheSelectedOne()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                string report = null;
+                host.Answer = dialog =>
+                {
+                    if (!(dialog is FormInfoRead))
+                        return false;
+                    report = DmxPanelHost.Get<TextBox>(dialog, "infoTextBox").Text;
+                    dialog.Close();
+                    return true;
+                };
+                var all = new List<string> { DmxPanelHost.A, DmxPanelHost.B };
+                host.Select(DmxPanelHost.A); // Save All writes the failure setting this device shows
+                host.Panel.ReadAllDeviceParameter(all);
+                Assert.StartsWith("030300000021   Start Counter: 5, Use Flash Counter: 3, WDT Reset Counter: 0, Eeprom Error Counter: 7, Temperature Max: 42, Light On Time: 65636", report);
+                Assert.EndsWith("Factory Version: MAIN0220, BOOT0103, PWR00105\r\n030300000042:  No data(Not support)\r\n", report);
+                host.Panel.SaveParaOfAllDevice(new List<string> { DmxPanelHost.A }); // in the 2-channel layout shown
+                host.Panel.ResetAllDeviceDiagnoseData(all);
+                var written = Application.OpenForms.OfType<DelayCloseMessageBox>().ToList();
+                Assert.Equal(new[] { "Write Ok!", "Write Ok!" }, written.Select(box => DmxPanelHost.Get<Label>(box, "messageLabel").Text));
+                written.ForEach(box => box.Close());
+                Assert.Contains("RDM 030300000021 SET EE0B: 00 00 00 00 03 E8 19 64", host.StandIn.Log);
+                foreach (string uid in all)
+                    Assert.Contains("RDM " + uid + " SET E18C: 45 85 48 81", host.StandIn.Log);
+
+                host.ShowPage("tpTestAdvance");
+                host.Get<TextBox>("tbPowerOnTime").Text = "35";
+                host.Click("btnSetPowerOnTime");
+                host.Get<TextBox>("tbPowerOnTime").Text = "";
+                host.Click("btnPowerOnTime");
+                Assert.Equal("35", host.Text("tbPowerOnTime"));
+
+                host.Select(DmxPanelHost.D);
+                host.ShowPage("tpRdmInfo");
+                host.Click("btn_TwinkleEanbleCh2For3Ch");
+                Assert.Equal("Stop", host.Text("btn_TwinkleEanbleCh2For3Ch"));
+                Assert.Contains("RDM 030300000084 SET E201: 02 00 64", host.StandIn.Log);
             }
         }
     }
