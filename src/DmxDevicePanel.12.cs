@@ -103,7 +103,8 @@ namespace SmartKeyTool
                     if (path.Length > 4 && path.Substring(path.Length - 4).ToLower() == ".csv")
                     {
                         string name = path;
-                        int index = path.LastIndexOf('\\');
+                        // Under Mono the folder part ends with '/'.
+                        int index = path.LastIndexOfAny(new char[] { '\\', '/' });
                         if (index > 0)
                         {
                             name = path.Substring(index + 1);
