@@ -103,7 +103,8 @@ namespace SmartKeyTool
                     if (path.Length > 4 && path.Substring(path.Length - 4).ToLower() == ".csv")
                     {
                         string name = path;
-                        int index = path.LastIndexOf('\\');
+                        // Under Mono the folder part ends with '/'.
+                        int index = path.LastIndexOfAny(new char[] { '\\', '/' });
                         if (index > 0)
                         {
                             name = path.Substring(index + 1);
@@ -114,10 +115,9 @@ namespace SmartKeyTool
             }
             // Slot 0 of both lbShow and ListDmxShowFile is always the device entry, and file N
             // sits at slot N + 1 in both. All other code indexes ListDmxShowFile with the list box
-            // index. Nothing is added when no CSV file exists.
-            if (ListDmxSceneFileName.Count > 0)
+            // index.
             {
-                if (dmxRdmDeviceParameter.SceneData != null)
+                if (dmxRdmDeviceParameter != null && dmxRdmDeviceParameter.SceneData != null)
                 {
                     if(dmxRdmDeviceParameter.Name == "" || dmxRdmDeviceParameter.Name == "")
                     {
@@ -955,14 +955,6 @@ namespace SmartKeyTool
                 show.UpdateShowFromTable();
             }
         }
-
-        enum HandleAction
-        {
-            NoAction,
-            HandleRDM,
-            Dimming,
-            Others
-        };
 
         private void DmxDeviceReadShowScene()
         {

@@ -98,6 +98,7 @@ namespace SmartKeyTool
                 ddp.SystemFailureLevelSetting = new SystemFailureLevel();
                 // The channel count comes from the device shown in the panel, not from the target
                 // device.
+                ddp.ChannelNum = dmxRdmDeviceParameter.ChannelNum;
                 ddp.SystemFailureLevelSetting.SetData(FailCfg, dmxRdmDeviceParameter.ChannelNum);
 
                 // The curve table comes from the displayed device. The combo indices below only
@@ -175,7 +176,7 @@ namespace SmartKeyTool
                 if (tmp != null)
                 {
                     str = str + DeviceUid + "   Start Counter: " + ddp.StartCounter.ToString() + ", Use Flash Counter: " + ddp.UseFlashCounter.ToString()
-                           + ", WDT Reset Counter: " + ddp.WdtResetCounter.ToString() + ", Eeprom Error Counter: " + ddp.UseFlashCounter.ToString()
+                           + ", WDT Reset Counter: " + ddp.WdtResetCounter.ToString() + ", Eeprom Error Counter: " + ddp.EepromReadErrorCounter.ToString()
                            + ", Temperature Max: " + ddp.TemperatureMax.ToString() + ", Light On Time: " + ddp.LightOnTime.ToString();
                     if (TestSupportFlag == true) //支持测试数据字段读取
                     {

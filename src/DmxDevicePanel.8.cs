@@ -401,7 +401,7 @@ namespace SmartKeyTool
                 else
                 {
                     control.Text =
-                    dmxRdmDeviceParameter.LevelToPercent(dmxRdmDeviceParameter.PowerOnLevel[0], dmxRdmDeviceParameter.CurrentCurve[0])
+                    dmxRdmDeviceParameter.LevelToPercent(dmxRdmDeviceParameter.PowerOnLevel[i], dmxRdmDeviceParameter.CurrentCurve[i])
                         .ToString("0.0");
                 }
             }
@@ -449,17 +449,6 @@ namespace SmartKeyTool
                     dmxRdmDeviceParameter.CurrentCurve[1]).ToString("0.0");
             }
 
-        }
-
-        enum AddressType
-        {
-            solo,
-            dual,
-            cct,
-            ThreeChannel,
-            Triple,
-            FourChannel,
-            unknown
         }
 
         private AddressType GetAddressTypeFromStr(string s)

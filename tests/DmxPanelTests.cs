@@ -1,0 +1,387 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SmartKeyTool.Dimming;
+using SmartKeyTool.ProtocolHandle;
+using Xunit;
+
+namespace SmartKeyTool.Tests
+{
+    /// <summary>
+    /// The DMX panel (or its dialog) in a form, DmxRdmProtocolImplement over the serial port, and the
+    /// stand-in's RDM responders at the far end; modal boxes are answered from a timer.
+    /// </summary>
+    sealed class DmxPanelHost : IDisposable
+    {
+        public const string A = "030300000021", B = "030300000042", C = "030300000063", D = "030300000084";
+        public readonly StandIn StandIn;
+        public readonly DmxRdmProtocolImplement Rdm;
+        public readonly DmxDevicePanel Panel;
+        public readonly Form Form = new Form { ClientSize = new Size(1000, 720) };
+        public readonly List<string> Boxes = new List<string>(), Status = new List<string>();
+        /// <summary>Answers a dialog; false closes it with OK (message boxes are all answered so).</summary>
+        public Func<Form, bool> Answer = dialog => false;
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public const string Devices =
+            "[rdm]\nuid = 03 03 00 00 00 21\naddress = 1\ntype = 0x30\nchannels = 2\nlabel = Hall\nsoftware = V 000002.20\n" +
+            "current = 700 700\ncurves = linear; gamma\ncurve = 1 1\nminlevel = 1 1\npersonalities = 2 CCT dual; 2 Independent\n" +
+            "fadetimes = 0 s; 1 s\nsensor0 = 0 1 0 -40 150 0 85 35 Board\n0xE182 = 19 64 0A 8C 19 64 0A 8C\n0xE181 = FF 80 0F A0\n" +
+            "0xEE0B = 00 00 FF FF 03 E8 0F A0\n0xE059 = 02\n0xE18E = 00\n" +
+            "0xF003 = 4D 41 49 4E 30 32 32 30 42 4F 4F 54 30 31 30 33 50 57 52 30 30 31 30 35\n" +
+            "0xE18D@04 00 00 = 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 05 00 64 00 00 00 00 00 00 00 01 03 00 07 2A 00 00 00 00\n" +
+            "0xE18F@45 85 48 81 02 14 20 00 0B 78 00 1C = 00 00 00 00 39 30 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 00 A0 5B 00 00\n" +
+            "0xE054 = 00\n0xE183 = 00\n0xE157 = 55\n0xE185 = 00\n0xEE22 = 11 94\n" +
+            "[rdm]\nuid = 03 03 00 00 00 42\naddress = 3\ntype = 0x31\nchannels = 4\ncurrent = 350 350 350 350\ncurves = linear; gamma\n" +
+            "curve = 1 1 1 1\nminlevel = 1 1 1 1\npersonalities = 4 RGBW; 2 CCT dual\nfadetimes = 0 s; 1 s\nscenes = 255 0 0 0 2 1; 0 255 0 0 1.5 0.5\n" +
+            "loops = 1 1 1 1 1 1 1 1 1 1\n0xE182 = 19 64 0A 8C 19 64 0A 8C\n0xE181 = FF FF FF FF 0F A0\n0xEE0B = 00 00 00 00 FF FF FF FF 03 E8 0F A0 0F A0\n" +
+            "0xE183 = 00\n0xF003 = 4D 41 49 4E 30 32 32 30 42 4F 4F 54 30 31 30 33 50 57 52 30 30 31 30 35\n0xEE0A = 00 00 01 01 01 00 FF 64 64 64 64 64 64 64 64 64 00 01 00 04 00 01 02 03 04 00 00 00 00 00 00 00 00 50 55 05 00 00\n" +
+            "[rdm]\nuid = 03 03 00 00 00 63\naddress = 7\ntype = 0x30\nchannels = 1\ncurrent = 1050\ncurves = linear; gamma\ncurve = 2\nminlevel = 1\npersonalities = 1 Solo\n" +
+            "0x0141 = 00 00 00 3C FF FF 00\n0xE181 = FF\n0xEE0B = 00 FF 03 E8\n" +
+            "[rdm]\nuid = 03 03 00 00 00 84\naddress = 10\ntype = 0x33\nchannels = 3\ncurrent = 500 500 500\ncurves = linear; gamma\ncurve = 1\n" +
+            "minlevel = 1\npersonalities = 3 Triple\n0xE181 = FF\n0xEE0B = 00 00 00 FF FF FF 03 E8\n0xE201 = 00 00 64\n0xE202 = 01 F4\n";
+
+        public DmxPanelHost(string data = Devices, bool withPanel = true)
+        {
+            StandIn = new StandIn(data);
+            Rdm = new DmxRdmProtocolImplement(StandIn.Mac);
+            DimmingValue.InitGammaCurve(); // as MainForm's constructor does
+            timer.Tick += (s, e) =>
+            {
+                // Only the topmost box is answered; a progress box closes by itself.
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (box != null && !(box is ProgressForm) && !Answer(box))
+                {
+                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    Boxes.Add(text != null ? (string)text.GetValue(box) : box.Text);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            if (!withPanel)
+                return;
+            Panel = new DmxDevicePanel(Rdm, true, Status.Add) { Dock = DockStyle.Fill, ListDevice = new List<DmxRdmDeviceParameter>() };
+            Form.Controls.Add(Panel);
+            Form.Show();
+            Panel.SetDebugControlVisible(true); // as MainForm does after the debug key sequence
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        public T Get<T>(string field)
+        {
+            return Get<T>(Panel, field);
+        }
+
+        public string Text(string field)
+        {
+            return Get<Control>(field).Text;
+        }
+
+        /// <summary>Brings a page of the panel to the front, as a click on its tab does.</summary>
+        public void ShowPage(string page)
+        {
+            Get<TabControl>("dmxTabControl").SelectedTab = Get<TabPage>(page);
+            Wait(() => true);
+        }
+
+        public static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length).Invoke(owner, args);
+        }
+
+        /// <summary>Clicks a button or menu item of the panel (its wired handler runs).</summary>
+        public void Click(string field)
+        {
+            object item = Get<object>(field);
+            if (item is Button)
+                ((Button)item).PerformClick();
+            else
+                ((ToolStripItem)item).PerformClick();
+        }
+
+        /// <summary>Pumps the message loop until the condition holds.</summary>
+        public static void Wait(Func<bool> done, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            for (int pass = 0; pass < 5 || !done(); pass++)
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Selects a device in the tree as MainForm does: the panel reads it and shows it.</summary>
+        public DmxRdmDeviceParameter Select(string uid)
+        {
+            var device = new DmxRdmDeviceParameter(null);
+            device.SetDeviceAddress(uid);
+            Panel.CurrentDeviceName = "Dmx " + uid;
+            Panel.ReadingParameter = true;
+            Panel.SetPanelParameter(device, true);
+            Assert.True(device.DataHasRead);
+            Wait(() => Get<bool>("DimminStart")); // the read's last step, after its progress box closed
+            return device;
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            Rdm.DimmingStart = false; // the panel's dimming thread never ends: leave it idle
+            Thread.Sleep(150);
+            Form.Dispose();
+            StandIn.Dispose();
+        }
+    }
+
+    public class DmxPanelTests
+    {
+        [Fact]
+        public void D1_ScanFindsAutoAddressesIdentifiesAndSetsTheDevices()
+        {
+            using (var host = new DmxPanelHost(withPanel: false))
+            {
+                var devices = new Dictionary<string, object>();
+                var dialog = new DmxRdmDeivceAddressScanDialog(host.Rdm, devices, true);
+                dialog.Show();
+                host.Answer = box =>
+                {
+                    if (!(box is frmChangeStartAddress))
+                        return false;
+                    DmxPanelHost.Get<NumericUpDown>(box, "startAddressNumericUpDown").Value = 509; // the start asked for
+                    box.DialogResult = DialogResult.Yes;
+                    return true;
+                };
+                DmxPanelHost.Get<CheckBox>(dialog, "cbAutoAddress").Checked = true;
+                DmxPanelHost.Get<NumericUpDown>(dialog, "dmxAddressNumericUpDown").Value = 509;
+                DmxPanelHost.Get<Button>(dialog, "searchButton").PerformClick();
+                var label = DmxPanelHost.Get<Label>(dialog, "searchLabel");
+                DmxPanelHost.Wait(() => label.Text == "Finish Searching Device. Find 4 devices", 60);
+                // 509 leaves room for the first device only; the next ones start again at 1
+                Assert.Equal(new[] { "Dmx 030300000021 509", "Dmx 030300000042 1", "Dmx 030300000063 5", "Dmx 030300000084 6" },
+                    devices.Select(d => d.Key + " " + ((DmxRdmDeviceParameter)d.Value).DmxStartAddress));
+                Assert.Contains("RDM 030300000042 SET 00F0: 00 01", host.StandIn.Log);
+
+                var grid = DmxPanelHost.Get<DataGridView>(dialog, "listDataGridView");
+                DataGridViewCell identify = grid.Rows[0].Cells["identifyButton"];
+                DmxPanelHost.Call(dialog, "listDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(identify.ColumnIndex, 0));
+                Assert.Equal("Identify OFF", identify.Value);
+                grid.Rows[0].Cells["dmxAddressCBText"].Value = "100";
+                grid.Rows[0].Cells["deviceLabelTextBox"].Value = "Front";
+                DmxPanelHost.Get<ToolStripMenuItem>(dialog, "setttingToolStripMenuItem").PerformClick();
+                Assert.Equal("Success to write device parameter", host.Boxes.Last());
+                foreach (string set in new[] { "1000: 01", "00F0: 00 64", "0082: 46 72 6F 6E 74" })
+                    Assert.Contains("RDM 030300000021 SET " + set, host.StandIn.Log);
+                dialog.Close();
+            }
+        }
+
+        [Fact]
+        public void D2_SelectedDeviceIsReadIntoTheLayoutOfItsChannelCount()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                host.Select(DmxPanelHost.A);
+                Assert.Equal(new[] { "Hall", "1", "CCT dual", "700", "700", "100.0", "50.2", "1000", "V 000002.20" },
+                    new[] { "tbDeviceLabel2Ch", "tbDmxStartAddress2Ch", "cbPersonality2Ch", "tbCh1Current2Ch", "tbCh2Current2Ch", "tbCh1PowerOnSet2Ch",
+                        "tbCh2PowerOnSet2Ch", "tbDelayTime2Ch", "tbFirmwareVersion2Ch" }.Select(host.Text));
+                host.Select(DmxPanelHost.B);
+                Assert.Equal(new[] { "3", "RGBW", "350", "350" }, new[] { "tbDmxStartAddress4Ch", "cbPersonality4Ch", "tbCh1Current4Ch", "tbCh4Current4Ch" }.Select(host.Text));
+                Assert.Contains(host.Get<TabPage>("tpScene"), host.Get<TabControl>("dmxTabControl").TabPages.Cast<TabPage>());
+                Assert.Empty(host.Boxes);
+            }
+        }
+
+        [Fact]
+        public void D3_EditedParametersAreSavedAndReadBack()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                host.Select(DmxPanelHost.A);
+                host.Get<ComboBox>("cbPersonality2Ch").SelectedIndex = 1;
+                host.Get<ComboBox>("cbCh2Curve2Ch").SelectedIndex = 1;
+                string[] boxes = { "tbDeviceLabel2Ch", "tbDmxStartAddress2Ch", "tbCh1Current2Ch", "tbCh1PowerOnSet2Ch", "tbDelayTime2Ch" };
+                string[] edited = { "Stage", "20", "500", "25.1", "2000" };
+                for (int i = 0; i < boxes.Length; i++)
+                    host.Get<Control>(boxes[i]).Text = edited[i];
+                host.Panel.SaveAllParameter();
+                Assert.Equal("Save all paramters success", host.Status.Last());
+                host.Select(DmxPanelHost.A);
+                Assert.Equal(edited.Concat(new[] { "Independent", "gamma" }), boxes.Concat(new[] { "cbPersonality2Ch", "cbCh2Curve2Ch" }).Select(host.Text).Select(t => t.TrimEnd('\0')));
+                Assert.Contains("RDM 030300000021 settings stored", host.StandIn.Log);
+            }
+        }
+
+        [Fact]
+        public void D4_SlidersAndStartAddressSendDmxLevels()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                host.Get<NumericUpDown>("dmxAddressNumericUpDown").Value = 3;
+                int[] values = { 1000, 500, 0, 200 };
+                for (int i = 0; i < values.Length; i++)
+                {
+                    var slider = host.Get<ElriMex.Controls.CustomSilder>("ch" + (i + 1) + "DimmingSilder");
+                    slider.Value = values[i];
+                    DmxPanelHost.Call(host.Panel, "DimmingSilder_Scroll", slider, null); // as the slider's Scroll does
+                }
+                DmxPanelHost.Wait(() => host.StandIn.Log.Contains("RDM 030300000042 DMX 3-6: 255 128 0 51"));
+                Assert.Equal("A3", host.Text("labAddr1"));
+            }
+        }
+
+        [Fact]
+        public void D5_SensorsAreRefreshedAndOutputVoltagesRecorded()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                host.Select(DmxPanelHost.A);
+                host.ShowPage("tpSensor");
+                host.Click("btnRefreshSensor");
+                DmxPanelHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 1");
+                ListViewItem sensor = host.Get<ListView>("sensorListView").Items[0];
+                Assert.Equal("Board\0 35 ℃", sensor.Text + " " + sensor.SubItems[1].Text);
+                host.Get<CheckBox>("cbAutoRefresh").Checked = true;
+                DmxPanelHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 3");
+                host.Get<CheckBox>("cbAutoRefresh").Checked = false;
+                host.Get<CheckBox>("checkAutoRecVoltage").Checked = true;
+                DmxPanelHost.Wait(() => host.Text("rtbOutputVoltage") == "12345\t23456\r\n");
+            }
+        }
+
+        [Fact]
+        public void D6_ShowIsMadeSavedWrittenReadBackSimulatedAndDeleted()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                string folder = Path.Combine(Path.GetTempPath(), "shows-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(Path.Combine(folder, "Dmx", "SceneFiles"));
+                // the user's profile folder, where the panel keeps its shows
+                typeof(DmxDevicePanel).GetField("MyDocPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(host.Panel, folder);
+                host.Select(DmxPanelHost.B);
+                var shows = host.Get<ListBox>("lbShow");
+                var grid = host.Get<DataGridView>("dgvDmxScene");
+                FormSceneSimulate simulate = null;
+                host.Answer = dialog =>
+                {
+                    if (dialog is FormInputFileName)
+                    {
+                        DmxPanelHost.Get<TextBox>(dialog, "fileNameTextBox").Text = "Show1";
+                        dialog.DialogResult = DialogResult.OK;
+                    }
+                    else if (dialog is FormSceneSimulate && DmxPanelHost.Get<Label>(dialog, "label2").Text == "Simulate success")
+                        (simulate = (FormSceneSimulate)dialog).Close();
+                    else if (!(dialog is FormSceneSimulate))
+                        return false;
+                    return true;
+                };
+                host.Click("tsmiNewShow");
+                Assert.Equal(new[] { "Current Device", "Show1.csv" }, shows.Items.Cast<string>());
+                shows.SelectedIndex = 1;
+                host.Click("tsmiAddScene");
+                host.Click("tsmiSaveShow");
+                string file = Path.Combine(folder, "Dmx", "SceneFiles", "Show1.csv");
+                Assert.Equal(new[] { "100,5", "Scene 1,100,100,100,100,1,3,0", "Scene 2,0,0,0,0,0,0,0" }, File.ReadAllLines(file));
+                host.Click("tsmiWriteShow");
+                shows.SelectedIndex = 0;
+                host.Click("tsmiReadShow");
+                Assert.Equal(new[] { "100", "100", "3", "0", "0", "0" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    .SelectMany(r => new[] { r.Cells[1].Value, r.Cells[4].Value, r.Cells[6].Value }).Select(v => v.ToString()));
+                shows.SelectedIndex = 1;
+                host.Click("tsmiSimulate");
+                Assert.NotNull(simulate);
+                Assert.Equal(2, host.StandIn.Log.Split('\n').Count(l => l.Contains("RDM 030300000042 SET EE09")));
+                host.Click("tsmiDeleteShow");
+                Assert.False(File.Exists(file));
+                Assert.Equal(new[] { "Current Device" }, shows.Items.Cast<string>());
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void D7_FirmwareReachesTheSelectedDevice()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                string file = Path.GetTempFileName();
+                byte[] image = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
+                image[2] = 0x18;
+                File.WriteAllBytes(file, image);
+                host.Select(DmxPanelHost.C);
+                host.Answer = dialog =>
+                {
+                    if (!(dialog is FirmwareDownloadDialog))
+                        return false;
+                    var download = DmxPanelHost.Get<Button>(dialog, "downLoadButton");
+                    if (DmxPanelHost.Get<string>(dialog, "filePath") == null)
+                    {
+                        // the file picked with Browse
+                        dialog.GetType().GetField("filePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, file);
+                        download.Enabled = true;
+                        download.PerformClick();
+                    }
+                    else if (download.Enabled)
+                        dialog.Close();
+                    return true;
+                };
+                host.Panel.UpdateFirmware();
+                File.Delete(file);
+                Assert.Equal(new[] { "Download Success" }, host.Boxes);
+                Assert.Contains(string.Format("RDM 030300000063 firmware image received: 300 bytes in 10 frames (announced 300), sum 0x{0:X8}", image.Sum(b => b)), host.StandIn.Log);
+            }
+        }
+
+        [Fact]
+        public void D8_DebugToolsActOnAllDevicesAndOnTheSelectedOne()
+        {
+            using (var host = new DmxPanelHost())
+            {
+                string report = null;
+                host.Answer = dialog =>
+                {
+                    if (!(dialog is FormInfoRead))
+                        return false;
+                    report = DmxPanelHost.Get<TextBox>(dialog, "infoTextBox").Text;
+                    dialog.Close();
+                    return true;
+                };
+                var all = new List<string> { DmxPanelHost.A, DmxPanelHost.B };
+                host.Select(DmxPanelHost.A); // Save All writes the failure setting this device shows
+                host.Panel.ReadAllDeviceParameter(all);
+                Assert.StartsWith("030300000021   Start Counter: 5, Use Flash Counter: 3, WDT Reset Counter: 0, Eeprom Error Counter: 7, Temperature Max: 42, Light On Time: 65636", report);
+                Assert.EndsWith("Factory Version: MAIN0220, BOOT0103, PWR00105\r\n030300000042:  No data(Not support)\r\n", report);
+                host.Panel.SaveParaOfAllDevice(new List<string> { DmxPanelHost.A }); // in the 2-channel layout shown
+                host.Panel.ResetAllDeviceDiagnoseData(all);
+                var written = Application.OpenForms.OfType<DelayCloseMessageBox>().ToList();
+                Assert.Equal(new[] { "Write Ok!", "Write Ok!" }, written.Select(box => DmxPanelHost.Get<Label>(box, "messageLabel").Text));
+                written.ForEach(box => box.Close());
+                Assert.Contains("RDM 030300000021 SET EE0B: 00 00 00 00 03 E8 19 64", host.StandIn.Log);
+                foreach (string uid in all)
+                    Assert.Contains("RDM " + uid + " SET E18C: 45 85 48 81", host.StandIn.Log);
+
+                host.ShowPage("tpTestAdvance");
+                host.Get<TextBox>("tbPowerOnTime").Text = "35";
+                host.Click("btnSetPowerOnTime");
+                host.Get<TextBox>("tbPowerOnTime").Text = "";
+                host.Click("btnPowerOnTime");
+                Assert.Equal("35", host.Text("tbPowerOnTime"));
+
+                host.Select(DmxPanelHost.D);
+                host.ShowPage("tpRdmInfo");
+                host.Click("btn_TwinkleEanbleCh2For3Ch");
+                Assert.Equal("Stop", host.Text("btn_TwinkleEanbleCh2For3Ch"));
+                Assert.Contains("RDM 030300000084 SET E201: 02 00 64", host.StandIn.Log);
+            }
+        }
+    }
+}
