@@ -22,10 +22,11 @@ namespace SmartKeyTool
             try
             {
                 AsyncResult res = (AsyncResult)ir;
-                Action<DaliDeviceParameter> action = (Action<DaliDeviceParameter>)res.AsyncDelegate;
+                Action<DaliDeviceParameter> action = res.AsyncDelegate as Action<DaliDeviceParameter>;
                 // EndInvoke rethrows any exception from the background work, which sends control
-                // to the Error branch.
-                action.EndInvoke(ir);
+                // to the Error branch. The read passes Action<DaliDeviceParameter>, the save
+                // Action<DaliDeviceParameter, Func<string, bool>>.
+                if (action != null) action.EndInvoke(ir); else ((Action<DaliDeviceParameter, Func<string, bool>>)res.AsyncDelegate).EndInvoke(ir);
 
 
                 ProgressForm frm = (ProgressForm)ir.AsyncState;
@@ -264,10 +265,10 @@ namespace SmartKeyTool
 
                 if (chk.Checked)
                 {
-                    int sceneLevel = Convert.ToInt32(cmb.Text);
-                    // Only levels above 255 are rejected here. The ArgumentException is caught by
-                    // SaveDeviceParameter, which stops the remaining pushes and returns false.
-                    if (sceneLevel > 255) throw new ArgumentException("wrong scene level");
+                    int sceneLevel;
+                    // A level that is not a number in 0 to 255 is rejected here. The ArgumentException
+                    // is caught by SaveDeviceParameter, which stops the remaining pushes and returns false.
+                    if (!int.TryParse(cmb.Text, out sceneLevel) || sceneLevel < 0 || sceneLevel > 255) throw new ArgumentException("wrong scene level");
                     daliDeviceParameter.SetScene(cur_scene, (byte)sceneLevel);
                     // Scenes are numbered by their position in sceneDictionary, so the order of
                     // its entries must match the device's scene numbers.

@@ -460,7 +460,7 @@ namespace SmartKeyTool
                         deviceDictionary.Clear();
                         // 0xff is the address used for the DALI broadcast entry. GetAddress also
                         // maps the "Broadcast" node to 255.
-                        deviceDictionary.Add("Broadcast", new DaliDeviceParameter(0xff, DaliDeviceParameter.DaliDeviceParameterType.broadcastType));
+                        deviceDictionary.Add("Broadcast", daliDeviceInfoPanel.BroadcastdaliDeviceParameter);
                         UpdateDeviceTreeView();
                     }
                 }
