@@ -279,10 +279,11 @@ namespace SmartKeyTool
             txt_FadeRate.Text = p.FadeRate.ToString();
             cmb_DimmingCurve.SelectedIndex = p.DimmingCurve < 2 ? p.DimmingCurve : -1;
             txt_FastFadeTime.Text = p.FastFadeTime.ToString();
-            txt_TcCoolest.Text = p.TCCoolValueKelvin.ToString();
-            txt_TcWarmest.Text = p.TCWarmValueKelvin.ToString();
-            txt_TcPhysicalCoolest.Text = p.TCPhysicalCoolValueKelvin.ToString();
-            txt_TcPhysicalWarmest.Text = p.TCPhysicalWarmValueKelvin.ToString();
+            // The DT8 limits are kept in mirek; the Kelvin fields also hold the device-setting values.
+            txt_TcCoolest.Text = MirekKelvin(p.TCCoolValue).ToString();
+            txt_TcWarmest.Text = MirekKelvin(p.TCWarmValue).ToString();
+            txt_TcPhysicalCoolest.Text = MirekKelvin(p.TCPhysicalCoolValue).ToString();
+            txt_TcPhysicalWarmest.Text = MirekKelvin(p.TCPhysicalWarmValue).ToString();
             txt_DebugInfo.Text = string.Format("DTR0 {0:X2}  DTR1 {1:X2}  DTR2 {2:X2}\r\nRandom Address {3:X2}{4:X2}{5:X2}\r\nOperating Mode {6:X2}\r\nLight Source Type {7}\r\nPower Failure {8}",
                 p.DTR0, p.DTR1, p.DTR2, p.RandomHNum, p.RandomMNum, p.RandomLNum, p.OperateMode, p.LightSourceType, p.powerFailure);
 
@@ -351,6 +352,14 @@ namespace SmartKeyTool
             txt_ActivePower.Text = (bank.ActivePower * Math.Pow(10, (sbyte)bank.ScaleFactorForActivePower)).ToString();
         }
 
+        /// <summary>
+        /// Mirek to Kelvin and back; 0 and MASK mean not known.
+        /// </summary>
+        private static int MirekKelvin(int value)
+        {
+            return value == 0 || value == 0xFFFF ? 0 : 1000000 / value;
+        }
+
         private static byte ParseByte(TextBox box, string name)
         {
             byte value;
@@ -394,19 +403,16 @@ namespace SmartKeyTool
             TextBox[] boxes = { txt_TcCoolest, txt_TcWarmest, txt_TcPhysicalCoolest, txt_TcPhysicalWarmest };
             for (int i = 0; i < 4; i++)
             {
-                if (!int.TryParse(boxes[i].Text.Trim(), out kelvin[i]) || kelvin[i] <= 0)
+                if (!int.TryParse(boxes[i].Text.Trim(), out kelvin[i]) || kelvin[i] < 0)
                 {
                     throw new ArgumentException("wrong colour temperature");
                 }
             }
-            p.TCCoolValueKelvin = kelvin[0];
-            p.TCWarmValueKelvin = kelvin[1];
-            p.TCPhysicalCoolValueKelvin = kelvin[2];
-            p.TCPhysicalWarmValueKelvin = kelvin[3];
-            p.TCCoolValue = 1000000 / kelvin[0];
-            p.TCWarmValue = 1000000 / kelvin[1];
-            p.TCPhysicalCoolValue = 1000000 / kelvin[2];
-            p.TCPhysicalWarmValue = 1000000 / kelvin[3];
+            // 0 K (limit not known) stays 0, which is not written.
+            p.TCCoolValue = MirekKelvin(kelvin[0]);
+            p.TCWarmValue = MirekKelvin(kelvin[1]);
+            p.TCPhysicalCoolValue = MirekKelvin(kelvin[2]);
+            p.TCPhysicalWarmValue = MirekKelvin(kelvin[3]);
         }
         #endregion
     }
