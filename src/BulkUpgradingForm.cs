@@ -250,12 +250,9 @@ namespace SmartKeyTool
                     // Each download runs on a thread-pool thread through the delegate's
                     // BeginInvoke, and waiting on its handle keeps the drivers strictly one after
                     // another. The finish callback may still be running after the wait returns, so
-                    // index can already point at the next row while it updates.
-                    IAsyncResult finished = download.BeginInvoke(content, daliDevices[index], repeat, timeout, DownloadProcessCallback, new AsyncCallback(this.DonwloadFinishCallback), null);
+                    // it takes its row from the async state rather than from index.
+                    IAsyncResult finished = download.BeginInvoke(content, daliDevices[index], repeat, timeout, DownloadProcessCallback, new AsyncCallback(this.DonwloadFinishCallback), index);
                     finished.AsyncWaitHandle.WaitOne();
-                    // _dgvIndex is what DonwloadFinishCallback reads to choose the row for
-                    // "Success" or "Fail!". It is only set after the wait, so the callback reads
-                    // it without any lock against this loop.
                     _dgvIndex = index;
                     index++;
                 }
@@ -289,6 +286,8 @@ namespace SmartKeyTool
 
         private void DonwloadFinishCallback(IAsyncResult ir)
         {
+            // The row of this download, for "Success" or "Fail!".
+            int _dgvIndex = (int)ir.AsyncState;
             try
             {
                 // The AsyncResult cast recovers the delegate so that EndInvoke can rethrow
@@ -302,8 +301,8 @@ namespace SmartKeyTool
                 Thread.Sleep(30);
                 this.Invoke(new Action(() =>
                 {
-                    barArray[this._dgvIndex].Maximum = 100;
-                    barArray[this._dgvIndex].Value = 100;
+                    barArray[_dgvIndex].Maximum = 100;
+                    barArray[_dgvIndex].Value = 100;
                     this.dgv_driversForUpgrading.Invoke(new Action(() =>
                     {
                         this.dgv_driversForUpgrading.Rows[_dgvIndex].Cells[3].Value = "Success";

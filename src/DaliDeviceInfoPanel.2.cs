@@ -57,8 +57,9 @@ namespace SmartKeyTool
         }
 
         /// <summary>
-        /// This has a side effect: it copies the radio button state into DaliClo.Enable before
-        /// checking. When there is no CLO data, or CLO is turned off, the profile counts as valid.
+        /// This has side effects: it copies the radio button state into DaliClo.Enable before
+        /// checking, and a valid profile into DaliClo. When there is no CLO data, or CLO is turned
+        /// off, the profile counts as valid.
         /// </summary>
         public bool ValidateCLO()
         {
@@ -69,7 +70,7 @@ namespace SmartKeyTool
                 if (daliDeviceParameter.DaliClo.Enable)
                 {
                     // Levels are checked first; && skips the hour check if any level fails.
-                    return ValidateCLOLevel(false) && ValidateCLOHour(false);
+                    return ValidateCLOLevel(false) && ValidateCLOHour(false) && UpdateCLOFromTextBox();
                 }
             }
             return true;

@@ -173,10 +173,11 @@ namespace SmartKeyTool
             {
                 if (progressForm != null)
                 {
-                    progressForm.SetProgressText("Write " + paraname + "...");
+                    progressForm.SetProgressText(paraname + "...");
                 }
             }));
-            return true;
+            // true would stop the run.
+            return false;
         }
 
         private bool ReadParameterCallback(string paraname)
@@ -185,10 +186,11 @@ namespace SmartKeyTool
             {
                 if (progressForm != null)
                 {
-                    progressForm.SetProgressText("Read " + paraname + "...");
+                    progressForm.SetProgressText(paraname + "...");
                 }
             }));
-            return true;
+            // true would stop the run.
+            return false;
         }
 
         /// <summary>
@@ -336,6 +338,22 @@ namespace SmartKeyTool
             rbCLODisable.Checked = !daliDeviceParameter.DaliClo.Enable;
             btn_cloSave.Enabled = !daliDeviceParameter.DaliClo.IsReadonly;
             InitCLOChart();
+        }
+
+        /// <summary>
+        /// Copies the checked profile boxes into DaliClo, hours in units of 1000 as stored.
+        /// </summary>
+        private bool UpdateCLOFromTextBox()
+        {
+            CLO clo = daliDeviceParameter.DaliClo;
+            clo.CLOLevelList.Clear();
+            clo.CLOTimeList.Clear();
+            for (int i = 1; i <= 16; i++)
+            {
+                clo.CLOLevelList.Add(Convert.ToByte(Controls.Find(PreTxtLevel + i, true)[0].Text));
+                clo.CLOTimeList.Add((byte)(Convert.ToInt32(Controls.Find(PreTxtHour + i, true)[0].Text) / 1000));
+            }
+            return true;
         }
 
         private void UpdateEnergyContent()

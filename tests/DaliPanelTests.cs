@@ -1,0 +1,415 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SmartKeyTool.ProtocolHandle;
+using Xunit;
+
+namespace SmartKeyTool.Tests
+{
+    /// <summary>
+    /// The DALI jobs L1-L10 through the panel and its dialogs, hosted as MainForm hosts them, with
+    /// DaliProtocolImplement over the pty and the stand-in's DALI gear at the far end.
+    /// </summary>
+    public class DaliPanelTests
+    {
+        // The three gears of stubs/standin.ini; their RANDOMISE results pick the order of a new addressing.
+        const string Gear = "[dali]\nshort = 0\ntype = 6\nrandom = 0x3A1F07\nrandoms = 0x900000\nlevel = 254\ngroups = 0x0001\n"
+            + "scenes = 00 FE 80 FF FF FF FF FF FF FF FF FF FF FF FF FF\nbank1 = 77 00 FF 00 00 00 00 30 39\n"
+            + "bank8 = 10 00 55 00 00 00 00 00 00 00 00 00 00 00 00 00 00\n"
+            + "bank9 = 2F 00 55 00 00 00 00 00 00 00 00 00 00 00 00 01 00 50 19 55 32 5A 4B 5F 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64 64\n"
+            + "bank16 = 19 00 FF 18 02 00 3C 04 1A 0C CD 1F 00 19 00 96 53 41 50 30 30 30 30 31 01 02\n"
+            + "bank17 = 1F 00 55 03 01 04 04 50 00 01 0A 8C 19 64 0B B8 17 70 00 02 BC 02 BC 00 00 00 00 00 00 78 00 01\n"
+            + "bank19 = 05 00 55 02 00 12\nbank202 = 0F 00 FF 01 03 00 00 00 00 30 39 00 00 00 00 2A\n"
+            + "bank205 = 1C 00 FF 01 00 01 51 80 00 00 64 08 FC 32 5F 00 00 00 00 00 00 00 00 00 00 00 00 5A 64\n"
+            + "bank206 = 20 00 FF 01 00 00 05 00 00 09 00 00 1C 20 00 01 51 80 01 2C 02 BC 00 00 00 00 00 00 00 00 00 00 5A\n"
+            + "bank207 = 07 00 FF 01 32 55 00 64\n"
+            + "[dali]\nshort = 1\ntype = 8\nrandom = 0x7B0C11\nrandoms = 0x800000\ntc = 250\ncoolest = 167\nwarmest = 333\nphyscoolest = 154\nphyswarmest = 370\n"
+            + "[dali]\ntype = 6\nrandom = 0xC40A99\nrandoms = 0x100000 0x100000\n";
+
+        /// <summary>
+        /// MainForm with the panel in a container (panel.Parent.Parent is the MainForm), and a timer
+        /// that answers every message box (recording its text) as a user would.
+        /// </summary>
+        sealed class Host : IDisposable
+        {
+            public readonly StandIn StandIn;
+            public readonly DaliProtocolImplement Dali;
+            public readonly MainForm Main = new MainForm();
+            public readonly DaliDeviceInfoPanel Panel;
+            public readonly List<string> Messages = new List<string>();
+            public string Answer = "OK";
+            public string Status;
+            /// <summary>Handles the other dialogs the panel opens (e.g. the version list).</summary>
+            public Action<Form> Dialog;
+            public OpenFileDialog FileDialog;
+            public string FileName;
+            readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+
+            public Host(string data)
+            {
+                StandIn = new StandIn(data);
+                Dali = new DaliProtocolImplement(StandIn.Mac);
+                Panel = new DaliDeviceInfoPanel(Dali, s => Status = s);
+                var container = new Panel { Dock = DockStyle.Fill };
+                Main.Controls.Add(container);
+                container.Controls.Add(Panel);
+                Main.Width = 760;
+                Main.Height = 660;
+                Main.Show();
+                closer.Tick += (s, e) => Answer_();
+                closer.Start();
+            }
+
+            void Answer_()
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (form.GetType().Name != "MessageBoxForm")
+                    {
+                        if (Dialog != null && form != Main && !(form is ProgressForm) && form.Visible)
+                            Dialog(form);
+                        continue;
+                    }
+                    Messages.Add((string)Field(form, "msgbox_text"));
+                    Button button = ((Button[])Field(form, "buttons")).FirstOrDefault(b => b != null && b.Text.Replace("&", "") == Answer)
+                        ?? ((Button[])Field(form, "buttons")).First(b => b != null);
+                    button.PerformClick();
+                }
+                if (FileDialog != null && ((Form)Field(FileDialog, "form")).Visible)
+                {
+                    ((ComboBox)Field(FileDialog, "fileNameComboBox")).Text = FileName;
+                    ((Button)Field(FileDialog, "openSaveButton")).PerformClick();
+                }
+            }
+
+            public static object Field(object o, string name)
+            {
+                for (Type t = o.GetType(); t != null; t = t.BaseType)
+                {
+                    FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                    if (f != null)
+                        return f.GetValue(o);
+                }
+                throw new MissingFieldException(name);
+            }
+
+            public T Ctl<T>(string name)
+            {
+                return (T)Field(Panel, name);
+            }
+
+            public string Text(string name)
+            {
+                return Ctl<Control>(name).Text;
+            }
+
+            public void Set(string name, string text)
+            {
+                Ctl<Control>(name).Text = text;
+            }
+
+            /// <summary>Lists the devices in MainForm's tree and selects one, as a click on its node does.</summary>
+            public DaliDeviceParameter Select(int address)
+            {
+                var device = new DaliDeviceParameter((byte)address, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
+                Main.deviceDictionary["Broadcast"] = Panel.BroadcastdaliDeviceParameter;
+                Main.deviceDictionary["Led Device A" + address] = device;
+                Main.UpdateDeviceTreeView();
+                var tree = (TreeView)Field(Main, "devicesTree");
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Led Device A" + address);
+                Panel.SetCurrentDevice(device);
+                Panel.UpdatePanelContent();
+                return device;
+            }
+
+            /// <summary>Opens the button's page and clicks it; returns when its progress form has closed.</summary>
+            public void Click(string name)
+            {
+                Button button = Ctl<Button>(name);
+                for (Control c = button; c != null; c = c.Parent)
+                    if (c is TabPage)
+                        ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+                Application.DoEvents();
+                button.PerformClick();
+                Application.DoEvents();
+            }
+
+            public void Dispose()
+            {
+                closer.Stop();
+                Main.Close();
+                StandIn.Dispose();
+            }
+        }
+
+        static void Pump(Func<bool> done, int milliseconds = 60000)
+        {
+            for (var watch = System.Diagnostics.Stopwatch.StartNew(); !done() && watch.ElapsedMilliseconds < milliseconds;)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            Assert.True(done(), "timed out");
+        }
+
+        /// <summary>What the gear at this address holds now, read without the panel.</summary>
+        static DaliDeviceParameter ReadBack(Host host, int address)
+        {
+            var device = new DaliDeviceParameter((byte)address, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
+            host.Dali.ReadDeviceInfo(device, s => false);
+            return device;
+        }
+
+        [Fact]
+        public void L1_ScanFindsAddressedAndAddressesTheRest()
+        {
+            using (var host = new Host(Gear))
+            {
+                var dialog = new DaliAddressDialog(host.Dali, host.Panel.BroadcastdaliDeviceParameter, host.Main.deviceDictionary);
+                dialog.Show();
+                var search = (Button)Host.Field(dialog, "searchButton");
+                search.PerformClick();
+                Pump(() => host.Messages.Contains("Find 3 Devices"));
+                Assert.Equal(new[] { "Broadcast", "Led Device A0", "Led Device A2", "Led TC Device A1" }, host.Main.deviceDictionary.Keys.OrderBy(k => k));
+                Assert.Contains("DALI gear 2 short address 2", host.StandIn.Log);
+
+                ((RadioButton)Host.Field(dialog, "addressRadioButton")).Checked = true;
+                search.PerformClick();
+                Pump(() => host.Messages.Count(m => m == "Find 3 Devices") == 2);
+                Assert.Equal(new[] { "Broadcast", "Led Device A0", "Led Device A1", "Led Device A2" }, host.Main.deviceDictionary.Keys.OrderBy(k => k));
+                // The new random addresses put gear 2 first and gear 0 last.
+                Assert.Contains("DALI gear 0 short address 2", host.StandIn.Log);
+                Assert.Same(host.Panel.BroadcastdaliDeviceParameter, host.Main.deviceDictionary["Broadcast"]);
+                dialog.Close();
+            }
+        }
+
+        [Fact]
+        public void L2_ReadDeviceInformationShowsLevelsGroupsScenesCurrentsAndColourTemperature()
+        {
+            using (var host = new Host(Gear))
+            {
+                host.Select(0);
+                host.Click("btnReadDeviceInformation");
+                Assert.EndsWith("Success", host.Status);
+                Assert.Equal(new[] { "6", "1.00", "254", "254", "1", "7" },
+                    new[] { "txt_DeviceType", "txt_DeviceVersion", "txt_ActualLevel", "txt_MaxLevel", "txt_MinLevel", "txt_FadeRate" }.Select(host.Text));
+                Assert.True(host.Ctl<CheckBox>("cb_Group0").Checked && !host.Ctl<CheckBox>("cb_Group1").Checked);
+                Assert.True(host.Ctl<CheckBox>("chk_Scene1").Checked && !host.Ctl<CheckBox>("chk_Scene3").Checked);
+                Assert.Equal("254", host.Text("cmb_Scene1"));
+                Assert.Equal(new[] { "700", "700", "" }, new[] { "ch1CurrentTextBox", "ch2CurrentTextBox", "ch3CurrentTextBox" }.Select(host.Text));
+                Assert.Equal(1, host.Ctl<ComboBox>("cmb_DaliBusPowerSupplyState").SelectedIndex);
+
+                host.Select(1);
+                host.Click("btnReadDeviceInformation");
+                Assert.Equal(new[] { "8", "5988", "3003", "6493", "2702" },
+                    new[] { "txt_DeviceType", "txt_TcCoolest", "txt_TcWarmest", "txt_TcPhysicalCoolest", "txt_TcPhysicalWarmest" }.Select(host.Text));
+            }
+        }
+
+        [Fact]
+        public void L3_SaveAllWritesWhatThePanelShows()
+        {
+            using (var host = new Host(Gear))
+            {
+                host.Select(0);
+                host.Click("btnReadDeviceInformation");
+                host.Set("txt_MaxLevel", "200");
+                host.Set("txt_FadeTime", "3");
+                host.Ctl<ComboBox>("cmb_DimmingCurve").SelectedIndex = 1;
+                host.Ctl<CheckBox>("cb_Group9").Checked = true;
+                host.Ctl<CheckBox>("chk_Scene3").Checked = true;
+                host.Set("cmb_Scene3", "100");
+                host.Set("ch1CurrentTextBox", "500");
+                host.Panel.SaveAllParameter();
+                Assert.Empty(host.Messages);
+
+                DaliDeviceParameter gear = ReadBack(host, 0);
+                Assert.Equal(new byte[] { 200, 3, 1, 0x02, 0x01, 100, 0xFE }, new[] { gear.MaxLevel, gear.FadeTime, gear.DimmingCurve, gear.GroupH, gear.GroupL, gear.GetScene(3), gear.GetScene(1) });
+                Assert.Equal("500", gear.Current[0]);
+
+                // A scene level that is no number stops the save with a message, and nothing is written.
+                host.Set("cmb_Scene3", "abc");
+                host.Set("txt_MaxLevel", "100");
+                host.Panel.SaveAllParameter();
+                Assert.Equal(new[] { "wrong scene level" }, host.Messages);
+                Assert.Equal(200, ReadBack(host, 0).MaxLevel);
+            }
+        }
+
+        [Fact]
+        public void L4_DeviceSettingIsReadAndSavedThenAddressesRefreshed()
+        {
+            using (var host = new Host(Gear))
+            {
+                host.Main.deviceDictionary["Led Device A9"] = new DaliDeviceParameter(9, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
+                host.Select(0);
+                host.Click("btnReadDeviceSetting");
+                Assert.Equal(3, host.Ctl<ComboBox>("cbDimmingStrategy").SelectedIndex);
+                Assert.Equal(1, host.Ctl<ComboBox>("cbOutputSetCh1").SelectedIndex);
+                Assert.Equal(80, host.Ctl<NumericUpDown>("ntcNumericUpDown").Value);
+                Assert.Equal("2700", host.Text("txtCctPhysicalWarmest"));
+
+                host.Ctl<ComboBox>("cbDimmingStrategy").SelectedIndex = 1;
+                host.Set("txtCctLogicalCoolest", "5500");
+                host.Answer = "Yes";
+                host.Click("btnSaveDeviceSetting");
+                Pump(() => !host.Main.deviceDictionary.ContainsKey("Led Device A9"));
+                Assert.Contains(host.Messages, m => m.StartsWith("After Save device setting"));
+                Assert.Equal(new[] { "Broadcast", "Led Device A0" }, host.Main.deviceDictionary.Keys);
+
+                var gear = new DaliDeviceParameter(0, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
+                host.Dali.ReadDaliEepromBank(gear, s => false);
+                Assert.Equal(1, gear.DimmingStrategy);
+                Assert.Equal(5500, gear.TCCoolValueKelvin);
+            }
+        }
+
+        [Fact]
+        public void L5_PowerOnDelayIsSavedInStepsOfFiveAndReadBack()
+        {
+            using (var host = new Host(Gear))
+            {
+                host.Select(0);
+                host.Set("txtPowerOnDelayTime", "1234");
+                host.Ctl<ComboBox>("cbMemoryBanckLock").SelectedIndex = 1;
+                host.Click("btnSaveDaliPowerOnDelay");
+                Assert.Equal("1230", host.Text("txtPowerOnDelayTime"));
+                host.Set("txtPowerOnDelayTime", "0");
+                host.Ctl<ComboBox>("cbMemoryBanckLock").SelectedIndex = 0;
+                host.Click("btnReadDaliPowerOnDelay");
+                Assert.Equal("1230", host.Text("txtPowerOnDelayTime"));
+                Assert.Equal(1, host.Ctl<ComboBox>("cbMemoryBanckLock").SelectedIndex);
+                Assert.Empty(host.Messages);
+            }
+        }
+
+        [Fact]
+        public void L6_DualStrategyIsReadAndSaved()
+        {
+            using (var host = new Host(Gear))
+            {
+                host.Select(0);
+                host.Click("btnReadDeviceInformation");
+                host.Click("btn_TripleRead");
+                Assert.Equal("Dual", host.Ctl<TabPage>("tp_Triple").Text);
+                Assert.Equal(0, host.Ctl<ComboBox>("cmb_DimmingStrategy").SelectedIndex);
+                host.Ctl<ComboBox>("cmb_DimmingStrategy").SelectedIndex = 1;
+                host.Click("btn_TripleSave");
+                Assert.Equal(3, ReadBack(host, 0).Bank19.DimmingStrategy);
+            }
+        }
+
+        [Fact]
+        public void L7_CloIsReadIntoBoxesAndChartAndSaved()
+        {
+            using (var host = new Host(Gear))
+            {
+                host.Select(0);
+                host.Click("btn_colRead");
+                Assert.True(host.Ctl<RadioButton>("rbCLOEnable").Checked);
+                Assert.Equal(new[] { "25000", "85" }, new[] { "txtCLOHour2", "txtCLOLev2" }.Select(host.Text));
+                Assert.Equal(new System.Drawing.PointF(25000, 85), host.Ctl<ElriMex.Controls.CLOLine>("pbCLO").CLOValues[1]);
+
+                host.Set("txtCLOLev1", "70");
+                host.Click("btn_cloSave");
+                Assert.Equal("Update CLO Success", host.Status);
+                Assert.Empty(host.Messages);
+                var gear = new DaliDeviceParameter(0, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
+                host.Dali.ReadCLO(gear);
+                Assert.Equal(70, gear.DaliClo.CLOLevelList[0]);
+            }
+        }
+
+        [Fact]
+        public void L8_D4iBanksAreShownAndTheirWritablePartsSaved()
+        {
+            using (var host = new Host(Gear))
+            {
+                host.Select(0);
+                host.Click("btnReadEnergyMeter");
+                Assert.Equal(new[] { "12345000", "42" }, new[] { "txt_ActiveEnergy", "txt_ActivePower" }.Select(host.Text));
+                host.Click("btn_controlGearDMRead");
+                Assert.Equal(new[] { "24.00", "100", "230", "0.95", "30" },
+                    new[] { "txt_operatingTime", "txt_startCounter", "txt_supplyVolt", "txt_powerFacter", "txt_temperature" }.Select(host.Text));
+
+                host.Click("btn_lightSourceRead");
+                Assert.Equal(new[] { "5", "2.00", "30.00" }, new[] { "txt_lsStartCounterResettable", "txt_lsOntimeResettable", "txt_lsVoltage" }.Select(host.Text));
+                host.Set("txt_lsStartCounterResettable", "0");
+                host.Set("txt_lsOntimeResettable", "1.5");
+                host.Click("btn_lightSourceSave");
+
+                host.Click("btn_luminaireRead");
+                Assert.Equal(new[] { "50", "25", "10000" }, new[] { "txt_luRatedMedianUsefulLifeOfLumimaire", "txt_LuInternalControlGearReferenceTemperature", "txt_luRatedMedianUsefulLightSourceStarts" }.Select(host.Text));
+                host.Set("txt_luRatedMedianUsefulLifeOfLumimaire", "60");
+                host.Click("btn_luminaireSave");
+                Assert.Equal("Write Luminaire Maintenance data. Success", host.Status);
+
+                host.Click("btn_luGeneralRead");
+                Assert.Equal("12345", host.Text("txt_luGTIN"));
+                host.Set("txt_luCri", "90");
+                host.Set("txt_luLuminaireColor", "white");
+                host.Click("btn_luGeneralSave");
+                Assert.Empty(host.Messages);
+
+                var gear = new DaliDeviceParameter(0, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
+                host.Dali.ReadLightSourceDiagnosticsAndMaintenance(gear, s => false);
+                host.Dali.ReadLuminaireMaintenance(gear);
+                host.Dali.ReadLuminaireGeneral(gear, s => false);
+                Assert.Equal(new uint[] { 0, 5400 }, new[] { gear.Bank206LightSourceDM.StartCounterResettable, gear.Bank206LightSourceDM.OnTimeResettable });
+                Assert.Equal(60, gear.Bank207LuminaireM.RatedMedianUsefulLifeOfLuminaire);
+                Assert.Equal(90, gear.Bank1.Cri);
+                Assert.Equal("white", System.Text.Encoding.ASCII.GetString(gear.Bank1.LuminaireColor).TrimEnd('\0'));
+            }
+        }
+
+        [Fact]
+        public void L9_VersionsOfTheListedDevicesAreShown()
+        {
+            using (var host = new Host(Gear))
+            {
+                host.Select(1);
+                host.Select(0);
+                var shown = new List<string>();
+                host.Dialog = form =>
+                {
+                    var list = (ListView)Host.Field(form, "versionListView");
+                    shown.AddRange(list.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
+                    form.Close();
+                };
+                host.Click("btnRead");
+                Assert.Equal(new[] { "A1 1.00", "A0 1.00" }, shown);
+            }
+        }
+
+        [Fact]
+        public void L10_BulkUpgradeDownloadsTheFileToEachChosenDevice()
+        {
+            using (var host = new Host(Gear))
+            {
+                host.Select(0);
+                host.Select(1);
+                host.Main.deviceDictionary.Remove("Broadcast");
+                host.FileName = Path.GetTempFileName();
+                File.WriteAllBytes(host.FileName, Enumerable.Range(0, 100).Select(i => (byte)i).ToArray());
+                var form = new BulkUpgradingForm(host.Main.deviceDictionary, host.Dali);
+                form.Show();
+                var all = (DataGridView)Host.Field(form, "dgv_allDrivers");
+                foreach (DataGridViewRow row in all.Rows)
+                    row.Selected = true;
+                ((Button)Host.Field(form, "btn_Add")).PerformClick();
+                var chosen = (DataGridView)Host.Field(form, "dgv_driversForUpgrading");
+                Assert.Equal(2, chosen.Rows.Count);
+                host.FileDialog = (OpenFileDialog)Host.Field(form, "openFirmwareFileDialog");
+                ((Button)Host.Field(form, "btn_start")).PerformClick();
+                Pump(() => ((Button)Host.Field(form, "btn_start")).Enabled && chosen.Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells[3].Value == "Success"));
+                Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(host.StandIn.Log, "firmware image received: 100 bytes").Count);
+                form.Close();
+            }
+        }
+    }
+}
