@@ -315,6 +315,13 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(new[] { "25000", "85" }, new[] { "txtCLOHour2", "txtCLOLev2" }.Select(host.Text));
                 Assert.Equal(new System.Drawing.PointF(25000, 85), host.Ctl<ElriMex.Controls.CLOLine>("pbCLO").CLOValues[1]);
 
+                // A level below the one before it is refused and marked; nothing is sent.
+                host.Set("txtCLOLev3", "10");
+                host.Click("btn_cloSave");
+                Assert.Equal(System.Drawing.Color.Red, host.Ctl<TextBox>("txtCLOLev2").ForeColor);
+                Assert.DoesNotContain("bank 9 location", host.StandIn.Log);
+
+                host.Set("txtCLOLev3", "90");
                 host.Set("txtCLOLev1", "70");
                 host.Click("btn_cloSave");
                 Assert.Equal("Update CLO Success", host.Status);
@@ -377,6 +384,8 @@ namespace SmartKeyTool.Tests
                 var shown = new List<string>();
                 host.Dialog = form =>
                 {
+                    if (!(form is InfoReadForm))
+                        return;
                     var list = (ListView)Host.Field(form, "versionListView");
                     shown.AddRange(list.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text));
                     form.Close();
@@ -409,6 +418,30 @@ namespace SmartKeyTool.Tests
                 Pump(() => ((Button)Host.Field(form, "btn_start")).Enabled && chosen.Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells[3].Value == "Success"));
                 Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(host.StandIn.Log, "firmware image received: 100 bytes").Count);
                 form.Close();
+
+                // The selected device's own update: browse for the file, download, close.
+                bool started = false;
+                host.Dialog = dialog =>
+                {
+                    if (!(dialog is FirmwareDownloadDialog))
+                        return;
+                    if (host.Messages.Contains("Download Success"))
+                        dialog.Close();
+                    else if (!started)
+                    {
+                        started = true;
+                        host.FileDialog = (OpenFileDialog)Host.Field(dialog, "openFirmwareFileDialog");
+                        // After this tick: a dialog opened inside a tick would get no ticks of its own.
+                        dialog.BeginInvoke(new Action(() =>
+                        {
+                            ((Button)Host.Field(dialog, "browseButton")).PerformClick();
+                            ((Button)Host.Field(dialog, "downLoadButton")).PerformClick();
+                        }));
+                    }
+                };
+                host.Panel.UpdateFirmware();
+                Assert.Contains("Download Success", host.Messages);
+                Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(host.StandIn.Log, "firmware image received: 100 bytes").Count);
             }
         }
     }
