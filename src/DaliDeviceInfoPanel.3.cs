@@ -274,6 +274,8 @@ namespace SmartKeyTool
                     // its entries must match the device's scene numbers.
                     scene_apply |= (1 << (cur_scene));
                 }
+                else
+                    daliDeviceParameter.SetScene(cur_scene, 0xFF); // not in the scene
                 ++cur_scene;
 
 

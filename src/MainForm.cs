@@ -63,7 +63,7 @@ namespace SmartKeyTool
         }
 
         /// <summary>
-        /// Gives 255 for Broadcast. For nodes named "Led Device A&lt;n&gt;", it gives n when n
+        /// Gives 255 for Broadcast. For nodes named "Led [TC ]Device A&lt;n&gt;", it gives n when n
         /// parses as a byte. Any other node, or no selection, returns false with addr set to 0.
         /// </summary>
         public bool GetAddress(out int addr)
@@ -78,9 +78,9 @@ namespace SmartKeyTool
                     addr = 255;
                     return true;
                 }
-                else if (nodeStr.Length > 12 && nodeStr.Substring(0,12) == "Led Device A")
+                else if (nodeStr.Length > 12 && nodeStr.Substring(0,12) == "Led Device A" || nodeStr.StartsWith("Led TC Device A"))
                 {
-                    string address = nodeStr.Substring(12);
+                    string address = nodeStr.Substring(nodeStr.LastIndexOf('A') + 1);
                     byte a = 0;
                     bool success = Byte.TryParse(address, out a);
                     if (success == true)

@@ -113,14 +113,14 @@ namespace SmartKeyTool.Tests
             }
 
             /// <summary>Lists the devices in MainForm's tree and selects one, as a click on its node does.</summary>
-            public DaliDeviceParameter Select(int address)
+            public DaliDeviceParameter Select(int address, string name = "Led Device A")
             {
                 var device = new DaliDeviceParameter((byte)address, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
                 Main.deviceDictionary["Broadcast"] = Panel.BroadcastdaliDeviceParameter;
-                Main.deviceDictionary["Led Device A" + address] = device;
+                Main.deviceDictionary[name + address] = device;
                 Main.UpdateDeviceTreeView();
                 var tree = (TreeView)Field(Main, "devicesTree");
-                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "Led Device A" + address);
+                tree.SelectedNode = tree.Nodes.Cast<TreeNode>().First(n => n.Text == name + address);
                 Panel.SetCurrentDevice(device);
                 Panel.UpdatePanelContent();
                 return device;
@@ -204,7 +204,8 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(new[] { "700", "700", "" }, new[] { "ch1CurrentTextBox", "ch2CurrentTextBox", "ch3CurrentTextBox" }.Select(host.Text));
                 Assert.Equal(1, host.Ctl<ComboBox>("cmb_DaliBusPowerSupplyState").SelectedIndex);
 
-                host.Select(1);
+                // The scan lists a DT8 colour-temperature gear under this name.
+                host.Select(1, "Led TC Device A");
                 host.Click("btnReadDeviceInformation");
                 Assert.Equal(new[] { "8", "5988", "3003", "6493", "2702" },
                     new[] { "txt_DeviceType", "txt_TcCoolest", "txt_TcWarmest", "txt_TcPhysicalCoolest", "txt_TcPhysicalWarmest" }.Select(host.Text));
@@ -224,12 +225,13 @@ namespace SmartKeyTool.Tests
                 host.Ctl<CheckBox>("cb_Group9").Checked = true;
                 host.Ctl<CheckBox>("chk_Scene3").Checked = true;
                 host.Set("cmb_Scene3", "100");
+                host.Ctl<CheckBox>("chk_Scene1").Checked = false;
                 host.Set("ch1CurrentTextBox", "500");
                 host.Panel.SaveAllParameter();
                 Assert.Empty(host.Messages);
 
                 DaliDeviceParameter gear = ReadBack(host, 0);
-                Assert.Equal(new byte[] { 200, 3, 1, 0x02, 0x01, 100, 0xFE }, new[] { gear.MaxLevel, gear.FadeTime, gear.DimmingCurve, gear.GroupH, gear.GroupL, gear.GetScene(3), gear.GetScene(1) });
+                Assert.Equal(new byte[] { 200, 3, 1, 0x02, 0x01, 100, 0xFF }, new[] { gear.MaxLevel, gear.FadeTime, gear.DimmingCurve, gear.GroupH, gear.GroupL, gear.GetScene(3), gear.GetScene(1) });
                 Assert.Equal("500", gear.Current[0]);
 
                 // A scene level that is no number stops the save with a message, and nothing is written.

@@ -25,9 +25,9 @@ namespace SmartKeyTool
                     addr = 255;
                     return true;
                 }
-                else if (nodeStr.Length > 12 && nodeStr.Substring(0,12) == "Led Device A")
+                else if (nodeStr.Length > 12 && nodeStr.Substring(0,12) == "Led Device A" || nodeStr.StartsWith("Led TC Device A"))
                 {
-                    string address = nodeStr.Substring(12);
+                    string address = nodeStr.Substring(nodeStr.LastIndexOf('A') + 1);
                     byte a = 0;
                     bool success = Byte.TryParse(address, out a);
                     if (success == true)
