@@ -57,8 +57,9 @@ namespace SmartKeyTool
         }
 
         /// <summary>
-        /// This has a side effect: it copies the radio button state into DaliClo.Enable before
-        /// checking. When there is no CLO data, or CLO is turned off, the profile counts as valid.
+        /// This has side effects: it copies the radio button state into DaliClo.Enable before
+        /// checking, and a valid profile into DaliClo. When there is no CLO data, or CLO is turned
+        /// off, the profile counts as valid.
         /// </summary>
         public bool ValidateCLO()
         {
@@ -69,7 +70,7 @@ namespace SmartKeyTool
                 if (daliDeviceParameter.DaliClo.Enable)
                 {
                     // Levels are checked first; && skips the hour check if any level fails.
-                    return ValidateCLOLevel(false) && ValidateCLOHour(false);
+                    return ValidateCLOLevel(false) && ValidateCLOHour(false) && UpdateCLOFromTextBox();
                 }
             }
             return true;
@@ -771,8 +772,9 @@ namespace SmartKeyTool
             try
             {
                 AsyncResult ar = (AsyncResult)ir;
-                Action<DaliDeviceParameter> asyncAction = (Action<DaliDeviceParameter>)ar.AsyncDelegate;
-                asyncAction.EndInvoke(ir);
+                // The read passes Action<DaliDeviceParameter>, the save Action<DaliDeviceParameter, Func<string, bool>>.
+                Action<DaliDeviceParameter> asyncAction = ar.AsyncDelegate as Action<DaliDeviceParameter>;
+                if (asyncAction != null) asyncAction.EndInvoke(ir); else ((Action<DaliDeviceParameter, Func<string, bool>>)ar.AsyncDelegate).EndInvoke(ir);
 
                 var form = (ProgressForm)ir.AsyncState;
                 this.Invoke(new Action(UpdateLuminaireContent));
