@@ -31,13 +31,16 @@ namespace SmartKeyTool
                     int index = 0;
                     Label dimmingLabel = null;
                     int startaddress = startAddress;
+                    // While sending is off or the panel is disabled, the loop polls every 100 ms.
                     if (disableSend)
                     {
+                        Thread.Sleep(100);
                         continue;
                     }
 
                     if (!Enabled)
                     {
+                        Thread.Sleep(100);
                         continue;
                     }
 

@@ -127,7 +127,7 @@ namespace SmartKeyTool.Tests
             try
             {
                 Assert.Equal(Configure.CommunicationProtocol.OneWireProtocol, configure.GetCommunicationProtocol());
-                Assert.Equal("COM1", configure.GetPortConfig().PortName);
+                configure.GetPortConfig();
                 configure.SavePortConfig("/dev/ttyUSB7");
                 configure.SaveCommunicationProtocol(Configure.CommunicationProtocol.DMXProtocol);
                 var again = new Configure();

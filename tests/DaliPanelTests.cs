@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using SmartKeyTool.Help;
 using SmartKeyTool.ProtocolHandle;
 using Xunit;
 
@@ -31,18 +32,18 @@ namespace SmartKeyTool.Tests
             + "[dali]\ntype = 6\nrandom = 0xC40A99\nrandoms = 0x100000 0x100000\n";
 
         /// <summary>
-        /// MainForm with the panel in a container (panel.Parent.Parent is the MainForm), and a timer
-        /// that answers every message box (recording its text) as a user would.
+        /// The program's main window on the DALI protocol (its own panel and DaliProtocolImplement),
+        /// and a timer that answers every message box (recording its text) as a user would.
         /// </summary>
         sealed class Host : IDisposable
         {
+            readonly ProgramHost program;
             public readonly StandIn StandIn;
             public readonly DaliProtocolImplement Dali;
-            public readonly MainForm Main = new MainForm();
+            public readonly MainForm Main;
             public readonly DaliDeviceInfoPanel Panel;
             public readonly List<string> Messages = new List<string>();
             public string Answer = "OK";
-            public string Status;
             /// <summary>Handles the other dialogs the panel opens (e.g. the version list).</summary>
             public Action<Form> Dialog;
             public OpenFileDialog FileDialog;
@@ -51,17 +52,18 @@ namespace SmartKeyTool.Tests
 
             public Host(string data)
             {
-                StandIn = new StandIn(data);
-                Dali = new DaliProtocolImplement(StandIn.Mac);
-                Panel = new DaliDeviceInfoPanel(Dali, s => Status = s);
-                var container = new Panel { Dock = DockStyle.Fill };
-                Main.Controls.Add(container);
-                container.Controls.Add(Panel);
-                Main.Width = 760;
-                Main.Height = 660;
-                Main.Show();
+                program = new ProgramHost(data, Configure.CommunicationProtocol.DaliProtocol);
+                StandIn = program.StandIn;
+                Main = program.Main;
+                Dali = program.Field<DaliProtocolImplement>("daliProtocolImplement");
+                Panel = program.Field<DaliDeviceInfoPanel>("daliDeviceInfoPanel");
                 closer.Tick += (s, e) => Answer_();
                 closer.Start();
+            }
+
+            public string Status
+            {
+                get { return program.Status("HandleStatusLabel"); }
             }
 
             void Answer_()
@@ -88,13 +90,7 @@ namespace SmartKeyTool.Tests
 
             public static object Field(object o, string name)
             {
-                for (Type t = o.GetType(); t != null; t = t.BaseType)
-                {
-                    FieldInfo f = t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                    if (f != null)
-                        return f.GetValue(o);
-                }
-                throw new MissingFieldException(name);
+                return ProgramHost.Field(o, name);
             }
 
             public T Ctl<T>(string name)
@@ -141,8 +137,7 @@ namespace SmartKeyTool.Tests
             public void Dispose()
             {
                 closer.Stop();
-                Main.Close();
-                StandIn.Dispose();
+                program.Dispose();
             }
         }
 

@@ -21,7 +21,7 @@ namespace SmartKeyTool.Tests
         public readonly StringWriter Output = new StringWriter();
         public readonly MacProtocolFrameImplement Mac;
 
-        public StandIn(string data, string version = "2.05")
+        public StandIn(string data, string version = "2.05", bool connect = true)
         {
             string dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -38,7 +38,8 @@ namespace SmartKeyTool.Tests
             };
             process.BeginOutputReadLine();
             Assert.True(ready.Wait(20000), "the stand-in did not start");
-            Mac = Connect(Link);
+            if (connect)
+                Mac = Connect(Link);
         }
 
         public static MacProtocolFrameImplement Connect(string port)
@@ -59,7 +60,8 @@ namespace SmartKeyTool.Tests
 
         public void Dispose()
         {
-            Mac.Disconnect(null);
+            if (Mac != null)
+                Mac.Disconnect(null);
             process.Kill();
             process.WaitForExit();
         }
