@@ -33,7 +33,8 @@ namespace SmartKeyTool.Tests
 
         /// <summary>
         /// The program's main window on the DALI protocol (its own panel and DaliProtocolImplement),
-        /// and a timer that answers every message box (recording its text) as a user would.
+        /// whose timer answers the message boxes; Dialog plays the other dialogs, and FileDialog,
+        /// once set, is answered with FileName.
         /// </summary>
         sealed class Host : IDisposable
         {
@@ -42,13 +43,9 @@ namespace SmartKeyTool.Tests
             public readonly DaliProtocolImplement Dali;
             public readonly MainForm Main;
             public readonly DaliDeviceInfoPanel Panel;
-            public readonly List<string> Messages = new List<string>();
-            public string Answer = "OK";
-            /// <summary>Handles the other dialogs the panel opens (e.g. the version list).</summary>
             public Action<Form> Dialog;
             public OpenFileDialog FileDialog;
             public string FileName;
-            readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
 
             public Host(string data)
             {
@@ -57,35 +54,34 @@ namespace SmartKeyTool.Tests
                 Main = program.Main;
                 Dali = program.Field<DaliProtocolImplement>("daliProtocolImplement");
                 Panel = program.Field<DaliDeviceInfoPanel>("daliDeviceInfoPanel");
-                closer.Tick += (s, e) => Answer_();
-                closer.Start();
+                program.Handle = form =>
+                {
+                    if (FileDialog != null && form == Field(FileDialog, "form"))
+                    {
+                        ((ComboBox)Field(FileDialog, "fileNameComboBox")).Text = FileName;
+                        ((Button)Field(FileDialog, "openSaveButton")).PerformClick();
+                        return true;
+                    }
+                    if (Dialog == null || form is ProgressForm || form.GetType().Name == "MessageBoxForm")
+                        return false;
+                    Dialog(form);
+                    return true;
+                };
+            }
+
+            public List<string> Messages
+            {
+                get { return program.Messages; }
+            }
+
+            public string Answer
+            {
+                set { program.Answer = value; }
             }
 
             public string Status
             {
                 get { return program.Status("HandleStatusLabel"); }
-            }
-
-            void Answer_()
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (form.GetType().Name != "MessageBoxForm")
-                    {
-                        if (Dialog != null && form != Main && !(form is ProgressForm) && form.Visible)
-                            Dialog(form);
-                        continue;
-                    }
-                    Messages.Add((string)Field(form, "msgbox_text"));
-                    Button button = ((Button[])Field(form, "buttons")).FirstOrDefault(b => b != null && b.Text.Replace("&", "") == Answer)
-                        ?? ((Button[])Field(form, "buttons")).First(b => b != null);
-                    button.PerformClick();
-                }
-                if (FileDialog != null && ((Form)Field(FileDialog, "form")).Visible)
-                {
-                    ((ComboBox)Field(FileDialog, "fileNameComboBox")).Text = FileName;
-                    ((Button)Field(FileDialog, "openSaveButton")).PerformClick();
-                }
             }
 
             public static object Field(object o, string name)
@@ -136,7 +132,6 @@ namespace SmartKeyTool.Tests
 
             public void Dispose()
             {
-                closer.Stop();
                 program.Dispose();
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -11,15 +12,25 @@ namespace SmartKeyTool.Tests
     /// <summary>
     /// The program's main window as Program.Main starts it, after Configure.dat was pointed at a
     /// stand-in of its own and the given protocol, as a user does in Settings. It returns once the
-    /// window has found the Smart Key.
+    /// window has found the Smart Key. While it runs, a timer plays the user at the modal boxes
+    /// that open: Handle gets each one first (true = handled); a message box it leaves is answered
+    /// with the button named Answer (else its first) and its text kept in Messages.
     /// </summary>
     public sealed class ProgramHost : IDisposable
     {
         public readonly StandIn StandIn;
         public readonly MainForm Main;
+        public readonly List<string> Messages = new List<string>();
+        public Func<Form, bool> Handle = form => false;
+        public string Answer = "OK";
+        readonly System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
 
-        public ProgramHost(string data, Configure.CommunicationProtocol protocol, string version = "2.05")
+        public ProgramHost(string data, Configure.CommunicationProtocol protocol, string version = "2.05", Func<Form, bool> handle = null)
         {
+            if (handle != null)
+                Handle = handle;
+            user.Tick += (s, e) => Play();
+            user.Start();
             StandIn = new StandIn(data, version, false);
             var configure = new Configure();
             configure.GetPortConfig();
@@ -27,7 +38,19 @@ namespace SmartKeyTool.Tests
             configure.SaveCommunicationProtocol(protocol);
             Main = new MainForm();
             Main.Show();
-            Wait(() => Status("smartKeyStatusLabel").StartsWith("Smart Key:"));
+            Wait(() => Status("smartKeyStatusLabel") != "Smart Key:");
+        }
+
+        void Play()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+            {
+                if (Handle(form) || form.GetType().Name != "MessageBoxForm")
+                    continue;
+                Messages.Add((string)Field(form, "msgbox_text"));
+                Button[] buttons = ((Button[])Field(form, "buttons")).Where(b => b != null).ToArray();
+                (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == Answer) ?? buttons[0]).PerformClick();
+            }
         }
 
         public T Field<T>(string name)
@@ -72,7 +95,9 @@ namespace SmartKeyTool.Tests
 
         public void Dispose()
         {
-            Main.Close();
+            user.Stop();
+            if (!Main.IsDisposed)
+                Main.Close();
             Main.Dispose();
             StandIn.Dispose();
         }
