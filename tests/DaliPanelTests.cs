@@ -406,6 +406,7 @@ namespace SmartKeyTool.Tests
                 var chosen = (DataGridView)Host.Field(form, "dgv_driversForUpgrading");
                 Assert.Equal(2, chosen.Rows.Count);
                 host.FileDialog = (OpenFileDialog)Host.Field(form, "openFirmwareFileDialog");
+                host.FileDialog.InitialDirectory = Path.GetTempPath();
                 ((Button)Host.Field(form, "btn_start")).PerformClick();
                 Pump(() => ((Button)Host.Field(form, "btn_start")).Enabled && chosen.Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells[3].Value == "Success"));
                 Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(host.StandIn.Log, "firmware image received: 100 bytes").Count);
@@ -423,6 +424,7 @@ namespace SmartKeyTool.Tests
                     {
                         started = true;
                         host.FileDialog = (OpenFileDialog)Host.Field(dialog, "openFirmwareFileDialog");
+                        host.FileDialog.InitialDirectory = Path.GetTempPath();
                         // After this tick: a dialog opened inside a tick would get no ticks of its own.
                         dialog.BeginInvoke(new Action(() =>
                         {

@@ -154,7 +154,15 @@ namespace SmartKeyTool.Tests
                 const string title = "0-10 V Driver Firmware Download";
                 string result = null;
                 AsUser(panel.UpdateFirmware,
-                    () => { var d = Open(title); if (d != null) Click(d, "Browse"); return d != null; },
+                    () =>
+                    {
+                        var d = Open(title);
+                        if (d == null) return false;
+                        ((OpenFileDialog)typeof(FirmwareDownloadDialog).GetField("openFirmwareFileDialog", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .GetValue(d)).InitialDirectory = Path.GetTempPath();
+                        Click(d, "Browse");
+                        return true;
+                    },
                     () =>
                     {
                         var chooser = Open("Open");
