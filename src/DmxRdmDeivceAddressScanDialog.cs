@@ -798,6 +798,8 @@ namespace SmartKeyTool
 
                 this.Invoke(new Action(() =>
                 {
+                    // The status no longer reads "Set ...", so the dialog may close again.
+                    searchLabel.Text = "Success to write device parameter";
                     MessageBox.Show("Success to write device parameter", "Message");
                 }));
 
@@ -806,6 +808,7 @@ namespace SmartKeyTool
             {
                 this.Invoke(new Action(() =>
                 {
+                    searchLabel.Text = "Fail to Write Device Parameter";
                     MessageBox.Show("Fail to Write Device Parameter", "Error");
                 }));
             }

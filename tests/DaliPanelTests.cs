@@ -395,7 +395,9 @@ namespace SmartKeyTool.Tests
                 host.Select(0);
                 host.Select(1);
                 host.Main.deviceDictionary.Remove("Broadcast");
-                host.FileName = Path.GetTempFileName();
+                // The file sits alone in a folder of its own: Mono's file dialog can deadlock while
+                // it is still listing a large folder such as /tmp.
+                host.FileName = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "firmware.bin");
                 File.WriteAllBytes(host.FileName, Enumerable.Range(0, 100).Select(i => (byte)i).ToArray());
                 var form = new BulkUpgradingForm(host.Main.deviceDictionary, host.Dali);
                 form.Show();
@@ -406,7 +408,7 @@ namespace SmartKeyTool.Tests
                 var chosen = (DataGridView)Host.Field(form, "dgv_driversForUpgrading");
                 Assert.Equal(2, chosen.Rows.Count);
                 host.FileDialog = (OpenFileDialog)Host.Field(form, "openFirmwareFileDialog");
-                host.FileDialog.InitialDirectory = Path.GetTempPath();
+                host.FileDialog.InitialDirectory = Path.GetDirectoryName(host.FileName);
                 ((Button)Host.Field(form, "btn_start")).PerformClick();
                 Pump(() => ((Button)Host.Field(form, "btn_start")).Enabled && chosen.Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells[3].Value == "Success"));
                 Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(host.StandIn.Log, "firmware image received: 100 bytes").Count);
@@ -424,7 +426,7 @@ namespace SmartKeyTool.Tests
                     {
                         started = true;
                         host.FileDialog = (OpenFileDialog)Host.Field(dialog, "openFirmwareFileDialog");
-                        host.FileDialog.InitialDirectory = Path.GetTempPath();
+                        host.FileDialog.InitialDirectory = Path.GetDirectoryName(host.FileName);
                         // After this tick: a dialog opened inside a tick would get no ticks of its own.
                         dialog.BeginInvoke(new Action(() =>
                         {

@@ -183,6 +183,7 @@ namespace SmartKeyTool.Tests
                 foreach (string set in new[] { "1000: 01", "00F0: 00 64", "0082: 46 72 6F 6E 74" })
                     Assert.Contains("RDM 030300000021 SET " + set, host.StandIn.Log);
                 dialog.Close();
+                Assert.True(dialog.IsDisposed); // no write is still running
             }
         }
 

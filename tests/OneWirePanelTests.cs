@@ -146,7 +146,9 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void FirmwareUpdateSendsTheChosenFile()
         {
-            string file = Path.Combine(Path.GetTempPath(), "onewire-" + Guid.NewGuid().ToString("N") + ".bin");
+            // The file sits alone in a folder of its own: Mono's file dialog can deadlock while it
+            // is still listing a large folder such as /tmp.
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "onewire.bin");
             File.WriteAllBytes(file, Enumerable.Range(0, 100).Select(i => (byte)(i * 7)).ToArray());
             using (var standIn = new StandIn(SmartKeyAndOneWireTests.TwoChannelDriver))
             {
@@ -159,7 +161,7 @@ namespace SmartKeyTool.Tests
                         var d = Open(title);
                         if (d == null) return false;
                         ((OpenFileDialog)typeof(FirmwareDownloadDialog).GetField("openFirmwareFileDialog", BindingFlags.NonPublic | BindingFlags.Instance)
-                            .GetValue(d)).InitialDirectory = Path.GetTempPath();
+                            .GetValue(d)).InitialDirectory = Path.GetDirectoryName(file);
                         Click(d, "Browse");
                         return true;
                     },

@@ -96,6 +96,8 @@ namespace SmartKeyTool.Tests
         public void Dispose()
         {
             user.Stop();
+            // The DMX panel's dimming thread outlives the window: leave it idle.
+            Field<SmartKeyTool.ProtocolHandle.DmxRdmProtocolImplement>("dmxRdmProtocolImplement").DimmingStart = false;
             if (!Main.IsDisposed)
                 Main.Close();
             Main.Dispose();

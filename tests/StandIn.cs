@@ -18,12 +18,13 @@ namespace SmartKeyTool.Tests
     {
         readonly Process process;
         public readonly string Link;
+        readonly string dir;
         public readonly StringWriter Output = new StringWriter();
         public readonly MacProtocolFrameImplement Mac;
 
         public StandIn(string data, string version = "2.05", bool connect = true)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+            dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "standin.ini"), data);
             Link = Path.Combine(dir, "ttyUSB0");
@@ -64,6 +65,7 @@ namespace SmartKeyTool.Tests
                 Mac.Disconnect(null);
             process.Kill();
             process.WaitForExit();
+            Directory.Delete(dir, true);
         }
     }
 }
