@@ -38,7 +38,9 @@ namespace SmartKeyTool
                         continue;
                     }
 
-                    if (!Enabled)
+                    // Until the panel has its window, Mono's Invoke would run the label updates
+                    // below on this thread, while the window is being created on the UI thread.
+                    if (!Enabled || !IsHandleCreated)
                     {
                         Thread.Sleep(100);
                         continue;

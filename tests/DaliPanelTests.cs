@@ -136,16 +136,6 @@ namespace SmartKeyTool.Tests
             }
         }
 
-        static void Pump(Func<bool> done, int milliseconds = 60000)
-        {
-            for (var watch = System.Diagnostics.Stopwatch.StartNew(); !done() && watch.ElapsedMilliseconds < milliseconds;)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Assert.True(done(), "timed out");
-        }
-
         /// <summary>What the gear at this address holds now, read without the panel.</summary>
         static DaliDeviceParameter ReadBack(Host host, int address)
         {
@@ -163,13 +153,13 @@ namespace SmartKeyTool.Tests
                 dialog.Show();
                 var search = (Button)Host.Field(dialog, "searchButton");
                 search.PerformClick();
-                Pump(() => host.Messages.Contains("Find 3 Devices"));
+                ProgramHost.Wait(() => host.Messages.Contains("Find 3 Devices"));
                 Assert.Equal(new[] { "Broadcast", "Led Device A0", "Led Device A2", "Led TC Device A1" }, host.Main.deviceDictionary.Keys.OrderBy(k => k));
                 Assert.Contains("DALI gear 2 short address 2", host.StandIn.Log);
 
                 ((RadioButton)Host.Field(dialog, "addressRadioButton")).Checked = true;
                 search.PerformClick();
-                Pump(() => host.Messages.Count(m => m == "Find 3 Devices") == 2);
+                ProgramHost.Wait(() => host.Messages.Count(m => m == "Find 3 Devices") == 2);
                 Assert.Equal(new[] { "Broadcast", "Led Device A0", "Led Device A1", "Led Device A2" }, host.Main.deviceDictionary.Keys.OrderBy(k => k));
                 // The new random addresses put gear 2 first and gear 0 last.
                 Assert.Contains("DALI gear 0 short address 2", host.StandIn.Log);
@@ -250,7 +240,7 @@ namespace SmartKeyTool.Tests
                 host.Set("txtCctLogicalCoolest", "5500");
                 host.Answer = "Yes";
                 host.Click("btnSaveDeviceSetting");
-                Pump(() => !host.Main.deviceDictionary.ContainsKey("Led Device A9"));
+                ProgramHost.Wait(() => !host.Main.deviceDictionary.ContainsKey("Led Device A9"));
                 Assert.Contains(host.Messages, m => m.StartsWith("After Save device setting"));
                 Assert.Equal(new[] { "Broadcast", "Led Device A0" }, host.Main.deviceDictionary.Keys);
 
@@ -410,7 +400,7 @@ namespace SmartKeyTool.Tests
                 host.FileDialog = (OpenFileDialog)Host.Field(form, "openFirmwareFileDialog");
                 host.FileDialog.InitialDirectory = Path.GetDirectoryName(host.FileName);
                 ((Button)Host.Field(form, "btn_start")).PerformClick();
-                Pump(() => ((Button)Host.Field(form, "btn_start")).Enabled && chosen.Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells[3].Value == "Success"));
+                ProgramHost.Wait(() => ((Button)Host.Field(form, "btn_start")).Enabled && chosen.Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells[3].Value == "Success"));
                 Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(host.StandIn.Log, "firmware image received: 100 bytes").Count);
                 form.Close();
 

@@ -27,6 +27,8 @@ namespace SmartKeyTool.Tests
         /// <summary>Answers a dialog; false closes it with OK (message boxes are all answered so).</summary>
         public Func<Form, bool> Answer = dialog => false;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+        // Past its deadline the timer closes every box, so that a stuck test fails instead of stopping the run.
+        readonly DateTime deadline = DateTime.Now.AddMinutes(4);
 
         public const string Devices =
             "[rdm]\nuid = 03 03 00 00 00 21\naddress = 1\ntype = 0x30\nchannels = 2\nlabel = Hall\nsoftware = V 000002.20\n" +
@@ -55,7 +57,9 @@ namespace SmartKeyTool.Tests
             {
                 // Only the topmost box is answered; a progress box closes by itself.
                 Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (box != null && !(box is ProgressForm) && !Answer(box))
+                if (box != null && DateTime.Now > deadline)
+                    box.Close();
+                else if (box != null && !(box is ProgressForm) && !Answer(box))
                 {
                     FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Boxes.Add(text != null ? (string)text.GetValue(box) : box.Text);

@@ -24,28 +24,45 @@ namespace SmartKeyTool.Tests
         public Func<Form, bool> Handle = form => false;
         public string Answer = "OK";
         readonly System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
+        // Only the host of the running test plays; past its deadline it closes every box, so that a
+        // test stuck in a dialog fails instead of stopping the run.
+        static ProgramHost current;
+        readonly DateTime deadline = DateTime.Now.AddMinutes(4);
 
         public ProgramHost(string data, Configure.CommunicationProtocol protocol, string version = "2.05", Func<Form, bool> handle = null)
         {
             if (handle != null)
                 Handle = handle;
+            current = this;
             user.Tick += (s, e) => Play();
             user.Start();
-            StandIn = new StandIn(data, version, false);
-            var configure = new Configure();
-            configure.GetPortConfig();
-            configure.SavePortConfig(StandIn.Link);
-            configure.SaveCommunicationProtocol(protocol);
-            Main = new MainForm();
-            Main.Show();
-            Wait(() => Status("smartKeyStatusLabel") != "Smart Key:");
+            try
+            {
+                StandIn = new StandIn(data, version, false);
+                var configure = new Configure();
+                configure.GetPortConfig();
+                configure.SavePortConfig(StandIn.Link);
+                configure.SaveCommunicationProtocol(protocol);
+                Main = new MainForm();
+                Main.Show();
+                Wait(() => Status("smartKeyStatusLabel") != "Smart Key:");
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         void Play()
         {
+            if (current != this)
+                return;
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
             {
-                if (Handle(form) || form.GetType().Name != "MessageBoxForm")
+                if (DateTime.Now > deadline)
+                    form.Close();
+                if (DateTime.Now > deadline || Handle(form) || form.GetType().Name != "MessageBoxForm")
                     continue;
                 Messages.Add((string)Field(form, "msgbox_text"));
                 Button[] buttons = ((Button[])Field(form, "buttons")).Where(b => b != null).ToArray();
@@ -82,7 +99,7 @@ namespace SmartKeyTool.Tests
         }
 
         /// <summary>Pumps the message loop until the condition holds.</summary>
-        public static void Wait(Func<bool> done, int seconds = 30)
+        public static void Wait(Func<bool> done, int seconds = 60)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!done())
@@ -96,12 +113,16 @@ namespace SmartKeyTool.Tests
         public void Dispose()
         {
             user.Stop();
-            // The DMX panel's dimming thread outlives the window: leave it idle.
-            Field<SmartKeyTool.ProtocolHandle.DmxRdmProtocolImplement>("dmxRdmProtocolImplement").DimmingStart = false;
-            if (!Main.IsDisposed)
-                Main.Close();
-            Main.Dispose();
-            StandIn.Dispose();
+            if (Main != null)
+            {
+                // The DMX panel's dimming thread outlives the window: leave it idle.
+                Field<SmartKeyTool.ProtocolHandle.DmxRdmProtocolImplement>("dmxRdmProtocolImplement").DimmingStart = false;
+                if (!Main.IsDisposed)
+                    Main.Close();
+                Main.Dispose();
+            }
+            if (StandIn != null)
+                StandIn.Dispose();
         }
     }
 }
