@@ -27,7 +27,6 @@ namespace SmartKeyTool.Tests
         /// <summary>Answers a dialog; false closes it with OK (message boxes are all answered so).</summary>
         public Func<Form, bool> Answer = dialog => false;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-        // Past its deadline the timer closes every box, so that a stuck test fails instead of stopping the run.
         readonly DateTime deadline = DateTime.Now.AddMinutes(4);
 
         public const string Devices =
@@ -57,9 +56,7 @@ namespace SmartKeyTool.Tests
             {
                 // Only the topmost box is answered; a progress box closes by itself.
                 Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (box != null && DateTime.Now > deadline)
-                    box.Close();
-                else if (box != null && !(box is ProgressForm) && !Answer(box))
+                if (!ProgramHost.CloseAllPast(deadline) && box != null && !(box is ProgressForm) && !Answer(box))
                 {
                     FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Boxes.Add(text != null ? (string)text.GetValue(box) : box.Text);
@@ -141,8 +138,6 @@ namespace SmartKeyTool.Tests
         public void Dispose()
         {
             timer.Stop();
-            Rdm.DimmingStart = false; // the panel's dimming thread never ends: leave it idle
-            Thread.Sleep(150);
             Form.Dispose();
             StandIn.Dispose();
         }

@@ -169,7 +169,6 @@ namespace SmartKeyTool.Tests
                 {
                     again.Show();
                     Assert.Equal(new[] { "Broadcast", "Dmx 030300000021" }, Tree(again));
-                    ((SmartKeyTool.ProtocolHandle.DmxRdmProtocolImplement)ProgramHost.Field(again, "dmxRdmProtocolImplement")).DimmingStart = false;
                 }
             }
             File.Delete(saved);

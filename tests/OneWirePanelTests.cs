@@ -67,15 +67,13 @@ namespace SmartKeyTool.Tests
         static void AsUser(Action modal, params Func<bool>[] steps)
         {
             int next = 0;
-            DateTime deadline = DateTime.Now.AddMinutes(4); // then a stuck step fails instead of stopping the run
+            DateTime deadline = DateTime.Now.AddMinutes(4);
             using (var timer = new Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
                     timer.Stop();
-                    if (DateTime.Now > deadline)
-                        Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
-                    else if (next < steps.Length && steps[next]()) next++;
+                    if (!ProgramHost.CloseAllPast(deadline) && next < steps.Length && steps[next]()) next++;
                     timer.Start();
                 };
                 timer.Start();

@@ -24,8 +24,7 @@ namespace SmartKeyTool.Tests
         public Func<Form, bool> Handle = form => false;
         public string Answer = "OK";
         readonly System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
-        // Only the host of the running test plays; past its deadline it closes every box, so that a
-        // test stuck in a dialog fails instead of stopping the run.
+        // Only the host of the running test plays.
         static ProgramHost current;
         readonly DateTime deadline = DateTime.Now.AddMinutes(4);
 
@@ -56,18 +55,29 @@ namespace SmartKeyTool.Tests
 
         void Play()
         {
-            if (current != this)
+            if (current != this || CloseAllPast(deadline))
                 return;
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
             {
-                if (DateTime.Now > deadline)
-                    form.Close();
-                if (DateTime.Now > deadline || Handle(form) || form.GetType().Name != "MessageBoxForm")
+                if (Handle(form) || form.GetType().Name != "MessageBoxForm")
                     continue;
                 Messages.Add((string)Field(form, "msgbox_text"));
                 Button[] buttons = ((Button[])Field(form, "buttons")).Where(b => b != null).ToArray();
                 (buttons.FirstOrDefault(b => b.Text.Replace("&", "") == Answer) ?? buttons[0]).PerformClick();
             }
+        }
+
+        /// <summary>
+        /// Past the deadline, closes every modal box and returns true, so that a test stuck in a
+        /// dialog fails instead of stopping the run.
+        /// </summary>
+        public static bool CloseAllPast(DateTime deadline)
+        {
+            if (DateTime.Now <= deadline)
+                return false;
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                form.Close();
+            return true;
         }
 
         public T Field<T>(string name)
@@ -115,8 +125,6 @@ namespace SmartKeyTool.Tests
             user.Stop();
             if (Main != null)
             {
-                // The DMX panel's dimming thread outlives the window: leave it idle.
-                Field<SmartKeyTool.ProtocolHandle.DmxRdmProtocolImplement>("dmxRdmProtocolImplement").DimmingStart = false;
                 if (!Main.IsDisposed)
                     Main.Close();
                 Main.Dispose();
