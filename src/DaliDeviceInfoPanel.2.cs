@@ -70,7 +70,12 @@ namespace SmartKeyTool
                 if (daliDeviceParameter.DaliClo.Enable)
                 {
                     // Levels are checked first; && skips the hour check if any level fails.
-                    return ValidateCLOLevel(false) && ValidateCLOHour(false) && UpdateCLOFromTextBox();
+                    if (ValidateCLOLevel(false) && ValidateCLOHour(false))
+                    {
+                        UpdateCLOFromTextBox();
+                        return true;
+                    }
+                    return false;
                 }
             }
             return true;
@@ -566,7 +571,7 @@ namespace SmartKeyTool
             }
             progressForm = new ProgressForm("Read LightSource Diagnostics and Maintenance");
             Action<DaliDeviceParameter, Func<string, bool>> asyncAction = daliProtocolImplement.ReadLightSourceDiagnosticsAndMaintenance;
-            asyncAction.BeginInvoke(daliDeviceParameter, this.ReadParameterCallback, UpdateLightSourceDMCallBack, progressForm);
+            asyncAction.BeginInvoke(daliDeviceParameter, this.WriteParameterCallback, UpdateLightSourceDMCallBack, progressForm);
             progressForm.ShowDialog();
             Application.DoEvents();
         }

@@ -427,7 +427,7 @@ namespace SmartKeyTool
             Action<DaliDeviceParameter, Func<string, bool>> action = daliProtocolImplement.ReadBank19Triple;
             // The read runs on a thread-pool thread while ShowDialog blocks here until the
             // callback closes the dialog.
-            action.BeginInvoke(daliDeviceParameter, ReadParameterCallback, new AsyncCallback(UpdataTripleCallBack), (object)progressForm);
+            action.BeginInvoke(daliDeviceParameter, WriteParameterCallback, new AsyncCallback(UpdataTripleCallBack), (object)progressForm);
 
             progressForm.ShowDialog();
             Application.DoEvents();
@@ -509,7 +509,7 @@ namespace SmartKeyTool
 
             progressForm = new ProgressForm("Read Device Information");
             Action<DaliDeviceParameter, Func<string, bool>> action = daliProtocolImplement.ReadDeviceInfo;
-            action.BeginInvoke(daliDeviceParameter, ReadParameterCallback, new AsyncCallback(ReadDeviceInfoCallback), (object)progressForm);
+            action.BeginInvoke(daliDeviceParameter, WriteParameterCallback, new AsyncCallback(ReadDeviceInfoCallback), (object)progressForm);
 
             progressForm.ShowDialog();
             Application.DoEvents();

@@ -52,7 +52,6 @@ namespace SmartKeyTool
         private uint Tmask32 = 0xFFFFFFFE;
         private ulong Tmask48 = 0xFFFFFFFFFFFE;
         private ulong Tmask64 = 0xFFFFFFFFFFFFFFFE;
-        private bool isDebug = false;
         #endregion
 
         public DaliDeviceInfoPanel(DaliProtocolImplement daliProtocolImplement, Action<string> updateStatus)
@@ -112,15 +111,7 @@ namespace SmartKeyTool
 
         public override void ReadParameter()
         {
-            if (daliDeviceParameter == null || daliDeviceParameter.IsBroadcastDevice())
-            {
-                return;
-            }
-            progressForm = new ProgressForm("Read All Parameters");
-            Action<DaliDeviceParameter, Func<string, bool>> action = daliProtocolImplement.ReadDeviceInfo;
-            action.BeginInvoke(daliDeviceParameter, ReadParameterCallback, ReadDeviceInfoCallback, progressForm);
-            progressForm.ShowDialog();
-            Application.DoEvents();
+            btnReadDeviceInformation_Click(this, EventArgs.Empty);
         }
 
         /// <summary>
@@ -131,7 +122,7 @@ namespace SmartKeyTool
         {
             try
             {
-                daliProtocolImplement.ReadDeviceInfo(parameter, ReadParameterCallback);
+                daliProtocolImplement.ReadDeviceInfo(parameter, WriteParameterCallback);
             }
             catch (Exception)
             {
@@ -155,32 +146,19 @@ namespace SmartKeyTool
             Enabled = false;
         }
 
-        public override void ShowTreeNodeContextMenu(Control control, TreeNode treeNode, object DeviceParameter)
-        {
-        }
-
+        /// <summary>
+        /// MainForm calls this on the debug key sequence; the DALI panel has no debug controls.
+        /// </summary>
         public void SetDebugControlVisible(bool visible)
         {
-            isDebug = visible;
-            gbDebug.Visible = visible;
         }
         #endregion
 
         #region progress and completion callbacks
+        /// <summary>
+        /// Progress of a read or a write: shows the step on the progress form.
+        /// </summary>
         private bool WriteParameterCallback(string paraname)
-        {
-            Invoke(new Action(() =>
-            {
-                if (progressForm != null)
-                {
-                    progressForm.SetProgressText(paraname + "...");
-                }
-            }));
-            // true would stop the run.
-            return false;
-        }
-
-        private bool ReadParameterCallback(string paraname)
         {
             Invoke(new Action(() =>
             {
@@ -282,12 +260,10 @@ namespace SmartKeyTool
             cmb_DimmingCurve.SelectedIndex = p.DimmingCurve < 2 ? p.DimmingCurve : -1;
             txt_FastFadeTime.Text = p.FastFadeTime.ToString();
             // The DT8 limits are kept in mirek; the Kelvin fields also hold the device-setting values.
-            txt_TcCoolest.Text = MirekKelvin(p.TCCoolValue).ToString();
-            txt_TcWarmest.Text = MirekKelvin(p.TCWarmValue).ToString();
-            txt_TcPhysicalCoolest.Text = MirekKelvin(p.TCPhysicalCoolValue).ToString();
-            txt_TcPhysicalWarmest.Text = MirekKelvin(p.TCPhysicalWarmValue).ToString();
-            txt_DebugInfo.Text = string.Format("DTR0 {0:X2}  DTR1 {1:X2}  DTR2 {2:X2}\r\nRandom Address {3:X2}{4:X2}{5:X2}\r\nOperating Mode {6:X2}\r\nLight Source Type {7}\r\nPower Failure {8}",
-                p.DTR0, p.DTR1, p.DTR2, p.RandomHNum, p.RandomMNum, p.RandomLNum, p.OperateMode, p.LightSourceType, p.powerFailure);
+            txt_TcCoolest.Text = DaliProtocolImplement.Kelvin(p.TCCoolValue).ToString();
+            txt_TcWarmest.Text = DaliProtocolImplement.Kelvin(p.TCWarmValue).ToString();
+            txt_TcPhysicalCoolest.Text = DaliProtocolImplement.Kelvin(p.TCPhysicalCoolValue).ToString();
+            txt_TcPhysicalWarmest.Text = DaliProtocolImplement.Kelvin(p.TCPhysicalWarmValue).ToString();
 
             foreach (KeyValuePair<int, TextBox> pair in currentDictionary)
             {
@@ -343,7 +319,7 @@ namespace SmartKeyTool
         /// <summary>
         /// Copies the checked profile boxes into DaliClo, hours in units of 1000 as stored.
         /// </summary>
-        private bool UpdateCLOFromTextBox()
+        private void UpdateCLOFromTextBox()
         {
             CLO clo = daliDeviceParameter.DaliClo;
             clo.CLOLevelList.Clear();
@@ -353,7 +329,6 @@ namespace SmartKeyTool
                 clo.CLOLevelList.Add(Convert.ToByte(Controls.Find(PreTxtLevel + i, true)[0].Text));
                 clo.CLOTimeList.Add((byte)(Convert.ToInt32(Controls.Find(PreTxtHour + i, true)[0].Text) / 1000));
             }
-            return true;
         }
 
         private void UpdateEnergyContent()
@@ -368,14 +343,6 @@ namespace SmartKeyTool
             // The scale factors are signed powers of ten (0xFD = -3).
             txt_ActiveEnergy.Text = (bank.ActiveEnergy * Math.Pow(10, (sbyte)bank.ScaleFactorForActiveEnergy)).ToString();
             txt_ActivePower.Text = (bank.ActivePower * Math.Pow(10, (sbyte)bank.ScaleFactorForActivePower)).ToString();
-        }
-
-        /// <summary>
-        /// Mirek to Kelvin and back; 0 and MASK mean not known.
-        /// </summary>
-        private static int MirekKelvin(int value)
-        {
-            return value == 0 || value == 0xFFFF ? 0 : 1000000 / value;
         }
 
         private static byte ParseByte(TextBox box, string name)
@@ -427,10 +394,10 @@ namespace SmartKeyTool
                 }
             }
             // 0 K (limit not known) stays 0, which is not written.
-            p.TCCoolValue = MirekKelvin(kelvin[0]);
-            p.TCWarmValue = MirekKelvin(kelvin[1]);
-            p.TCPhysicalCoolValue = MirekKelvin(kelvin[2]);
-            p.TCPhysicalWarmValue = MirekKelvin(kelvin[3]);
+            p.TCCoolValue = DaliProtocolImplement.Kelvin(kelvin[0]);
+            p.TCWarmValue = DaliProtocolImplement.Kelvin(kelvin[1]);
+            p.TCPhysicalCoolValue = DaliProtocolImplement.Kelvin(kelvin[2]);
+            p.TCPhysicalWarmValue = DaliProtocolImplement.Kelvin(kelvin[3]);
         }
         #endregion
     }

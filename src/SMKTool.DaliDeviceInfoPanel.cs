@@ -185,7 +185,7 @@ namespace SmartKeyTool
 
             progressForm = new ProgressForm("Read Luminaire Maintenance");
             Action<ProtocolHandle.DaliDeviceParameter, Func<string, bool>> act = daliProtocolImplement.ReadLuminaireGeneral;
-            act.BeginInvoke(this.daliDeviceParameter, ReadParameterCallback, UpdataLuminaireGeneralCallBack, progressForm);
+            act.BeginInvoke(this.daliDeviceParameter, WriteParameterCallback, UpdataLuminaireGeneralCallBack, progressForm);
             progressForm.ShowDialog();
             System.Windows.Forms.Application.DoEvents();
 

@@ -533,7 +533,10 @@ namespace SmartKeyTool.ProtocolHandle
             return msb << 8 | Query(a, QUERY_CONTENT_DTR0);
         }
 
-        private static int Kelvin(int mirek)
+        /// <summary>
+        /// Mirek to Kelvin, and Kelvin to mirek alike; 0 and MASK (not known) give 0.
+        /// </summary>
+        public static int Kelvin(int mirek)
         {
             return mirek == 0 || mirek == 0xFFFF ? 0 : 1000000 / mirek;
         }
