@@ -17,7 +17,6 @@ namespace SmartKeyTool
         private const int SECOND_FILE_TIMEOUT = 160;
         private int _upgradeIndex = 0;
         private int index = 0;
-        private int _dgvIndex = 0;
         private DaliDeviceParameter[] daliDevices;
         private int timeout;
 
@@ -239,10 +238,9 @@ namespace SmartKeyTool
             Action<int> DownloadProcessCallback,
             Queue<Action<byte[], DaliDeviceParameter, int, int, Action<int>>> DownloadQueue)
         {
-            // Both counters restart at zero, because the callbacks read them as the row being
+            // index restarts at zero, because the progress callback reads it as the row being
             // upgraded.
             index = 0;
-            _dgvIndex = 0;
             try
             {
                 foreach (Action<byte[], DaliDeviceParameter, int, int, Action<int>> download in DownloadQueue)
@@ -253,7 +251,6 @@ namespace SmartKeyTool
                     // it takes its row from the async state rather than from index.
                     IAsyncResult finished = download.BeginInvoke(content, daliDevices[index], repeat, timeout, DownloadProcessCallback, new AsyncCallback(this.DonwloadFinishCallback), index);
                     finished.AsyncWaitHandle.WaitOne();
-                    _dgvIndex = index;
                     index++;
                 }
                 // The buttons are re-enabled only after the whole queue has been processed. An
