@@ -26,7 +26,7 @@ namespace StandIn
         readonly List<DaliGear> gears;
         int lastFrame = -1;
         DateTime lastTime;
-        FirmwareImage image;
+        readonly FirmwareDownload firmware = new FirmwareDownload();
 
         public DaliBus(IEnumerable<Dictionary<string, string>> sections)
         {
@@ -61,25 +61,10 @@ namespace StandIn
             }
             if (!IsCrcCommand(command) || address != 0xFF && !gears.Any(g => g.ShortAddress == address))
                 return null;
-            switch (command)
-            {
-                case 0x60:
-                    image = new FirmwareImage("DALI gear " + address);
-                    Program.Log("DALI gear " + address + " firmware download at speed " + payload[0]);
-                    return Program.Reply(command);
-                case 0x61:
-                    if (image == null) return null;
-                    image.Announced = payload[0] << 24 | payload[1] << 16 | payload[2] << 8 | payload[3];
-                    return Program.Reply(command);
-                case 0x62:
-                    if (image == null) return null;
-                    image.Add(payload.Skip(2));
-                    return Program.Reply(command, payload[0], payload[1]);
-                default:
-                    if (image != null) image.Finish();
-                    image = null;
-                    return Program.Reply(command);
-            }
+            if (command == 0x60)
+                Program.Log("DALI gear " + address + " firmware download at speed " + payload[0]);
+            // 0x60 start, 0x61 announce, 0x62 chunk, 0x63 finish.
+            return firmware.Reply(command, (FirmwareDownload.Step)(command - 0x60), "DALI gear " + address, payload);
         }
     }
 

@@ -25,7 +25,7 @@ namespace StandIn
         readonly Dictionary<int, byte[]> state = new Dictionary<int, byte[]>();
         readonly int channels, maxCurrent, minCurrent;
         readonly byte type;
-        FirmwareImage image;
+        readonly FirmwareDownload firmware = new FirmwareDownload();
 
         public OneWireDriver(Dictionary<string, string> data)
         {
@@ -92,24 +92,15 @@ namespace StandIn
             switch (command)
             {
                 case 0xBA:
-                    image = new FirmwareImage("one-wire driver");
-                    return Program.Reply(command);
+                    return firmware.Reply(command, FirmwareDownload.Step.Start, "one-wire driver", payload);
                 case 0xB9:
                     if (payload.Length == 4)
-                    {
-                        if (image == null) return null;
-                        image.Announced = payload[0] << 24 | payload[1] << 16 | payload[2] << 8 | payload[3];
-                        return Program.Reply(command);
-                    }
+                        return firmware.Reply(command, FirmwareDownload.Step.Announce, "one-wire driver", payload);
                     break;
                 case 0xBC:
-                    if (image == null) return null;
-                    image.Add(payload.Skip(2));
-                    return Program.Reply(command, payload[0], payload[1]);
+                    return firmware.Reply(command, FirmwareDownload.Step.Chunk, "one-wire driver", payload);
                 case 0xBB:
-                    if (image != null) image.Finish();
-                    image = null;
-                    return Program.Reply(command);
+                    return firmware.Reply(command, FirmwareDownload.Step.Finish, "one-wire driver", payload);
                 case 0xE0:
                     Program.Log("one-wire settings stored");
                     return Program.Reply(command);

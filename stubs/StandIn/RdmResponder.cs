@@ -34,7 +34,7 @@ namespace StandIn
         static readonly int[] setOnly = { 0x1030, 0xEE09, 0xEE10, 0xEE11, 0xE026, 0xE187, 0xE18C, 0xE204 };
         int scenes, nack;
         byte[] levels;
-        FirmwareImage image;
+        readonly FirmwareDownload firmware = new FirmwareDownload();
 
         public RdmResponder(Dictionary<string, string> data)
         {
@@ -346,27 +346,17 @@ namespace StandIn
             switch (pid)
             {
                 case 0xFFD0:
-                    image = new FirmwareImage(name);
-                    break;
+                    return firmware.Answer(FirmwareDownload.Step.Start, name, data);
                 case 0xFFD2:
-                    if (image != null && data.Length == 4)
-                        image.Announced = data[0] << 24 | data[1] << 16 | data[2] << 8 | data[3];
-                    break;
+                    return firmware.Answer(FirmwareDownload.Step.Announce, name, data);
                 case 0xFFD3:
-                    if (image != null)
-                        image.Add(data.Skip(2));
-                    return data.Take(2).ToArray();
+                    return firmware.Answer(FirmwareDownload.Step.Chunk, name, data);
                 case 0xFFD1:
-                    if (image != null)
-                        image.Finish();
-                    image = null;
-                    break;
+                    return firmware.Answer(FirmwareDownload.Step.Finish, name, data);
                 case 0xFFD4:
-                    break;
-                default:
-                    return null;
+                    return new byte[0];
             }
-            return new byte[0];
+            return null;
         }
 
         byte[] Response(byte[] request, byte responseType, byte[] data)

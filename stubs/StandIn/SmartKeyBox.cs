@@ -1,14 +1,13 @@
 // Stand-in for the Smart Key box itself: its version query, the RDM reply timeout, the one-wire
 // line's baud rate and supply, and the download of the box's own firmware.
 using System;
-using System.Linq;
 
 namespace StandIn
 {
     public class SmartKeyBox : IDevice
     {
         readonly byte major, minor;
-        FirmwareImage image;
+        readonly FirmwareDownload firmware = new FirmwareDownload();
         public int RdmTimeout = 150;
 
         public SmartKeyBox(string version)
@@ -45,28 +44,10 @@ namespace StandIn
                     Program.Log("one-wire supply " + (payload[0] != 0 ? "on" : "off"));
                     return Program.Reply(command);
             }
-            if (address != 0x00)
+            if (address != 0x00 || command < 0x01 || command > 0x04)
                 return null;
-            switch (command)
-            {
-                case 0x01:
-                    image = new FirmwareImage("Smart Key");
-                    return Program.Reply(command);
-                case 0x02:
-                    if (image == null) return null;
-                    image.Announced = payload[0] << 24 | payload[1] << 16 | payload[2] << 8 | payload[3];
-                    return Program.Reply(command);
-                case 0x03:
-                    if (image == null) return null;
-                    // Each chunk starts with its frame number, big-endian.
-                    image.Add(payload.Skip(2));
-                    return Program.Reply(command, payload[0], payload[1]);
-                case 0x04:
-                    if (image != null) image.Finish();
-                    image = null;
-                    return Program.Reply(command);
-            }
-            return null;
+            // The box's own firmware: 0x01 start, 0x02 announce, 0x03 chunk, 0x04 finish.
+            return firmware.Reply(command, (FirmwareDownload.Step)(command - 0x01), "Smart Key", payload);
         }
     }
 }
