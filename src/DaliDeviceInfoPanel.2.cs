@@ -779,7 +779,14 @@ namespace SmartKeyTool
                 AsyncResult ar = (AsyncResult)ir;
                 // The read passes Action<DaliDeviceParameter>, the save Action<DaliDeviceParameter, Func<string, bool>>.
                 Action<DaliDeviceParameter> asyncAction = ar.AsyncDelegate as Action<DaliDeviceParameter>;
-                if (asyncAction != null) asyncAction.EndInvoke(ir); else ((Action<DaliDeviceParameter, Func<string, bool>>)ar.AsyncDelegate).EndInvoke(ir);
+                if (asyncAction != null)
+                {
+                    asyncAction.EndInvoke(ir);
+                }
+                else
+                {
+                    ((Action<DaliDeviceParameter, Func<string, bool>>)ar.AsyncDelegate).EndInvoke(ir);
+                }
 
                 var form = (ProgressForm)ir.AsyncState;
                 this.Invoke(new Action(UpdateLuminaireContent));

@@ -26,7 +26,14 @@ namespace SmartKeyTool
                 // EndInvoke rethrows any exception from the background work, which sends control
                 // to the Error branch. The read passes Action<DaliDeviceParameter>, the save
                 // Action<DaliDeviceParameter, Func<string, bool>>.
-                if (action != null) action.EndInvoke(ir); else ((Action<DaliDeviceParameter, Func<string, bool>>)res.AsyncDelegate).EndInvoke(ir);
+                if (action != null)
+                {
+                    action.EndInvoke(ir);
+                }
+                else
+                {
+                    ((Action<DaliDeviceParameter, Func<string, bool>>)res.AsyncDelegate).EndInvoke(ir);
+                }
 
 
                 ProgressForm frm = (ProgressForm)ir.AsyncState;
@@ -275,7 +282,10 @@ namespace SmartKeyTool
                     scene_apply |= (1 << (cur_scene));
                 }
                 else
-                    daliDeviceParameter.SetScene(cur_scene, 0xFF); // not in the scene
+                {
+                    // 0xFF: not in the scene.
+                    daliDeviceParameter.SetScene(cur_scene, 0xFF);
+                }
                 ++cur_scene;
 
 

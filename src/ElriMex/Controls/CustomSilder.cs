@@ -55,7 +55,10 @@ namespace ElriMex.Controls
                     _value = v;
                     haschange = true;
                     Invalidate();
-                    ValueChanged?.Invoke(this, EventArgs.Empty);
+                    if (ValueChanged != null)
+                    {
+                        ValueChanged(this, EventArgs.Empty);
+                    }
                 }
             }
         }
@@ -193,7 +196,10 @@ namespace ElriMex.Controls
         {
             int old = _value;
             Value = value;
-            Scroll?.Invoke(this, new ScrollEventArgs(type, old, _value, Vertical ? ScrollOrientation.VerticalScroll : ScrollOrientation.HorizontalScroll));
+            if (Scroll != null)
+            {
+                Scroll(this, new ScrollEventArgs(type, old, _value, Vertical ? ScrollOrientation.VerticalScroll : ScrollOrientation.HorizontalScroll));
+            }
         }
 
         private int ValueAt(Point p)
