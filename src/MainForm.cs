@@ -891,6 +891,7 @@ namespace SmartKeyTool
                     tsbReadAll.Visible = isDebug;
                     tsbSaveAll.Visible = isDebug;
                     tsbResetDiagnose.Visible = isDebug;
+                    toolStripButton1.Visible = isDebug;
                     daliDeviceInfoPanel.SetDebugControlVisible(isDebug);
                 }
 
