@@ -1,33 +1,32 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using SmartKeyTool.Dimming;
+using SmartKeyTool.Help;
 using SmartKeyTool.ProtocolHandle;
 using Xunit;
 
 namespace SmartKeyTool.Tests
 {
     /// <summary>
-    /// The DMX panel (or its dialog) in a form, DmxRdmProtocolImplement over the serial port, and the
-    /// stand-in's RDM responders at the far end; modal boxes are answered from a timer.
+    /// The program's main window on the DMX protocol (ProgramHost), after the debug key sequence,
+    /// with the stand-in's RDM responders in its tree as it restores them from DmxDevice.ini, and its
+    /// DMX panel. Answer plays the dialogs; message boxes it leaves are answered with OK.
     /// </summary>
     sealed class DmxPanelHost : IDisposable
     {
         public const string A = "030300000021", B = "030300000042", C = "030300000063", D = "030300000084";
+        readonly ProgramHost program;
         public readonly StandIn StandIn;
         public readonly DmxRdmProtocolImplement Rdm;
         public readonly DmxDevicePanel Panel;
-        public readonly Form Form = new Form { ClientSize = new Size(1000, 720) };
-        public readonly List<string> Boxes = new List<string>(), Status = new List<string>();
-        /// <summary>Answers a dialog; false closes it with OK (message boxes are all answered so).</summary>
+        public readonly List<string> Boxes, Status;
+        /// <summary>Answers a dialog (true = handled); progress boxes close by themselves.</summary>
         public Func<Form, bool> Answer = dialog => false;
-        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
-        readonly DateTime deadline = DateTime.Now.AddMinutes(4);
+        static readonly string Saved = Path.Combine(Application.StartupPath, "DmxDevice.ini");
 
         public const string Devices =
             "[rdm]\nuid = 03 03 00 00 00 21\naddress = 1\ntype = 0x30\nchannels = 2\nlabel = Hall\nsoftware = V 000002.20\n" +
@@ -49,32 +48,29 @@ namespace SmartKeyTool.Tests
 
         public DmxPanelHost(string data = Devices, bool withPanel = true)
         {
-            StandIn = new StandIn(data);
-            Rdm = new DmxRdmProtocolImplement(StandIn.Mac);
-            DimmingValue.InitGammaCurve(); // as MainForm's constructor does
-            timer.Tick += (s, e) =>
+            // The device list as MainForm saves it: "Dmx <UID>" for each responder.
+            File.WriteAllText(Saved, string.Concat(Regex.Matches(data, "uid = (.+)").Cast<Match>().Select(m => "Dmx " + m.Groups[1].Value.Replace(" ", "") + "\r\n")));
+            try
             {
-                // Only the topmost box is answered; a progress box closes by itself.
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (!ProgramHost.CloseAllPast(deadline) && box != null && !(box is ProgressForm) && !Answer(box))
-                {
-                    FieldInfo text = box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Boxes.Add(text != null ? (string)text.GetValue(box) : box.Text);
-                    box.DialogResult = DialogResult.OK;
-                }
-            };
-            timer.Start();
-            if (!withPanel)
-                return;
-            Panel = new DmxDevicePanel(Rdm, true, Status.Add) { Dock = DockStyle.Fill, ListDevice = new List<DmxRdmDeviceParameter>() };
-            Form.Controls.Add(Panel);
-            Form.Show();
-            Panel.SetDebugControlVisible(true); // as MainForm does after the debug key sequence
+                program = new ProgramHost(data, Configure.CommunicationProtocol.DMXProtocol, handle: form => !(form is ProgressForm) && Answer(form));
+            }
+            finally
+            {
+                File.Delete(Saved);
+            }
+            StandIn = program.StandIn;
+            Boxes = program.Messages;
+            Status = program.Statuses;
+            Rdm = program.Field<DmxRdmProtocolImplement>("dmxRdmProtocolImplement");
+            Panel = program.Main.dmxDevicePanel;
+            program.TypeDebugKeys();
+            // Without the panel's part: it sends no DMX levels, as while MainForm's scan dialog is open.
+            Panel.DisableSend = !withPanel;
         }
 
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+            return (T)ProgramHost.Field(owner, field);
         }
 
         public T Get<T>(string field)
@@ -91,7 +87,7 @@ namespace SmartKeyTool.Tests
         public void ShowPage(string page)
         {
             Get<TabControl>("dmxTabControl").SelectedTab = Get<TabPage>(page);
-            Wait(() => true);
+            Application.DoEvents();
         }
 
         public static void Call(object owner, string method, params object[] args)
@@ -110,36 +106,27 @@ namespace SmartKeyTool.Tests
                 ((ToolStripItem)item).PerformClick();
         }
 
-        /// <summary>Pumps the message loop until the condition holds.</summary>
-        public static void Wait(Func<bool> done, int seconds = 20)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            for (int pass = 0; pass < 5 || !done(); pass++)
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        /// <summary>Selects a device in the tree as MainForm does: the panel reads it and shows it.</summary>
+        /// <summary>
+        /// Clicks the device's node in MainForm's tree (Broadcast's first when it is selected
+        /// already, as a node is clicked again): the panel reads the device and shows it.
+        /// </summary>
         public DmxRdmDeviceParameter Select(string uid)
         {
-            var device = new DmxRdmDeviceParameter(null);
-            device.SetDeviceAddress(uid);
-            Panel.CurrentDeviceName = "Dmx " + uid;
-            Panel.ReadingParameter = true;
-            Panel.SetPanelParameter(device, true);
+            var tree = program.Field<TreeView>("devicesTree");
+            TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Dmx " + uid);
+            if (tree.SelectedNode == node)
+                tree.SelectedNode = tree.Nodes[0];
+            tree.SelectedNode = node;
+            var device = (DmxRdmDeviceParameter)program.Main.deviceDictionary[node.Text];
             Assert.True(device.DataHasRead);
-            Wait(() => Get<bool>("DimminStart")); // the read's last step, after its progress box closed
+            ProgramHost.Wait(() => Get<bool>("DimminStart")); // the read's last step, after its progress box closed
             return device;
         }
 
         public void Dispose()
         {
-            timer.Stop();
-            Form.Dispose();
-            StandIn.Dispose();
+            program.Dispose();
+            File.Delete(Saved); // saved again as the window closed
         }
     }
 
@@ -165,7 +152,7 @@ namespace SmartKeyTool.Tests
                 DmxPanelHost.Get<NumericUpDown>(dialog, "dmxAddressNumericUpDown").Value = 509;
                 DmxPanelHost.Get<Button>(dialog, "searchButton").PerformClick();
                 var label = DmxPanelHost.Get<Label>(dialog, "searchLabel");
-                DmxPanelHost.Wait(() => label.Text == "Finish Searching Device. Find 4 devices", 60);
+                ProgramHost.Wait(() => label.Text == "Finish Searching Device. Find 4 devices", 60);
                 // 509 leaves room for the first device only; the next ones start again at 1
                 Assert.Equal(new[] { "Dmx 030300000021 509", "Dmx 030300000042 1", "Dmx 030300000063 5", "Dmx 030300000084 6" },
                     devices.Select(d => d.Key + " " + ((DmxRdmDeviceParameter)d.Value).DmxStartAddress));
@@ -235,7 +222,7 @@ namespace SmartKeyTool.Tests
                     slider.Value = values[i];
                     DmxPanelHost.Call(host.Panel, "DimmingSilder_Scroll", slider, null); // as the slider's Scroll does
                 }
-                DmxPanelHost.Wait(() => host.StandIn.Log.Contains("RDM 030300000042 DMX 3-6: 255 128 0 51"));
+                ProgramHost.Wait(() => host.StandIn.Log.Contains("RDM 030300000042 DMX 3-6: 255 128 0 51"));
                 Assert.Equal("A3", host.Text("labAddr1"));
             }
         }
@@ -248,14 +235,14 @@ namespace SmartKeyTool.Tests
                 host.Select(DmxPanelHost.A);
                 host.ShowPage("tpSensor");
                 host.Click("btnRefreshSensor");
-                DmxPanelHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 1");
+                ProgramHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 1");
                 ListViewItem sensor = host.Get<ListView>("sensorListView").Items[0];
                 Assert.Equal("Board\0 35 ℃", sensor.Text + " " + sensor.SubItems[1].Text);
                 host.Get<CheckBox>("cbAutoRefresh").Checked = true;
-                DmxPanelHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 3");
+                ProgramHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 3");
                 host.Get<CheckBox>("cbAutoRefresh").Checked = false;
                 host.Get<CheckBox>("checkAutoRecVoltage").Checked = true;
-                DmxPanelHost.Wait(() => host.Text("rtbOutputVoltage") == "12345\t23456\r\n");
+                ProgramHost.Wait(() => host.Text("rtbOutputVoltage") == "12345\t23456\r\n");
             }
         }
 
@@ -313,29 +300,40 @@ namespace SmartKeyTool.Tests
         {
             using (var host = new DmxPanelHost())
             {
-                string file = Path.GetTempFileName();
+                // The file sits alone in a folder of its own: Mono's file dialog can deadlock while
+                // it is still listing a large folder such as /tmp.
+                string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "dmx.bin");
                 byte[] image = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
                 image[2] = 0x18;
                 File.WriteAllBytes(file, image);
                 host.Select(DmxPanelHost.C);
+                OpenFileDialog chooser = null;
                 host.Answer = dialog =>
                 {
-                    if (!(dialog is FirmwareDownloadDialog))
-                        return false;
-                    var download = DmxPanelHost.Get<Button>(dialog, "downLoadButton");
-                    if (DmxPanelHost.Get<string>(dialog, "filePath") == null)
+                    if (chooser != null && dialog == DmxPanelHost.Get<Form>(chooser, "form"))
                     {
-                        // the file picked with Browse
-                        dialog.GetType().GetField("filePath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, file);
-                        download.Enabled = true;
-                        download.PerformClick();
+                        DmxPanelHost.Get<ComboBox>(chooser, "fileNameComboBox").Text = file;
+                        DmxPanelHost.Get<Button>(chooser, "openSaveButton").PerformClick();
                     }
-                    else if (download.Enabled)
+                    else if (!(dialog is FirmwareDownloadDialog))
+                        return false;
+                    else if (chooser == null)
+                    {
+                        chooser = DmxPanelHost.Get<OpenFileDialog>(dialog, "openFirmwareFileDialog");
+                        chooser.InitialDirectory = Path.GetDirectoryName(file);
+                        // Browse, then Download, after this tick: a dialog opened inside a tick would get no ticks of its own.
+                        dialog.BeginInvoke(new Action(() =>
+                        {
+                            DmxPanelHost.Get<Button>(dialog, "browseButton").PerformClick();
+                            DmxPanelHost.Get<Button>(dialog, "downLoadButton").PerformClick();
+                        }));
+                    }
+                    else if (host.Boxes.Contains("Download Success"))
                         dialog.Close();
                     return true;
                 };
                 host.Panel.UpdateFirmware();
-                File.Delete(file);
+                Directory.Delete(Path.GetDirectoryName(file), true);
                 Assert.Equal(new[] { "Download Success" }, host.Boxes);
                 Assert.Contains(string.Format("RDM 030300000063 firmware image received: 300 bytes in 10 frames (announced 300), sum 0x{0:X8}", image.Sum(b => b)), host.StandIn.Log);
             }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SmartKeyTool.Help;
 using Xunit;
@@ -138,17 +137,11 @@ namespace SmartKeyTool.Tests
         {
             using (var host = new ProgramHost(Driver, Configure.CommunicationProtocol.OneWireProtocol))
             {
-                MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
-                Action type = () =>
-                {
-                    foreach (char key in "xxxxxx\r")
-                        keyPress.Invoke(host.Main, new object[] { new KeyPressEventArgs(key) });
-                };
                 var readAll = host.Field<ToolStripButton>("tsbReadAll");
                 Assert.False(readAll.Visible);
-                type();
+                host.TypeDebugKeys();
                 Assert.True(readAll.Visible && host.Field<ToolStripButton>("tsbResetDiagnose").Visible);
-                type();
+                host.TypeDebugKeys();
                 Assert.False(readAll.Visible);
             }
         }

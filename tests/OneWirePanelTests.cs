@@ -5,38 +5,34 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using SmartKeyTool.Dimming;
+using SmartKeyTool.Help;
 using SmartKeyTool.ProtocolHandle;
 using Xunit;
 
 namespace SmartKeyTool.Tests
 {
     /// <summary>
-    /// The one-wire jobs from the screen: the panel as MainForm hosts it, and the dialogs it opens,
-    /// driven through their controls over the stand-in.
+    /// The one-wire jobs from the screen: the program's main window on the one-wire protocol
+    /// (ProgramHost) with its panel, and the dialogs it opens, driven through their controls over
+    /// the stand-in.
     /// </summary>
     public class OneWirePanelTests : IDisposable
     {
-        readonly List<string> status = new List<string>();
-        readonly Form host = new Form();
-
-        public OneWirePanelTests()
-        {
-            DimmingValue.InitGammaCurve();
-        }
+        List<string> status;
+        ProgramHost program;
 
         public void Dispose()
         {
-            host.Dispose();
+            if (program != null)
+                program.Dispose();
         }
 
+        /// <summary>Starts the program on the stand-in; returns its one-wire panel.</summary>
         OneWireDevicePanel Show(StandIn standIn)
         {
-            var panel = new OneWireDevicePanel(new OneWireProtocolImplement(standIn.Mac), status.Add);
-            host.ClientSize = panel.Size;
-            host.Controls.Add(panel);
-            host.Show();
-            return panel;
+            program = new ProgramHost(standIn, Configure.CommunicationProtocol.OneWireProtocol);
+            status = program.Statuses;
+            return program.Field<OneWireDevicePanel>("oneWireDevicePanel");
         }
 
         static T Find<T>(Control parent, string name) where T : Control
@@ -61,24 +57,20 @@ namespace SmartKeyTool.Tests
         }
 
         /// <summary>
-        /// Runs a modal call while a timer plays the user: each step is retried until it returns
-        /// true. Steps that open another modal box click through BeginInvoke.
+        /// Runs a modal call while the program's host plays the user, one step a tick (at the first
+        /// open box): each step is retried until it returns true. Steps that open another modal box
+        /// click through BeginInvoke.
         /// </summary>
-        static void AsUser(Action modal, params Func<bool>[] steps)
+        void AsUser(Action modal, params Func<bool>[] steps)
         {
             int next = 0;
-            DateTime deadline = DateTime.Now.AddMinutes(4);
-            using (var timer = new Timer { Interval = 100 })
+            program.Handle = form =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    timer.Stop();
-                    if (!ProgramHost.CloseAllPast(deadline) && next < steps.Length && steps[next]()) next++;
-                    timer.Start();
-                };
-                timer.Start();
-                modal();
-            }
+                if (form == Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible) && next < steps.Length && steps[next]()) next++;
+                return true;
+            };
+            modal();
+            program.Handle = form => false;
             Assert.Equal(steps.Length, next);
         }
 
@@ -196,11 +188,13 @@ namespace SmartKeyTool.Tests
         {
             using (var standIn = new StandIn(SmartKeyAndOneWireTests.TwoChannelDriver))
             {
-                var dialog = new OneWireCommandDlg(new OneWireProtocolImplement(standIn.Mac));
+                Show(standIn);
+                OneWireCommandDlg dialog = null;
                 var replies = new List<string>();
                 Func<string, Func<bool>> send = line => () =>
                 {
-                    if (!dialog.Visible) return false;
+                    dialog = Application.OpenForms.OfType<OneWireCommandDlg>().SingleOrDefault();
+                    if (dialog == null) return false;
                     string[] fields = line.Split(new[] { ' ' }, 3);
                     Find<TextBox>(dialog, "addressTextBox").Text = fields[0];
                     Find<TextBox>(dialog, "commandTextBox").Text = fields[1];
@@ -209,7 +203,9 @@ namespace SmartKeyTool.Tests
                     replies.Add(Find<TextBox>(dialog, "replyTextBox").Text);
                     return true;
                 };
-                AsUser(() => dialog.ShowDialog(), send("01 11 01 2C"), send("01 16"), () => { dialog.Close(); return true; });
+                // The toolbar's Send Command button, shown by the debug key sequence.
+                program.TypeDebugKeys();
+                AsUser(() => program.Click("toolStripButton1"), send("01 11 01 2C"), send("01 16"), () => { dialog.Close(); return true; });
                 Assert.Equal(new[] { "Command 11: no data", "Command 16: 01 2C" }, replies);
             }
         }

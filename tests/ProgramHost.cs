@@ -11,24 +11,37 @@ namespace SmartKeyTool.Tests
 {
     /// <summary>
     /// The program's main window as Program.Main starts it, after Configure.dat was pointed at a
-    /// stand-in of its own and the given protocol, as a user does in Settings. It returns once the
-    /// window has found the Smart Key. While it runs, a timer plays the user at the modal boxes
-    /// that open: Handle gets each one first (true = handled); a message box it leaves is answered
-    /// with the button named Answer (else its first) and its text kept in Messages.
+    /// stand-in of its own (or the caller's) and the given protocol, as a user does in Settings. It
+    /// returns once the window has found the Smart Key. While it runs, a timer plays the user at the
+    /// modal boxes that open: Handle gets each one first (true = handled); a message box it leaves
+    /// is answered with the button named Answer (else its first) and its text kept in Messages.
+    /// Statuses keeps each text of the status bar's handling label.
     /// </summary>
     public sealed class ProgramHost : IDisposable
     {
         public readonly StandIn StandIn;
         public readonly MainForm Main;
-        public readonly List<string> Messages = new List<string>();
+        public readonly List<string> Messages = new List<string>(), Statuses = new List<string>();
         public Func<Form, bool> Handle = form => false;
         public string Answer = "OK";
         readonly System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 100 };
         // Only the host of the running test plays.
         static ProgramHost current;
         readonly DateTime deadline = DateTime.Now.AddMinutes(4);
+        readonly bool ownStandIn;
 
         public ProgramHost(string data, Configure.CommunicationProtocol protocol, string version = "2.05", Func<Form, bool> handle = null)
+            : this(null, protocol, handle, data, version)
+        {
+        }
+
+        /// <summary>The window on a stand-in that the caller started and disposes.</summary>
+        public ProgramHost(StandIn standIn, Configure.CommunicationProtocol protocol)
+            : this(standIn, protocol, null, null, null)
+        {
+        }
+
+        ProgramHost(StandIn standIn, Configure.CommunicationProtocol protocol, Func<Form, bool> handle, string data, string version)
         {
             if (handle != null)
                 Handle = handle;
@@ -37,12 +50,15 @@ namespace SmartKeyTool.Tests
             user.Start();
             try
             {
-                StandIn = new StandIn(data, version, false);
+                ownStandIn = standIn == null;
+                StandIn = standIn ?? new StandIn(data, version);
                 var configure = new Configure();
                 configure.GetPortConfig();
                 configure.SavePortConfig(StandIn.Link);
                 configure.SaveCommunicationProtocol(protocol);
                 Main = new MainForm();
+                var label = Field<ToolStripStatusLabel>("HandleStatusLabel");
+                label.TextChanged += (s, e) => Statuses.Add(label.Text);
                 Main.Show();
                 Wait(() => Status("smartKeyStatusLabel") != "Smart Key:");
             }
@@ -102,10 +118,20 @@ namespace SmartKeyTool.Tests
             return Field<ToolStripStatusLabel>(label).Text;
         }
 
-        /// <summary>Clicks a button of the window's toolbar.</summary>
+        /// <summary>Clicks a button of the window's toolbar, which a user sees only when it is shown.</summary>
         public void Click(string button)
         {
-            Field<ToolStripButton>(button).PerformClick();
+            var item = Field<ToolStripButton>(button);
+            Assert.True(item.Visible, button + " is hidden");
+            item.PerformClick();
+        }
+
+        /// <summary>Types the debug key sequence into the window, which gets the keys typed anywhere in it (KeyPreview).</summary>
+        public void TypeDebugKeys()
+        {
+            MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char key in "xxxxxx\r")
+                keyPress.Invoke(Main, new object[] { new KeyPressEventArgs(key) });
         }
 
         /// <summary>Pumps the message loop until the condition holds.</summary>
@@ -129,7 +155,7 @@ namespace SmartKeyTool.Tests
                     Main.Close();
                 Main.Dispose();
             }
-            if (StandIn != null)
+            if (ownStandIn && StandIn != null)
                 StandIn.Dispose();
         }
     }

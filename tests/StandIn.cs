@@ -11,8 +11,8 @@ using Xunit;
 namespace SmartKeyTool.Tests
 {
     /// <summary>
-    /// Starts the serial stand-in (stubs/StandIn) on a pty of its own with the given data file, and
-    /// connects the tool's MAC layer to it as MainForm does.
+    /// Starts the serial stand-in (stubs/StandIn) on a pty of its own with the given data file; Mac
+    /// connects the tool's MAC layer to it as MainForm does, when first asked for.
     /// </summary>
     public sealed class StandIn : IDisposable
     {
@@ -20,9 +20,9 @@ namespace SmartKeyTool.Tests
         public readonly string Link;
         readonly string dir;
         public readonly StringWriter Output = new StringWriter();
-        public readonly MacProtocolFrameImplement Mac;
+        MacProtocolFrameImplement mac;
 
-        public StandIn(string data, string version = "2.05", bool connect = true)
+        public StandIn(string data, string version = "2.05")
         {
             dir = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -39,8 +39,11 @@ namespace SmartKeyTool.Tests
             };
             process.BeginOutputReadLine();
             Assert.True(ready.Wait(20000), "the stand-in did not start");
-            if (connect)
-                Mac = Connect(Link);
+        }
+
+        public MacProtocolFrameImplement Mac
+        {
+            get { return mac ?? (mac = Connect(Link)); }
         }
 
         public static MacProtocolFrameImplement Connect(string port)
@@ -61,8 +64,8 @@ namespace SmartKeyTool.Tests
 
         public void Dispose()
         {
-            if (Mac != null)
-                Mac.Disconnect(null);
+            if (mac != null)
+                mac.Disconnect(null);
             process.Kill();
             process.WaitForExit();
             Directory.Delete(dir, true);
