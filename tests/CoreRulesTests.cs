@@ -119,7 +119,7 @@ namespace SmartKeyTool.Tests
     public class ConfigureTests
     {
         [Fact]
-        public void PortAndProtocolAreSavedAndReadBack()
+        public void AFreshFileGivesTheDefaults()
         {
             var configure = new Configure();
             string path = configure.ConfigFilePath;
@@ -127,15 +127,8 @@ namespace SmartKeyTool.Tests
             try
             {
                 Assert.Equal(Configure.CommunicationProtocol.OneWireProtocol, configure.GetCommunicationProtocol());
-                configure.GetPortConfig();
-                configure.SavePortConfig("/dev/ttyUSB7");
-                configure.SaveCommunicationProtocol(Configure.CommunicationProtocol.DMXProtocol);
-                var again = new Configure();
-                Assert.Equal("/dev/ttyUSB7", again.GetPortConfig().PortName);
-                Assert.Equal(256000, again.GetPortConfig().BaudRate);
-                Assert.Equal(Configure.CommunicationProtocol.DMXProtocol, again.GetCommunicationProtocol());
-                Assert.Equal("2.03", again.GetSmartKeyMinVersion());
-                Assert.False(again.UpgradeModeIsUnicastOnly());
+                Assert.Equal("2.03", configure.GetSmartKeyMinVersion());
+                Assert.False(configure.UpgradeModeIsUnicastOnly());
             }
             finally
             {

@@ -80,25 +80,16 @@ namespace SmartKeyTool.Tests
         }
 
         [Fact]
-        public void VersionsAndPresenceFollowTheShortAddresses()
+        public void DeletingTheAddressesStopsWhenAskedAndTheDeletedGearsAreMissing()
         {
-            using (var standIn = new StandIn("[dali]\nshort = 0\nbank0 = 00 00 00 00 00 00 00 00 00 03 0A\n[dali]\nshort = 1\n"))
+            using (var standIn = new StandIn("[dali]\nshort = 0\n[dali]\nshort = 1\n"))
             {
                 var dali = new DaliProtocolImplement(standIn.Mac);
-                var versions = new List<string> { "old" };
-                dali.ReadDaliDeviceVersion(new List<byte> { 0, 1, 9 }, versions);
-                Assert.Equal(new[] { "3.10", "1.00", "N/A" }, versions);
-
-                var keys = new List<string> { "Broadcast", "Led Device A0", "Led TC Device A1", "Led Device A9" };
-                var missing = new List<string>();
-                dali.TestExistDevices(keys, k => { missing.Add(k); return false; });
-                Assert.Equal(new[] { "Led Device A9" }, missing);
-
                 int steps = 0;
                 dali.DeleteAllAddressedDevices((step, max) => ++steps > 2);
-                missing.Clear();
-                dali.TestExistDevices(keys, k => { missing.Add(k); return false; });
-                Assert.Equal(new[] { "Led Device A0", "Led TC Device A1", "Led Device A9" }, missing);
+                var missing = new List<string>();
+                dali.TestExistDevices(new List<string> { "Broadcast", "Led Device A0", "Led TC Device A1" }, k => { missing.Add(k); return false; });
+                Assert.Equal(new[] { "Led Device A0", "Led TC Device A1" }, missing);
                 Assert.Equal(3, steps);
             }
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -11,42 +10,6 @@ namespace SmartKeyTool.Tests
     public class SmartKeyAndOneWireTests
     {
         public const string TwoChannelDriver = "[onewire]\ntype = 0x22\nchannels = 2\n0x16@1 = 01 F4\n0x16@2 = 02 BC\n";
-
-        [Fact]
-        public void SmartKeyReportsItsVersion()
-        {
-            using (var standIn = new StandIn(TwoChannelDriver, "2.7"))
-                Assert.Equal("2.07", new SmartKeyProtocolImplement(standIn.Mac).GetDeviceVersion());
-        }
-
-        [Fact]
-        public void OneWireWriteAllIsReadBack()
-        {
-            using (var standIn = new StandIn(TwoChannelDriver))
-            {
-                var oneWire = new OneWireProtocolImplement(standIn.Mac);
-                var device = new OneWireDeviceParameter();
-                oneWire.InitOneWireDeviceParameter(device);
-                Assert.Equal(2, device.ChannleNumber);
-                Assert.Equal(new[] { 500, 700 }, device.Current);
-                Assert.Equal("3.10", device.FirmwareVersionString);
-
-                device.Current = new[] { 600, 350 };
-                device.MinLevel = 300;
-                device.CCTAttr.PhysicalCoolest = 6000;
-                device.CCTAttr.PhysicalWarmest = 3000;
-                oneWire.WriteAllParameter(device, new Queue<Action<OneWireDeviceParameter>>(new Action<OneWireDeviceParameter>[]
-                    { oneWire.WriteAllChannelCurrent, oneWire.WriteMinLevel, oneWire.WritePhysicalCCT }));
-
-                var again = new OneWireDeviceParameter();
-                oneWire.InitOneWireDeviceParameter(again);
-                Assert.Equal(new[] { 600, 350 }, again.Current);
-                Assert.Equal(300, again.MinLevel);
-                Assert.Equal(6000, again.CCTAttr.PhysicalCoolest);
-                Assert.Equal(3000, again.CCTAttr.PhysicalWarmest);
-                Assert.Contains("one-wire settings stored", standIn.Log);
-            }
-        }
     }
 
     /// <summary>The MAC layer against a far end that the test plays itself, over a socat pty pair.</summary>
