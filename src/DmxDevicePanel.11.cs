@@ -68,7 +68,7 @@ namespace SmartKeyTool
         #region cycle time
         void nudCycleTime_ValueChanged(object sender, EventArgs e)
         {
-            CycleTime = (int)nudCycleTime.Value;
+            CycleTimeCount = (int)nudCycleTime.Value;
         }
 
         void cbAutoRefresh_CheckedChanged(object sender, EventArgs e)

@@ -209,6 +209,7 @@ namespace SmartKeyTool
             // isdebug is true.
             tlpLampState.Visible = isdebug;
             panAutoRefresh.Visible = isdebug;
+            CycleTimeCount = (int)nudCycleTime.Value;
 
             tlpFirmwareInfo.Visible = isdebug;
             tlpDaisyMode.Visible = isdebug;

@@ -88,11 +88,11 @@ namespace SmartKeyTool
         /// </summary>
         private const UInt16 CHANNEL_SETTING = 57427;
         /// <summary>
-        /// This holds the cycle time for auto-refresh.
+        /// This counts the milliseconds toward CycleTimeCount.
         /// </summary>
         private int CycleTime;
         /// <summary>
-        /// This counts cycles against CycleTime.
+        /// This holds the cycle time for auto-refresh.
         /// </summary>
         private int CycleTimeCount;
 
