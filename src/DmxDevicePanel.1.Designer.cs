@@ -895,6 +895,12 @@ namespace SmartKeyTool
             this.tableLayoutPanel66.SuspendLayout();
             this.SuspendLayout();
             // 
+            // tpSensor, panAutoRefresh, pan2Channel: pages scroll to what lies below them
+            // 
+            this.tpSensor.AutoScroll = true;
+            this.panAutoRefresh.AutoSize = true;
+            this.pan2Channel.AutoScroll = true;
+            // 
             // dmx512Timer
             // 
             this.dmx512Timer.Interval = 50;
