@@ -91,7 +91,7 @@ namespace SmartKeyTool
             {
                 ListDmxSceneSlider[i].Value = 100;
             }
-            MyDocPath = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+            MyDocPath = Application.StartupPath;
             
             if (Directory.Exists(MyDocPath + "\\Dmx\\SceneFiles"))
             {
