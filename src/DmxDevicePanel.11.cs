@@ -1242,8 +1242,11 @@ namespace SmartKeyTool
                         if (File.Exists(pathName))
                         {
                             File.Delete(pathName);
-                            // The list box entry is removed only after the file is deleted. A
-                            // missing file or an exception leaves it in place.
+                            // The show's entries are removed only after the file is deleted. A
+                            // missing file or an exception leaves them in place. No grid edits
+                            // go back into the show that now holds its index.
+                            ListDmxShowFile.RemoveAt(lbShow.SelectedIndex);
+                            LastShowIndex = -1;
                             lbShow.Items.RemoveAt(lbShow.SelectedIndex);
                         }
                         else
