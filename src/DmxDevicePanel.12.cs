@@ -293,8 +293,7 @@ namespace SmartKeyTool
         }
 
         /// <summary>
-        /// Copies channel columns 1 to 4 of the first selected row to the four sliders. Each slider
-        /// is set to 100 minus the level, so level 30 puts the slider at 70.
+        /// Copies channel columns 1 to 4 of the first selected row to the four sliders.
         /// </summary>
         private void UpdateSliderFromGridView()
         {
@@ -307,7 +306,7 @@ namespace SmartKeyTool
                 {
                     cell = dgvDmxScene.SelectedRows[0].Cells[i + 1];
                     int value = StringToInt(cell.Value.ToString(), 100, 0);
-                    ListDmxSceneSlider[i].Value = 100 - value;
+                    ListDmxSceneSlider[i].Value = value;
                 }
             }
         }
