@@ -261,6 +261,12 @@ namespace StandIn
                 case 0xEE08:
                     // Index bytes (what, channel / channel / scene), then the value written over the start of what GET [index] gives.
                     int n = pid == 0xE053 ? 2 : 1;
+                    // A driver with one curve for all channels (0x0343) takes a channel's curve ([0, ch, curve]) as that curve.
+                    if (pid == 0xE053 && data.Length == 3 && data[0] == 0 && state.TryGetValue("0343", out value))
+                    {
+                        value[0] = data[2];
+                        break;
+                    }
                     if (data.Length <= n || !state.TryGetValue(Key(pid, data.Take(n).ToArray()), out value))
                         return Nack(0x0006);
                     Array.Copy(data, n, value, 0, Math.Min(value.Length, data.Length - n));
