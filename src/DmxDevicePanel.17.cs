@@ -40,18 +40,18 @@ namespace SmartKeyTool
                 FailCfg[0] = 0x01;
                 FailCfg[2] = (byte)dmxRdmDeviceParameter.PercentToLevel(0, Convert.ToDouble(cbCh1SignalLostSet2Ch.Text));
             }
-            if (failureLevelComboBox2.Text.ToLower() == "hold")
+            if (cbCh2SignalLostSet2Ch.Text.ToLower() == "hold")
             {
                 FailCfg[1] = 0x00;
             }
             else
             {
                 FailCfg[1] = 0x01;
-                if (failureLevelComboBox2.Text == "")
+                if (cbCh2SignalLostSet2Ch.Text == "")
                 {
-                    failureLevelComboBox2.Text = "0.0";
+                    cbCh2SignalLostSet2Ch.Text = "0.0";
                 }
-                FailCfg[3] = (byte)dmxRdmDeviceParameter.PercentToLevel(1, Convert.ToDouble(failureLevelComboBox2.Text));
+                FailCfg[3] = (byte)dmxRdmDeviceParameter.PercentToLevel(1, Convert.ToDouble(cbCh2SignalLostSet2Ch.Text));
             }
             
             // Convert.ToUInt16 throws on empty, non-numeric or out-of-range text (above 65535), so
