@@ -542,6 +542,7 @@ namespace SmartKeyTool
             this.button1.Text = "DaisyMode:";
             this.button1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
             // tableLayoutPanel15
             // 
