@@ -43,7 +43,7 @@ namespace SmartKeyTool.Tests
             "loops = 1 1 1 1 1 1 1 1 1 1\n0xE182 = 19 64 0A 8C 19 64 0A 8C\n0xE181 = FF FF FF FF 0F A0\n0xEE0B = 00 00 00 00 FF FF FF FF 03 E8 0F A0 0F A0\n" +
             "0xE183 = 00\n0xF003 = 4D 41 49 4E 30 32 32 30 42 4F 4F 54 30 31 30 33 50 57 52 30 30 31 30 35\n0xEE0A = 00 00 01 01 01 00 FF 64 64 64 64 64 64 64 64 64 00 01 00 04 00 01 02 03 04 00 00 00 00 00 00 00 00 50 55 05 00 00\n" +
             "[rdm]\nuid = 03 03 00 00 00 63\naddress = 7\ntype = 0x30\nchannels = 1\ncurrent = 1050\ncurves = linear; gamma\ncurve = 2\nminlevel = 1\npersonalities = 1 Solo\n" +
-            "0x0141 = 00 00 00 3C FF FF 00\n0xE181 = FF\n0xEE0B = 00 FF 03 E8\n" +
+            "0x0141 = 00 00 00 3C FF FF 00\n0xE181 = FF\n0xEE0B = 00 FF 03 E8\n0xF003 = 4D 41 49 4E 30 32 31 37 42 4F 4F 54 30 31 30 33 50 57 52 30 30 31 30 35\n" +
             "[rdm]\nuid = 03 03 00 00 00 84\naddress = 10\ntype = 0x33\nchannels = 3\ncurrent = 500 500 500\ncurves = linear; gamma\ncurve = 1\n" +
             "minlevel = 1\npersonalities = 3 Triple\n0xE181 = FF\n0xEE0B = 00 00 00 FF FF FF 03 E8\n0xE201 = 00 00 64\n0xE202 = 01 F4\n";
 
@@ -251,8 +251,11 @@ namespace SmartKeyTool.Tests
                 DmxPanelHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 1");
                 ListViewItem sensor = host.Get<ListView>("sensorListView").Items[0];
                 Assert.Equal("Board\0 35 ℃", sensor.Text + " " + sensor.SubItems[1].Text);
+                host.Get<NumericUpDown>("nudCycleTime").Value = 1000; // a read each second
+                DateTime start = DateTime.Now;
                 host.Get<CheckBox>("cbAutoRefresh").Checked = true;
                 DmxPanelHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 3");
+                Assert.True(DateTime.Now - start > TimeSpan.FromSeconds(1.5));
                 host.Get<CheckBox>("cbAutoRefresh").Checked = false;
                 host.Get<CheckBox>("checkAutoRecVoltage").Checked = true;
                 DmxPanelHost.Wait(() => host.Text("rtbOutputVoltage") == "12345\t23456\r\n");
@@ -266,7 +269,7 @@ namespace SmartKeyTool.Tests
             {
                 string folder = Path.Combine(Path.GetTempPath(), "shows-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(Path.Combine(folder, "Dmx", "SceneFiles"));
-                // the user's profile folder, where the panel keeps its shows
+                // the program's folder, where the panel keeps its shows
                 typeof(DmxDevicePanel).GetField("MyDocPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(host.Panel, folder);
                 host.Select(DmxPanelHost.B);
                 var shows = host.Get<ListBox>("lbShow");
@@ -276,7 +279,7 @@ namespace SmartKeyTool.Tests
                 {
                     if (dialog is FormInputFileName)
                     {
-                        DmxPanelHost.Get<TextBox>(dialog, "fileNameTextBox").Text = "Show1";
+                        DmxPanelHost.Get<TextBox>(dialog, "fileNameTextBox").Text = "Show" + shows.Items.Count;
                         dialog.DialogResult = DialogResult.OK;
                     }
                     else if (dialog is FormSceneSimulate && DmxPanelHost.Get<Label>(dialog, "label2").Text == "Simulate success")
@@ -298,12 +301,19 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(new[] { "100", "100", "3", "0", "0", "0" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                     .SelectMany(r => new[] { r.Cells[1].Value, r.Cells[4].Value, r.Cells[6].Value }).Select(v => v.ToString()));
                 shows.SelectedIndex = 1;
+                Assert.Equal(100, host.Get<ElriMex.Controls.CustomSilder>("sldSceneCh1Level").Value);
                 host.Click("tsmiSimulate");
                 Assert.NotNull(simulate);
                 Assert.Equal(2, host.StandIn.Log.Split('\n').Count(l => l.Contains("RDM 030300000042 SET EE09")));
+                host.Get<ElriMex.Controls.CustomSilder>("sldSceneCh1Level").Value = 50; // Show1 edited, then deleted
+                host.Click("tsmiNewShow");
                 host.Click("tsmiDeleteShow");
                 Assert.False(File.Exists(file));
-                Assert.Equal(new[] { "Current Device" }, shows.Items.Cast<string>());
+                Assert.Equal(new[] { "Current Device", "Show2.csv" }, shows.Items.Cast<string>());
+                shows.SelectedIndex = 1;
+                host.Click("tsmiSaveShow"); // the show listed where the deleted one was
+                Assert.Equal("Save File Show2.csv success!", host.Boxes.Last());
+                Assert.Equal(new[] { "100,5", "Scene 1,100,100,100,100,1,3,0" }, File.ReadAllLines(Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv")));
                 Directory.Delete(folder, true);
             }
         }
@@ -355,17 +365,20 @@ namespace SmartKeyTool.Tests
                     dialog.Close();
                     return true;
                 };
-                var all = new List<string> { DmxPanelHost.A, DmxPanelHost.B };
+                var all = new List<string> { DmxPanelHost.A, DmxPanelHost.B, DmxPanelHost.C };
                 host.Select(DmxPanelHost.A); // Save All writes the failure setting this device shows
                 host.Panel.ReadAllDeviceParameter(all);
                 Assert.StartsWith("030300000021   Start Counter: 5, Use Flash Counter: 3, WDT Reset Counter: 0, Eeprom Error Counter: 7, Temperature Max: 42, Light On Time: 65636", report);
-                Assert.EndsWith("Factory Version: MAIN0220, BOOT0103, PWR00105\r\n030300000042:  No data(Not support)\r\n", report);
-                host.Panel.SaveParaOfAllDevice(new List<string> { DmxPanelHost.A }); // in the 2-channel layout shown
+                Assert.EndsWith("Factory Version: MAIN0220, BOOT0103, PWR00105\r\n030300000042:  No data(Not support)\r\n030300000063:  No data(Not support)\r\n", report);
+                host.Get<ComboBox>("cbCh2SignalLostSet2Ch").Text = "30";
+                host.Panel.SaveParaOfAllDevice(all); // in the 2-channel layout shown
                 host.Panel.ResetAllDeviceDiagnoseData(all);
                 var written = Application.OpenForms.OfType<DelayCloseMessageBox>().ToList();
-                Assert.Equal(new[] { "Write Ok!", "Write Ok!" }, written.Select(box => DmxPanelHost.Get<Label>(box, "messageLabel").Text));
+                // the 4-channel device reads back its own failure layout, not the 2-channel one sent
+                Assert.Equal(new[] { "Error: 030300000042 Set Failed!", "Write Ok!" }, written.Select(box => DmxPanelHost.Get<Label>(box, "messageLabel").Text));
                 written.ForEach(box => box.Close());
-                Assert.Contains("RDM 030300000021 SET EE0B: 00 00 00 00 03 E8 19 64", host.StandIn.Log);
+                Assert.Contains("RDM 030300000021 SET EE0B: 00 00 00 4D 03 E8 19 64", host.StandIn.Log);
+                Assert.Contains("RDM 030300000063 SET E053: 00 01 01", host.StandIn.Log);
                 foreach (string uid in all)
                     Assert.Contains("RDM " + uid + " SET E18C: 45 85 48 81", host.StandIn.Log);
 
@@ -375,6 +388,8 @@ namespace SmartKeyTool.Tests
                 host.Get<TextBox>("tbPowerOnTime").Text = "";
                 host.Click("btnPowerOnTime");
                 Assert.Equal("35", host.Text("tbPowerOnTime"));
+                host.Click("button1"); // DaisyMode
+                Assert.Equal("2", host.Text("tbDaisyMode"));
 
                 host.Select(DmxPanelHost.D);
                 host.ShowPage("tpRdmInfo");
