@@ -1738,6 +1738,8 @@ namespace SmartKeyTool
             }
             try
             {
+                // The checks below test Visible, which only the tab page in front passes.
+                oneWireTabControl.SelectedTab = settingTabPage;
                 // Driver type and the CCT and dim-to-warm groups apply only to multi-channel
                 // devices.
                 if (oneWireDeviceParameter.ChannleNumber > 1)
