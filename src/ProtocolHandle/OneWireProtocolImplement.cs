@@ -1373,6 +1373,7 @@ namespace SmartKeyTool.ProtocolHandle
                     {
                     }
                     ReadMinLevelNewCmd(oneWireDeviceParameter);
+                    Read0To10VLimitValueCmd(oneWireDeviceParameter);
                     // The CCT range, levels and intensity are read only on two-channel drivers.
                     if (oneWireDeviceParameter.ChannleNumber == 2)
                     {
