@@ -39,9 +39,9 @@ namespace SmartKeyTool
             { "3", "DT 6 Solo Driver" }
         };
         /// <summary>
-        /// Height of the device-setting rows for each dimming strategy index.
+        /// Height of the device-setting rows for each dimming strategy index, room for every row it shows.
         /// </summary>
-        private new int[] Height = new int[] { 140, 250, 140, 195 };
+        private new int[] Height = new int[] { 140, 300, 140, 230 };
         private const string PreTxtLevel = "txtCLOLev";
         private const string PreTxtHour = "txtCLOHour";
         public const int CloPMax = 100;
