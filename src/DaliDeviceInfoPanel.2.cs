@@ -257,7 +257,7 @@ namespace SmartKeyTool
             if (this.Parent.Parent is MainForm)
             {
                 MainForm mainFormHander = this.Parent.Parent as MainForm;
-                Dictionary<string, object> deviceDictionary = mainFormHander.deviceDictionary;
+                Dictionary<string, object> deviceDictionary = new Dictionary<string, object>(mainFormHander.deviceDictionary);
                 //read from device before upgrade
                 if (deviceDictionary.Count >= 1 && deviceDictionary.Keys.ToList().Contains("Broadcast"))
                 { 
