@@ -147,6 +147,7 @@ namespace SmartKeyTool
             DaliDeviceParameter device = daliDeviceParameter == null ? BroadcastdaliDeviceParameter : daliDeviceParameter;
             FirmwareDownloadDialog dialog = new FirmwareDownloadDialog(daliProtocolImplement, device, null);
             dialog.ShowDialog(this);
+            dialog.Dispose();
             Enabled = true;
         }
 

@@ -535,6 +535,7 @@ namespace SmartKeyTool
                                     // download.
                                     checkSmartKeyTimer.Enabled = false;
                                     dlg.ShowDialog(this);
+                                    dlg.Dispose();
                                     checkSmartKeyTimer.Enabled = true;
                                 }
                             }
@@ -571,6 +572,7 @@ namespace SmartKeyTool
                     DaliAddressDialog dialog = new DaliAddressDialog(daliProtocolImplement, daliDeviceInfoPanel.BroadcastdaliDeviceParameter,
                         deviceDictionary, null);
                     result = dialog.ShowDialog(this);
+                    dialog.Dispose();
                     UpdateDeviceTreeView();
                 }
                 else if (deviceInfoPanel.Controls.Contains(dmxDevicePanel))
@@ -582,6 +584,7 @@ namespace SmartKeyTool
                     dmxDevicePanel.dmxRdmDeviceParameter = null;
                     dmxDevicePanel.DisableSend = true;
                     result = dialog.ShowDialog(this);
+                    dialog.Dispose();
                     UpdateDmxDeviceTreeView();
                     
                     dmxDevicePanel.dmxRdmDeviceParameter = null;
@@ -697,8 +700,10 @@ namespace SmartKeyTool
                 FirmwareDownloadDialog dlg = new FirmwareDownloadDialog(smartKeyProtocolImplement, new SmartKeyDeviceParameter(), null);
                 checkSmartKeyTimer.Enabled = false;
                 dlg.ShowDialog(this);
+                dlg.Dispose();
                 checkSmartKeyTimer.Enabled = true;
             }
+            about.Dispose();
 
         }
 

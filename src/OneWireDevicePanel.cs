@@ -1900,6 +1900,7 @@ namespace SmartKeyTool
         {
             FirmwareDownloadDialog dlg = new FirmwareDownloadDialog(oneWireProtocolImplement, oneWireDeviceParameter, null);
             dlg.ShowDialog(this);
+            dlg.Dispose();
         }
         /// <summary>
         /// Used for both physical and logic boxes. Physical values bound the logic range, so both
