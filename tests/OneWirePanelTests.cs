@@ -112,6 +112,13 @@ namespace SmartKeyTool.Tests
                 Assert.True(white.R > 190 && white.G > 190 && white.B > 190, white.ToString());
                 Assert.True(green.G > 200 && green.R < 150 && green.B < 150, green.ToString());
                 Assert.Equal(Color.Black.ToArgb(), outside.ToArgb());
+
+                // Saved with the xy tab in front, the Setting tab's curve and minimum level go out too.
+                Find<ComboBox>(panel, "curveComboBox").SelectedIndex = 1;
+                panel.SaveAllParameter();
+                Assert.Equal("Write All Parameters Success", status.Last());
+                Assert.Contains("one-wire write 13 to 0: 01", standIn.Log);
+                Assert.Contains("one-wire write 14 to 0:", standIn.Log);
             }
         }
 
@@ -141,6 +148,15 @@ namespace SmartKeyTool.Tests
                 // Levels come back on the driver's 0..255 scale.
                 Assert.Equal(new[] { "600", "100", "3000", "6000", "50.2", "4000", "25.1", "3500", "2000" },
                     entries.Select(e => panel.Controls.Find(e[0], true).Single().Text));
+            }
+            // A 0x21 driver's 0-10V limits are read, so its save is not refused.
+            using (var standIn = new StandIn("[onewire]\ntype = 0x21\nchannels = 2\n"))
+            {
+                var panel = Show(standIn);
+                panel.SetPanelParameter(null, true);
+                Assert.Equal("9.0", Find<TextBox>(panel, "maxVoltTextBox").Text);
+                panel.SaveAllParameter();
+                Assert.Equal("Write All Parameters Success", status.Last());
             }
         }
 
