@@ -226,8 +226,14 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void L4_DeviceSettingIsReadAndSavedThenAddressesRefreshed()
         {
-            using (var host = new Host(Gear))
+            // Gear 0 under a SAP of its own that Configure.dat lists with DALI power, so that row shows too.
+            using (var host = new Host(Gear.Replace("53 41 50 30 30 30 30 31", "53 41 50 30 30 30 30 32")))
             {
+                var dat = new System.Xml.XmlDocument();
+                dat.Load(new Configure().ConfigFilePath);
+                dat.SelectSingleNode("Root/DimmingStrategy/BothCCT8And6WithPower/add").Attributes["sap"].Value = "SAP00002";
+                dat.Save(new Configure().ConfigFilePath);
+                Func<string, bool> reachable = row => host.Ctl<Control>(row).Visible && host.Ctl<Control>(row).Bottom <= host.Ctl<Control>("panelDeviceSetting").Height;
                 host.Main.deviceDictionary["Led Device A9"] = new DaliDeviceParameter(9, DaliDeviceParameter.DaliDeviceParameterType.unicastType);
                 host.Select(0);
                 host.Click("btnReadDeviceSetting");
@@ -235,8 +241,10 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(1, host.Ctl<ComboBox>("cbOutputSetCh1").SelectedIndex);
                 Assert.Equal(80, host.Ctl<NumericUpDown>("ntcNumericUpDown").Value);
                 Assert.Equal("2700", host.Text("txtCctPhysicalWarmest"));
+                Assert.True(reachable("tlpDaliPower") && reachable("tlpChannel2OutputSet"));
 
                 host.Ctl<ComboBox>("cbDimmingStrategy").SelectedIndex = 1;
+                Assert.True(reachable("tlpLogicalCoolest"));
                 host.Set("txtCctLogicalCoolest", "5500");
                 host.Answer = "Yes";
                 host.Click("btnSaveDeviceSetting");
@@ -384,25 +392,39 @@ namespace SmartKeyTool.Tests
             {
                 host.Select(0);
                 host.Select(1);
-                host.Main.deviceDictionary.Remove("Broadcast");
                 // The file sits alone in a folder of its own: Mono's file dialog can deadlock while
                 // it is still listing a large folder such as /tmp.
                 host.FileName = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "firmware.bin");
                 File.WriteAllBytes(host.FileName, Enumerable.Range(0, 100).Select(i => (byte)i).ToArray());
-                var form = new BulkUpgradingForm(host.Main.deviceDictionary, host.Dali);
-                form.Show();
-                var all = (DataGridView)Host.Field(form, "dgv_allDrivers");
-                foreach (DataGridViewRow row in all.Rows)
-                    row.Selected = true;
-                ((Button)Host.Field(form, "btn_Add")).PerformClick();
-                var chosen = (DataGridView)Host.Field(form, "dgv_driversForUpgrading");
+                DataGridView chosen = null;
+                host.Dialog = form =>
+                {
+                    var start = (Button)Host.Field(form, "btn_start");
+                    if (chosen == null)
+                    {
+                        foreach (DataGridViewRow row in ((DataGridView)Host.Field(form, "dgv_allDrivers")).Rows)
+                            row.Selected = true;
+                        ((Button)Host.Field(form, "btn_Add")).PerformClick();
+                        chosen = (DataGridView)Host.Field(form, "dgv_driversForUpgrading");
+                        host.FileDialog = (OpenFileDialog)Host.Field(form, "openFirmwareFileDialog");
+                        host.FileDialog.InitialDirectory = Path.GetDirectoryName(host.FileName);
+                        form.BeginInvoke(new Action(start.PerformClick));
+                    }
+                    else if (start.Enabled && chosen.Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells[3].Value == "Success"))
+                        form.Close();
+                };
+                host.Click("btn_bulkUpgrade");
                 Assert.Equal(2, chosen.Rows.Count);
-                host.FileDialog = (OpenFileDialog)Host.Field(form, "openFirmwareFileDialog");
-                host.FileDialog.InitialDirectory = Path.GetDirectoryName(host.FileName);
-                ((Button)Host.Field(form, "btn_start")).PerformClick();
-                ProgramHost.Wait(() => ((Button)Host.Field(form, "btn_start")).Enabled && chosen.Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells[3].Value == "Success"));
                 Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(host.StandIn.Log, "firmware image received: 100 bytes").Count);
-                form.Close();
+
+                // Broadcast stays listed: its node opens the update for all devices.
+                var tree = (TreeView)Host.Field(host.Main, "devicesTree");
+                tree.SelectedNode = tree.Nodes[0];
+                string address = null;
+                host.Dialog = dialog => { address = ((ComboBox)Host.Field(dialog, "addressComboBox")).Text; dialog.Close(); };
+                host.Panel.UpdateFirmware();
+                Assert.Equal("Broadcast", address);
+                host.Select(1);
 
                 // The selected device's own update: browse for the file, download, close.
                 bool started = false;
