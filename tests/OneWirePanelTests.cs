@@ -30,6 +30,7 @@ namespace SmartKeyTool.Tests
         /// <summary>Starts the program on the stand-in; returns its one-wire panel.</summary>
         OneWireDevicePanel Show(StandIn standIn)
         {
+            Dispose(); // the window a test started before
             program = new ProgramHost(standIn, Configure.CommunicationProtocol.OneWireProtocol);
             status = program.Statuses;
             return program.Field<OneWireDevicePanel>("oneWireDevicePanel");
