@@ -142,6 +142,9 @@ namespace SmartKeyTool
         /// </summary>
         private void UpdateDmxDeviceTreeView()
         {
+            // Under Mono, clearing the tree while a node is selected selects each next node in
+            // turn, and AfterSelect reads that device.
+            devicesTree.SelectedNode = null;
             devicesTree.Nodes.Clear();
             foreach(KeyValuePair<string,Object> pair in deviceDictionary)
             {

@@ -148,42 +148,69 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void D1_ScanFindsAutoAddressesIdentifiesAndSetsTheDevices()
         {
-            using (var host = new DmxPanelHost(withPanel: false))
+            using (var host = new ProgramHost(DmxPanelHost.Devices, Help.Configure.CommunicationProtocol.DMXProtocol))
             {
-                var devices = new Dictionary<string, object>();
-                var dialog = new DmxRdmDeivceAddressScanDialog(host.Rdm, devices, true);
-                dialog.Show();
-                host.Answer = box =>
+                int step = 0, scans = 1;
+                string[] found = null;
+                object identified = null;
+                host.Handle = form =>
                 {
-                    if (!(box is frmChangeStartAddress))
+                    if (form is frmChangeStartAddress)
+                    {
+                        ((NumericUpDown)ProgramHost.Field(form, "startAddressNumericUpDown")).Value = 509; // the start asked for
+                        form.DialogResult = DialogResult.Yes;
+                    }
+                    else if (!(form is DmxRdmDeivceAddressScanDialog))
                         return false;
-                    DmxPanelHost.Get<NumericUpDown>(box, "startAddressNumericUpDown").Value = 509; // the start asked for
-                    box.DialogResult = DialogResult.Yes;
+                    else if (step == 0)
+                    {
+                        step = 1;
+                        ((CheckBox)ProgramHost.Field(form, "cbAutoAddress")).Checked = scans == 1;
+                        ((NumericUpDown)ProgramHost.Field(form, "dmxAddressNumericUpDown")).Value = 509;
+                        ((Button)ProgramHost.Field(form, "searchButton")).PerformClick();
+                    }
+                    else if (step == 1 && host.Messages.Count(m => m.Contains("Find 4 devices")) == scans)
+                    {
+                        step = 2;
+                        if (scans == 1) // from the message loop, so that the timer answers the box it shows
+                            form.BeginInvoke(new Action(() =>
+                            {
+                                found = host.Main.deviceDictionary.Where(d => d.Key.StartsWith("Dmx")).Select(d => d.Key + " " + ((DmxRdmDeviceParameter)d.Value).DmxStartAddress).ToArray();
+                                var grid = (DataGridView)ProgramHost.Field(form, "listDataGridView");
+                                DataGridViewCell identify = grid.Rows[0].Cells["identifyButton"];
+                                DmxPanelHost.Call(form, "listDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(identify.ColumnIndex, 0));
+                                identified = identify.Value;
+                                grid.Rows[0].Cells["dmxAddressCBText"].Value = "100";
+                                grid.Rows[0].Cells["deviceLabelTextBox"].Value = "Front";
+                                ((ToolStripMenuItem)ProgramHost.Field(form, "setttingToolStripMenuItem")).PerformClick();
+                                form.Close();
+                            }));
+                        else
+                            form.Close();
+                    }
                     return true;
                 };
-                DmxPanelHost.Get<CheckBox>(dialog, "cbAutoAddress").Checked = true;
-                DmxPanelHost.Get<NumericUpDown>(dialog, "dmxAddressNumericUpDown").Value = 509;
-                DmxPanelHost.Get<Button>(dialog, "searchButton").PerformClick();
-                var label = DmxPanelHost.Get<Label>(dialog, "searchLabel");
-                DmxPanelHost.Wait(() => label.Text == "Finish Searching Device. Find 4 devices", 60);
+                host.Click("toolScanButton");
                 // 509 leaves room for the first device only; the next ones start again at 1
-                Assert.Equal(new[] { "Dmx 030300000021 509", "Dmx 030300000042 1", "Dmx 030300000063 5", "Dmx 030300000084 6" },
-                    devices.Select(d => d.Key + " " + ((DmxRdmDeviceParameter)d.Value).DmxStartAddress));
+                Assert.Equal(new[] { "Dmx 030300000021 509", "Dmx 030300000042 1", "Dmx 030300000063 5", "Dmx 030300000084 6" }, found);
                 Assert.Contains("RDM 030300000042 SET 00F0: 00 01", host.StandIn.Log);
-
-                var grid = DmxPanelHost.Get<DataGridView>(dialog, "listDataGridView");
-                DataGridViewCell identify = grid.Rows[0].Cells["identifyButton"];
-                DmxPanelHost.Call(dialog, "listDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(identify.ColumnIndex, 0));
-                Assert.Equal("Identify OFF", identify.Value);
-                grid.Rows[0].Cells["dmxAddressCBText"].Value = "100";
-                grid.Rows[0].Cells["deviceLabelTextBox"].Value = "Front";
-                DmxPanelHost.Get<ToolStripMenuItem>(dialog, "setttingToolStripMenuItem").PerformClick();
-                Assert.Equal("Success to write device parameter", host.Boxes.Last());
+                Assert.Equal("Identify OFF", identified);
+                Assert.Equal("Success to write device parameter", host.Messages.Last());
                 foreach (string set in new[] { "1000: 01", "00F0: 00 64", "0082: 46 72 6F 6E 74" })
                     Assert.Contains("RDM 030300000021 SET " + set, host.StandIn.Log);
-                dialog.Close();
-                Assert.True(dialog.IsDisposed); // no write is still running
+
+                // A device shown, then a second scan with the tree filled
+                var tree = host.Field<TreeView>("devicesTree");
+                tree.SelectedNode = tree.Nodes[1];
+                ProgramHost.Wait(() => host.Status("HandleStatusLabel") == "Read all parameters success");
+                step = 0;
+                scans = 2;
+                host.Click("toolScanButton");
+                DateTime end = DateTime.Now.AddSeconds(1); // the panel's timer ticks
+                ProgramHost.Wait(() => DateTime.Now > end);
+                Assert.Equal(5, tree.Nodes.Count);
             }
+            File.Delete(Path.Combine(Application.StartupPath, "DmxDevice.ini")); // as M6 leaves it
         }
 
         [Fact]
