@@ -441,8 +441,9 @@ namespace SmartKeyTool
 
                 if (UpdatePersonality)
                 {
-                    // A negative BitControl leaves the selection unchanged. Zero selects the first
-                    // entry, and any positive value selects the second.
+                    // A negative BitControl (none read) hides the row and clears the selection.
+                    // Zero selects the first entry, and any positive value selects the second.
+                    tlpBitCtrl2Ch.Visible = dmxRdmDeviceParameter.BitControl >= 0;
                     if (dmxRdmDeviceParameter.BitControl >= 0)
                     {
                         if (dmxRdmDeviceParameter.BitControl == 0)
@@ -453,6 +454,10 @@ namespace SmartKeyTool
                         {
                             cbBitControl2Ch.SelectedIndex = 1;
                         }
+                    }
+                    else
+                    {
+                        cbBitControl2Ch.SelectedIndex = -1;
                     }
 
                 }
@@ -766,7 +771,7 @@ namespace SmartKeyTool
 
 
 
-            UpdateFadeTimeContent2Ch();
+            tlpFadeTime2Ch.Visible = UpdateFadeTimeContent2Ch();
 
             if (UpdateAuxEnableContent())
             {
@@ -838,7 +843,7 @@ namespace SmartKeyTool
                 tlpCvOutputVoltage2Ch.Visible = false;
                 tlpCvOutputChangeLight2Ch.Visible = false;
                 tlpCh1Current2Ch.Visible = true;
-                tlpCh2Current2Ch.Visible = true;
+                tlpCh2Current2Ch.Visible = iChNum > 1;
                 tbCh1Current2Ch.Enabled = true;
                 tbCh2Current2Ch.Enabled = true;
             }

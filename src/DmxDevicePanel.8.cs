@@ -377,6 +377,7 @@ namespace SmartKeyTool
             // 0 means no minimum VBus voltage was reported, so its panel is left out.
             if (dmxRdmDeviceParameter.MinVBusVol == 0)
             {
+                flowlayoutPanel.Controls.Remove(minVBusVoltableLayoutPanel);
                 return;
             }
             // The list runs from MaxVBusVoltage downward, so a voltage's index is Max minus the
