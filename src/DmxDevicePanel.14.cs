@@ -222,8 +222,8 @@ namespace SmartKeyTool
             this.cbAuxEnable2Ch.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbAuxEnable2Ch.FormattingEnabled = true;
             this.cbAuxEnable2Ch.Items.AddRange(new object[] {
-            "Enable",
-            "Disable"});
+            "Disable",
+            "Enable"});
             this.cbAuxEnable2Ch.Location = new System.Drawing.Point(168, 3);
             this.cbAuxEnable2Ch.Name = "cbAuxEnable2Ch";
             this.cbAuxEnable2Ch.Size = new System.Drawing.Size(159, 20);
