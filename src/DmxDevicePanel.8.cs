@@ -1032,12 +1032,6 @@ namespace SmartKeyTool
             {
                 return;
             }
-
-            // CCT personalities force bit-control index 1.
-            if (dmxRdmDeviceParameter.SupportCCTSetting(cbPersonality2Ch.Text.Trim()))
-            {
-                cbBitControl2Ch.SelectedIndex = 1;
-            }
             dmxRdmDeviceParameter.BitControl = cbBitControl2Ch.SelectedIndex;
             PushQueue.Enqueue(dmxRdmProtocolImplement.WriteBitControl);
         }
