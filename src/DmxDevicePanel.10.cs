@@ -22,9 +22,9 @@ namespace SmartKeyTool
             int physicalCool;
             if (dmxRdmDeviceParameter.ChannelNum <4)
             {
-               // If any of the four CCT rows is hidden, the profile is skipped silently rather
-               // than rejected.
-               if (!(CheckControlVisible(tlpPhysicalWarmest2Ch) && CheckControlVisible(tlpPhysicalCoolest2Ch) && CheckControlVisible(tlpLogicalWarmest2Ch) && CheckControlVisible(tlpLogicalCoolest2Ch)))
+               // Without a CCT profile read, or if any of the four CCT rows is hidden, the
+               // profile is skipped silently rather than rejected.
+               if (dmxRdmDeviceParameter.CCTAttr == null || !(CheckControlVisible(tlpPhysicalWarmest2Ch) && CheckControlVisible(tlpPhysicalCoolest2Ch) && CheckControlVisible(tlpLogicalWarmest2Ch) && CheckControlVisible(tlpLogicalCoolest2Ch)))
                 {
                     return;
                 }
@@ -160,7 +160,7 @@ namespace SmartKeyTool
                     string con = "";
                     // Model 514 is routed to the 3-channel list even with two channels.
                     // UpdateControlContent uses the same split, so change both together.
-                    if (dmxRdmDeviceParameter.ChannelNum == 2 && dmxRdmDeviceParameter.DeviceModelId != 514)
+                    if (dmxRdmDeviceParameter.ChannelNum < 3 && dmxRdmDeviceParameter.DeviceModelId != 514)
                     {
                         // Personality is queued only when the caller passes a mode;
                         // SaveAllParameter leaves mode empty when there is no personality

@@ -1028,7 +1028,7 @@ namespace SmartKeyTool
         }
         private void PushBitControl(Queue<Action<DmxRdmDeviceParameter>> PushQueue)
         {
-            if (!CheckControlVisible(tlpBitCtrl2Ch))
+            if (!CheckControlVisible(tlpBitCtrl2Ch) || dmxRdmDeviceParameter.BitControl < 0)
             {
                 return;
             }

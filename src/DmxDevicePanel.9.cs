@@ -421,9 +421,10 @@ namespace SmartKeyTool
             }
             int delayTime = 0;
             int level;
-            // Only when both channel combos read HOLD (case and whitespace ignored) does the delay
-            // get 0xffff, which is 65535. That is also the top of the typed range below.
-            if (cbCh1SignalLostSet2Ch.Text.Trim().ToUpper() == "HOLD" && failureLevelComboBox2.Text.Trim().ToUpper() == "HOLD")
+            // Only when the level combo reads HOLD (case and whitespace ignored) does the delay get
+            // 0xffff, which is 65535, and the level stay as read. That is also the top of the typed
+            // range below.
+            if (cbCh1SignalLostSet2Ch.Text.Trim().ToUpper() == "HOLD")
             {
                 dmxRdmDeviceParameter.LossOfSignalDelay = 0xffff;
             }
@@ -435,12 +436,12 @@ namespace SmartKeyTool
                     throw new ArgumentException("Loss Of Signal Delay Time Value Parameter Wrong");
                 }
                 dmxRdmDeviceParameter.LossOfSignalDelay = delayTime;
+                if (!InputValueValidCheck.CheckComboBoxValueValid(cbCh1SignalLostSet2Ch, LEVEL_MAX, 0, out level))
+                {
+                    throw new ArgumentException("Loss Of Signal Delay Level Value Parameter Wrong");
+                }
+                dmxRdmDeviceParameter.LossOfSignalLevel = level;
             }
-            if (!InputValueValidCheck.CheckComboBoxValueValid(cbCh1SignalLostSet2Ch, LEVEL_MAX, 0, out level))
-            {
-                throw new ArgumentException("Loss Of Signal Delay Level Value Parameter Wrong");
-            }
-            dmxRdmDeviceParameter.LossOfSignalLevel = level;
             PushQueue.Enqueue(dmxRdmProtocolImplement.WriteILossOfSignalDelayAndLevle);
         }
         #endregion
@@ -449,7 +450,7 @@ namespace SmartKeyTool
 
         private void PushFadeTime(Queue<Action<DmxRdmDeviceParameter>> PushQueue)
         {
-            if (!CheckControlVisible(tlpFadeTime2Ch))
+            if (!CheckControlVisible(tlpFadeTime2Ch) || dmxRdmDeviceParameter.DmxFadeTimeDesc == null)
             {
                 return;
             }
