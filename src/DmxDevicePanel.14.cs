@@ -387,6 +387,7 @@ namespace SmartKeyTool
             this.pan4Channel.Controls.Add(this.gbCurrent4Ch);
             this.pan4Channel.Controls.Add(this.gbMinLevel4Ch);
             this.pan4Channel.Controls.Add(this.gbCurve4Ch);
+            this.pan4Channel.AutoScroll = true;
             this.pan4Channel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pan4Channel.Location = new System.Drawing.Point(0, 0);
             this.pan4Channel.Name = "pan4Channel";

@@ -843,7 +843,7 @@ namespace SmartKeyTool
             // MinMinLevelPercent, that value's digit layout becomes the format, so shown levels
             // keep the same precision as the smallest level.
             string format = "0.0";
-            if (dmxRdmDeviceParameter.MinMinLevelPercent != -1)
+            if (dmxRdmDeviceParameter.MinMinLevelPercent > 0)
             {
                 // Each digit becomes '0' and the dot is kept. For example, 0.25 gives "0.00" and
                 // 12.5 gives "00.0". The number of integer digits also sets zero padding, so 12.5

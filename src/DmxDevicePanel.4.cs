@@ -827,8 +827,8 @@ namespace SmartKeyTool
         }
 
         /// <summary>
-        /// Does nothing when output editing is disabled or no personality is selected. Throws when
-        /// the personality is unknown or the mapping fails validation.
+        /// Does nothing when output editing is disabled or no personality is selected. With output
+        /// settings read, throws when the personality is unknown or the mapping fails validation.
         /// </summary>
         private void PushOutputSet4ch(DmxRdmDeviceParameter dmxRdmDeviceParameter, Queue<Action<DmxRdmDeviceParameter>> PushQueue)
         {
@@ -843,12 +843,12 @@ namespace SmartKeyTool
             string personality = cbPersonality4Ch.SelectedItem.ToString();
             AddressType at = AddressType.unknown;
             at = GetAddressTypeFromStr(personality);
-            if (at == AddressType.unknown)
-            {
-                throw new System.ArgumentException("Personality not supported!");
-            }
             if (dmxRdmDeviceParameter.OutputSet != null)
             {
+                if (at == AddressType.unknown)
+                {
+                    throw new System.ArgumentException("Personality not supported!");
+                }
                 if (ListOutputSetControl4Ch.Count >= 4)
                 {
                     CheckOutputSet4Ch();

@@ -103,9 +103,9 @@ namespace SmartKeyTool
             dmxRdmDeviceParameter.SettingData.PrescaleAllChForShow6to8 = LEVEL_MAX;
 
             //DMX Start Address
-            ret = 0;
+            ret = dmxRdmDeviceParameter.DmxStartAddress;
 
-            if (int.TryParse(tbDmxStartAddress4ChSimple.Text, out ret) && ret >= 1 && ret <= 512)
+            if (ret >= 1 && ret <= 512)
             {
                 // The 1..512 address is split into two bytes, high byte first. For example, 300
                 // gives high 1 and low 44, and 512 gives high 2 and low 0.
