@@ -219,11 +219,16 @@ namespace SmartKeyTool.Tests
             using (var host = new DmxPanelHost())
             {
                 host.Select(DmxPanelHost.A);
-                Assert.Equal(new[] { "Hall", "1", "CCT dual", "700", "700", "100.0", "50.2", "1000", "V 000002.20" },
+                Assert.Equal(new[] { "Hall", "1", "CCT dual", "700", "700", "100.0", "50.2", "1000", "V 000002.20", "Disable" },
                     new[] { "tbDeviceLabel2Ch", "tbDmxStartAddress2Ch", "cbPersonality2Ch", "tbCh1Current2Ch", "tbCh2Current2Ch", "tbCh1PowerOnSet2Ch",
-                        "tbCh2PowerOnSet2Ch", "tbDelayTime2Ch", "tbFirmwareVersion2Ch" }.Select(host.Text));
+                        "tbCh2PowerOnSet2Ch", "tbDelayTime2Ch", "tbFirmwareVersion2Ch", "cbAuxEnable2Ch" }.Select(host.Text));
+                host.Select(DmxPanelHost.C); // 1 channel, in the same layout: no row of A stays
+                Assert.Equal(new[] { "tlpPersonality2Ch", "tlpDmxStartAddress2Ch", "tlpDeviceLabel2Ch", "tlpCh1Curve2Ch", "tlpCh1MinLevel2Ch", "tlpCh1Current2Ch",
+                    "tlpCh1PowerOnLevel2Ch", "tlpCh1SignalLostSet2Ch", "tlpDelayTime2Ch" }, new[] { "flpRightUp2Ch", "flpLeftDown2Ch", "flpRightDown2Ch" }
+                    .SelectMany(f => host.Get<Control>(f).Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Name)));
                 host.Select(DmxPanelHost.B);
-                Assert.Equal(new[] { "3", "RGBW", "350", "350" }, new[] { "tbDmxStartAddress4Ch", "cbPersonality4Ch", "tbCh1Current4Ch", "tbCh4Current4Ch" }.Select(host.Text));
+                Assert.Equal(new[] { "3", "RGBW", "350", "350", "0.4", "0.4" }, new[] { "tbDmxStartAddress4Ch", "cbPersonality4Ch", "tbCh1Current4Ch", "tbCh4Current4Ch",
+                    "dudCh1MinLevel4Ch", "dudCh4MinLevel4Ch" }.Select(host.Text));
                 Assert.Contains(host.Get<TabPage>("tpScene"), host.Get<TabControl>("dmxTabControl").TabPages.Cast<TabPage>());
                 Assert.Empty(host.Boxes);
             }
@@ -234,18 +239,33 @@ namespace SmartKeyTool.Tests
         {
             using (var host = new DmxPanelHost())
             {
-                host.Select(DmxPanelHost.A);
-                host.Get<ComboBox>("cbPersonality2Ch").SelectedIndex = 1;
-                host.Get<ComboBox>("cbCh2Curve2Ch").SelectedIndex = 1;
-                string[] boxes = { "tbDeviceLabel2Ch", "tbDmxStartAddress2Ch", "tbCh1Current2Ch", "tbCh1PowerOnSet2Ch", "tbDelayTime2Ch" };
-                string[] edited = { "Stage", "20", "500", "25.1", "2000" };
+                host.Select(DmxPanelHost.A); // CCT dual, Bit Control 16 bit
+                string[] boxes = { "cbCh2Curve2Ch", "cbFadeTime2Ch", "cbAuxEnable2Ch", "tbDeviceLabel2Ch", "tbDmxStartAddress2Ch", "tbCh1Current2Ch",
+                    "tbCh1PowerOnSet2Ch", "tbDelayTime2Ch", "nudNtc2Ch" };
+                string[] edited = { "gamma", "1 s", "Enable", "Stage", "20", "500", "25.1", "2000", "70" };
                 for (int i = 0; i < boxes.Length; i++)
                     host.Get<Control>(boxes[i]).Text = edited[i];
                 host.Panel.SaveAllParameter();
                 Assert.Equal("Save all paramters success", host.Status.Last());
                 host.Select(DmxPanelHost.A);
-                Assert.Equal(edited.Concat(new[] { "Independent", "gamma" }), boxes.Concat(new[] { "cbPersonality2Ch", "cbCh2Curve2Ch" }).Select(host.Text).Select(t => t.TrimEnd('\0')));
-                Assert.Contains("RDM 030300000021 settings stored", host.StandIn.Log);
+                Assert.Equal(edited, boxes.Select(host.Text).Select(t => t.TrimEnd('\0')));
+                Assert.Contains("RDM 030300000021 SET E183: 00", host.StandIn.Log);
+
+                host.Select(DmxPanelHost.C); // 1 channel
+                host.Get<Control>("tbDeviceLabel2Ch").Text = "Lobby";
+                host.Panel.SaveAllParameter();
+                Assert.Contains("RDM 030300000063 SET 0082: 4C 6F 62 62 79", host.StandIn.Log);
+                host.Select(DmxPanelHost.B); // 4 channels
+                foreach (int personality in new[] { 1, 0 }) // CCT dual, then back to RGBW (no known address type)
+                {
+                    host.Get<ComboBox>("cbPersonality4Ch").SelectedIndex = personality;
+                    host.Panel.SaveAllParameter();
+                    host.Select(DmxPanelHost.B);
+                    Assert.Equal(personality, host.Get<ComboBox>("cbPersonality4Ch").SelectedIndex);
+                }
+                foreach (string uid in new[] { DmxPanelHost.A, DmxPanelHost.C, DmxPanelHost.B })
+                    Assert.Contains("RDM " + uid + " settings stored", host.StandIn.Log);
+                Assert.Empty(host.Boxes);
             }
         }
 
