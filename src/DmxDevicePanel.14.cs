@@ -222,8 +222,8 @@ namespace SmartKeyTool
             this.cbAuxEnable2Ch.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbAuxEnable2Ch.FormattingEnabled = true;
             this.cbAuxEnable2Ch.Items.AddRange(new object[] {
-            "Enable",
-            "Disable"});
+            "Disable",
+            "Enable"});
             this.cbAuxEnable2Ch.Location = new System.Drawing.Point(168, 3);
             this.cbAuxEnable2Ch.Name = "cbAuxEnable2Ch";
             this.cbAuxEnable2Ch.Size = new System.Drawing.Size(159, 20);
@@ -387,6 +387,7 @@ namespace SmartKeyTool
             this.pan4Channel.Controls.Add(this.gbCurrent4Ch);
             this.pan4Channel.Controls.Add(this.gbMinLevel4Ch);
             this.pan4Channel.Controls.Add(this.gbCurve4Ch);
+            this.pan4Channel.AutoScroll = true;
             this.pan4Channel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pan4Channel.Location = new System.Drawing.Point(0, 0);
             this.pan4Channel.Name = "pan4Channel";

@@ -377,6 +377,7 @@ namespace SmartKeyTool
             // 0 means no minimum VBus voltage was reported, so its panel is left out.
             if (dmxRdmDeviceParameter.MinVBusVol == 0)
             {
+                flowlayoutPanel.Controls.Remove(minVBusVoltableLayoutPanel);
                 return;
             }
             // The list runs from MaxVBusVoltage downward, so a voltage's index is Max minus the
@@ -1027,15 +1028,9 @@ namespace SmartKeyTool
         }
         private void PushBitControl(Queue<Action<DmxRdmDeviceParameter>> PushQueue)
         {
-            if (!CheckControlVisible(tlpBitCtrl2Ch))
+            if (!CheckControlVisible(tlpBitCtrl2Ch) || dmxRdmDeviceParameter.BitControl < 0)
             {
                 return;
-            }
-
-            // CCT personalities force bit-control index 1.
-            if (dmxRdmDeviceParameter.SupportCCTSetting(cbPersonality2Ch.Text.Trim()))
-            {
-                cbBitControl2Ch.SelectedIndex = 1;
             }
             dmxRdmDeviceParameter.BitControl = cbBitControl2Ch.SelectedIndex;
             PushQueue.Enqueue(dmxRdmProtocolImplement.WriteBitControl);

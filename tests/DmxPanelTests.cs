@@ -21,7 +21,6 @@ namespace SmartKeyTool.Tests
         public const string A = "030300000021", B = "030300000042", C = "030300000063", D = "030300000084";
         readonly ProgramHost program;
         public readonly StandIn StandIn;
-        public readonly DmxRdmProtocolImplement Rdm;
         public readonly DmxDevicePanel Panel;
         public readonly List<string> Boxes, Status;
         /// <summary>Answers a dialog (true = handled); progress boxes close by themselves.</summary>
@@ -46,7 +45,7 @@ namespace SmartKeyTool.Tests
             "[rdm]\nuid = 03 03 00 00 00 84\naddress = 10\ntype = 0x33\nchannels = 3\ncurrent = 500 500 500\ncurves = linear; gamma\ncurve = 1\n" +
             "minlevel = 1\npersonalities = 3 Triple\n0xE181 = FF\n0xEE0B = 00 00 00 FF FF FF 03 E8\n0xE201 = 00 00 64\n0xE202 = 01 F4\n";
 
-        public DmxPanelHost(string data = Devices, bool withPanel = true)
+        public DmxPanelHost(string data = Devices)
         {
             // The device list as MainForm saves it: "Dmx <UID>" for each responder.
             File.WriteAllText(Saved, string.Concat(Regex.Matches(data, "uid = (.+)").Cast<Match>().Select(m => "Dmx " + m.Groups[1].Value.Replace(" ", "") + "\r\n")));
@@ -61,11 +60,8 @@ namespace SmartKeyTool.Tests
             StandIn = program.StandIn;
             Boxes = program.Messages;
             Status = program.Statuses;
-            Rdm = program.Field<DmxRdmProtocolImplement>("dmxRdmProtocolImplement");
             Panel = program.Main.dmxDevicePanel;
             program.TypeDebugKeys();
-            // Without the panel's part: it sends no DMX levels, as while MainForm's scan dialog is open.
-            Panel.DisableSend = !withPanel;
         }
 
         public static T Get<T>(object owner, string field)
@@ -135,42 +131,69 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void D1_ScanFindsAutoAddressesIdentifiesAndSetsTheDevices()
         {
-            using (var host = new DmxPanelHost(withPanel: false))
+            using (var host = new ProgramHost(DmxPanelHost.Devices, Help.Configure.CommunicationProtocol.DMXProtocol))
             {
-                var devices = new Dictionary<string, object>();
-                var dialog = new DmxRdmDeivceAddressScanDialog(host.Rdm, devices, true);
-                dialog.Show();
-                host.Answer = box =>
+                int step = 0, scans = 1;
+                string[] found = null;
+                object identified = null;
+                host.Handle = form =>
                 {
-                    if (!(box is frmChangeStartAddress))
+                    if (form is frmChangeStartAddress)
+                    {
+                        ((NumericUpDown)ProgramHost.Field(form, "startAddressNumericUpDown")).Value = 509; // the start asked for
+                        form.DialogResult = DialogResult.Yes;
+                    }
+                    else if (!(form is DmxRdmDeivceAddressScanDialog))
                         return false;
-                    DmxPanelHost.Get<NumericUpDown>(box, "startAddressNumericUpDown").Value = 509; // the start asked for
-                    box.DialogResult = DialogResult.Yes;
+                    else if (step == 0)
+                    {
+                        step = 1;
+                        ((CheckBox)ProgramHost.Field(form, "cbAutoAddress")).Checked = scans == 1;
+                        ((NumericUpDown)ProgramHost.Field(form, "dmxAddressNumericUpDown")).Value = 509;
+                        ((Button)ProgramHost.Field(form, "searchButton")).PerformClick();
+                    }
+                    else if (step == 1 && host.Messages.Count(m => m.Contains("Find 4 devices")) == scans)
+                    {
+                        step = 2;
+                        if (scans == 1) // from the message loop, so that the timer answers the box it shows
+                            form.BeginInvoke(new Action(() =>
+                            {
+                                found = host.Main.deviceDictionary.Where(d => d.Key.StartsWith("Dmx")).Select(d => d.Key + " " + ((DmxRdmDeviceParameter)d.Value).DmxStartAddress).ToArray();
+                                var grid = (DataGridView)ProgramHost.Field(form, "listDataGridView");
+                                DataGridViewCell identify = grid.Rows[0].Cells["identifyButton"];
+                                DmxPanelHost.Call(form, "listDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(identify.ColumnIndex, 0));
+                                identified = identify.Value;
+                                grid.Rows[0].Cells["dmxAddressCBText"].Value = "100";
+                                grid.Rows[0].Cells["deviceLabelTextBox"].Value = "Front";
+                                ((ToolStripMenuItem)ProgramHost.Field(form, "setttingToolStripMenuItem")).PerformClick();
+                                form.Close();
+                            }));
+                        else
+                            form.Close();
+                    }
                     return true;
                 };
-                DmxPanelHost.Get<CheckBox>(dialog, "cbAutoAddress").Checked = true;
-                DmxPanelHost.Get<NumericUpDown>(dialog, "dmxAddressNumericUpDown").Value = 509;
-                DmxPanelHost.Get<Button>(dialog, "searchButton").PerformClick();
-                var label = DmxPanelHost.Get<Label>(dialog, "searchLabel");
-                ProgramHost.Wait(() => label.Text == "Finish Searching Device. Find 4 devices", 60);
+                host.Click("toolScanButton");
                 // 509 leaves room for the first device only; the next ones start again at 1
-                Assert.Equal(new[] { "Dmx 030300000021 509", "Dmx 030300000042 1", "Dmx 030300000063 5", "Dmx 030300000084 6" },
-                    devices.Select(d => d.Key + " " + ((DmxRdmDeviceParameter)d.Value).DmxStartAddress));
+                Assert.Equal(new[] { "Dmx 030300000021 509", "Dmx 030300000042 1", "Dmx 030300000063 5", "Dmx 030300000084 6" }, found);
                 Assert.Contains("RDM 030300000042 SET 00F0: 00 01", host.StandIn.Log);
-
-                var grid = DmxPanelHost.Get<DataGridView>(dialog, "listDataGridView");
-                DataGridViewCell identify = grid.Rows[0].Cells["identifyButton"];
-                DmxPanelHost.Call(dialog, "listDataGridView_CellContentClick", grid, new DataGridViewCellEventArgs(identify.ColumnIndex, 0));
-                Assert.Equal("Identify OFF", identify.Value);
-                grid.Rows[0].Cells["dmxAddressCBText"].Value = "100";
-                grid.Rows[0].Cells["deviceLabelTextBox"].Value = "Front";
-                DmxPanelHost.Get<ToolStripMenuItem>(dialog, "setttingToolStripMenuItem").PerformClick();
-                Assert.Equal("Success to write device parameter", host.Boxes.Last());
+                Assert.Equal("Identify OFF", identified);
+                Assert.Equal("Success to write device parameter", host.Messages.Last());
                 foreach (string set in new[] { "1000: 01", "00F0: 00 64", "0082: 46 72 6F 6E 74" })
                     Assert.Contains("RDM 030300000021 SET " + set, host.StandIn.Log);
-                dialog.Close();
-                Assert.True(dialog.IsDisposed); // no write is still running
+
+                // A device shown, then a second scan with the tree filled
+                var tree = host.Field<TreeView>("devicesTree");
+                tree.SelectedNode = tree.Nodes[1];
+                ProgramHost.Wait(() => host.Status("HandleStatusLabel") == "Read all parameters success");
+                step = 0;
+                scans = 2;
+                host.Click("toolScanButton");
+                DateTime end = DateTime.Now.AddSeconds(1); // the panel's timer ticks
+                ProgramHost.Wait(() => DateTime.Now > end);
+                Assert.Equal(5, tree.Nodes.Count);
             }
+            File.Delete(Path.Combine(Application.StartupPath, "DmxDevice.ini")); // as M6 leaves it
         }
 
         [Fact]
@@ -179,11 +202,16 @@ namespace SmartKeyTool.Tests
             using (var host = new DmxPanelHost())
             {
                 host.Select(DmxPanelHost.A);
-                Assert.Equal(new[] { "Hall", "1", "CCT dual", "700", "700", "100.0", "50.2", "1000", "V 000002.20" },
+                Assert.Equal(new[] { "Hall", "1", "CCT dual", "700", "700", "100.0", "50.2", "1000", "V 000002.20", "Disable" },
                     new[] { "tbDeviceLabel2Ch", "tbDmxStartAddress2Ch", "cbPersonality2Ch", "tbCh1Current2Ch", "tbCh2Current2Ch", "tbCh1PowerOnSet2Ch",
-                        "tbCh2PowerOnSet2Ch", "tbDelayTime2Ch", "tbFirmwareVersion2Ch" }.Select(host.Text));
+                        "tbCh2PowerOnSet2Ch", "tbDelayTime2Ch", "tbFirmwareVersion2Ch", "cbAuxEnable2Ch" }.Select(host.Text));
+                host.Select(DmxPanelHost.C); // 1 channel, in the same layout: no row of A stays
+                Assert.Equal(new[] { "tlpPersonality2Ch", "tlpDmxStartAddress2Ch", "tlpDeviceLabel2Ch", "tlpCh1Curve2Ch", "tlpCh1MinLevel2Ch", "tlpCh1Current2Ch",
+                    "tlpCh1PowerOnLevel2Ch", "tlpCh1SignalLostSet2Ch", "tlpDelayTime2Ch" }, new[] { "flpRightUp2Ch", "flpLeftDown2Ch", "flpRightDown2Ch" }
+                    .SelectMany(f => host.Get<Control>(f).Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Name)));
                 host.Select(DmxPanelHost.B);
-                Assert.Equal(new[] { "3", "RGBW", "350", "350" }, new[] { "tbDmxStartAddress4Ch", "cbPersonality4Ch", "tbCh1Current4Ch", "tbCh4Current4Ch" }.Select(host.Text));
+                Assert.Equal(new[] { "3", "RGBW", "350", "350", "0.4", "0.4" }, new[] { "tbDmxStartAddress4Ch", "cbPersonality4Ch", "tbCh1Current4Ch", "tbCh4Current4Ch",
+                    "dudCh1MinLevel4Ch", "dudCh4MinLevel4Ch" }.Select(host.Text));
                 Assert.Contains(host.Get<TabPage>("tpScene"), host.Get<TabControl>("dmxTabControl").TabPages.Cast<TabPage>());
                 Assert.Empty(host.Boxes);
             }
@@ -194,18 +222,33 @@ namespace SmartKeyTool.Tests
         {
             using (var host = new DmxPanelHost())
             {
-                host.Select(DmxPanelHost.A);
-                host.Get<ComboBox>("cbPersonality2Ch").SelectedIndex = 1;
-                host.Get<ComboBox>("cbCh2Curve2Ch").SelectedIndex = 1;
-                string[] boxes = { "tbDeviceLabel2Ch", "tbDmxStartAddress2Ch", "tbCh1Current2Ch", "tbCh1PowerOnSet2Ch", "tbDelayTime2Ch" };
-                string[] edited = { "Stage", "20", "500", "25.1", "2000" };
+                host.Select(DmxPanelHost.A); // CCT dual, Bit Control 16 bit
+                string[] boxes = { "cbCh2Curve2Ch", "cbFadeTime2Ch", "cbAuxEnable2Ch", "tbDeviceLabel2Ch", "tbDmxStartAddress2Ch", "tbCh1Current2Ch",
+                    "tbCh1PowerOnSet2Ch", "tbDelayTime2Ch", "nudNtc2Ch" };
+                string[] edited = { "gamma", "1 s", "Enable", "Stage", "20", "500", "25.1", "2000", "70" };
                 for (int i = 0; i < boxes.Length; i++)
                     host.Get<Control>(boxes[i]).Text = edited[i];
                 host.Panel.SaveAllParameter();
                 Assert.Equal("Save all paramters success", host.Status.Last());
                 host.Select(DmxPanelHost.A);
-                Assert.Equal(edited.Concat(new[] { "Independent", "gamma" }), boxes.Concat(new[] { "cbPersonality2Ch", "cbCh2Curve2Ch" }).Select(host.Text).Select(t => t.TrimEnd('\0')));
-                Assert.Contains("RDM 030300000021 settings stored", host.StandIn.Log);
+                Assert.Equal(edited, boxes.Select(host.Text).Select(t => t.TrimEnd('\0')));
+                Assert.Contains("RDM 030300000021 SET E183: 00", host.StandIn.Log);
+
+                host.Select(DmxPanelHost.C); // 1 channel
+                host.Get<Control>("tbDeviceLabel2Ch").Text = "Lobby";
+                host.Panel.SaveAllParameter();
+                Assert.Contains("RDM 030300000063 SET 0082: 4C 6F 62 62 79", host.StandIn.Log);
+                host.Select(DmxPanelHost.B); // 4 channels
+                foreach (int personality in new[] { 1, 0 }) // CCT dual, then back to RGBW (no known address type)
+                {
+                    host.Get<ComboBox>("cbPersonality4Ch").SelectedIndex = personality;
+                    host.Panel.SaveAllParameter();
+                    host.Select(DmxPanelHost.B);
+                    Assert.Equal(personality, host.Get<ComboBox>("cbPersonality4Ch").SelectedIndex);
+                }
+                foreach (string uid in new[] { DmxPanelHost.A, DmxPanelHost.C, DmxPanelHost.B })
+                    Assert.Contains("RDM " + uid + " settings stored", host.StandIn.Log);
+                Assert.Empty(host.Boxes);
             }
         }
 
