@@ -392,10 +392,7 @@ namespace SmartKeyTool.Tests
             {
                 host.Select(0);
                 host.Select(1);
-                // The file sits alone in a folder of its own: Mono's file dialog can deadlock while
-                // it is still listing a large folder such as /tmp.
-                host.FileName = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "firmware.bin");
-                File.WriteAllBytes(host.FileName, Enumerable.Range(0, 100).Select(i => (byte)i).ToArray());
+                host.FileName = ProgramHost.FileAlone("firmware.bin", Enumerable.Range(0, 100).Select(i => (byte)i).ToArray());
                 DataGridView chosen = null;
                 host.Dialog = form =>
                 {
@@ -450,6 +447,7 @@ namespace SmartKeyTool.Tests
                 host.Panel.UpdateFirmware();
                 Assert.Contains("Download Success", host.Messages);
                 Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(host.StandIn.Log, "firmware image received: 100 bytes").Count);
+                Directory.Delete(Path.GetDirectoryName(host.FileName), true);
             }
         }
     }

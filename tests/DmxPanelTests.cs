@@ -353,12 +353,9 @@ namespace SmartKeyTool.Tests
         {
             using (var host = new DmxPanelHost())
             {
-                // The file sits alone in a folder of its own: Mono's file dialog can deadlock while
-                // it is still listing a large folder such as /tmp.
-                string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "dmx.bin");
                 byte[] image = Enumerable.Range(0, 300).Select(i => (byte)(i * 7)).ToArray();
                 image[2] = 0x18;
-                File.WriteAllBytes(file, image);
+                string file = ProgramHost.FileAlone("dmx.bin", image);
                 host.Select(DmxPanelHost.C);
                 OpenFileDialog chooser = null;
                 host.Answer = dialog =>

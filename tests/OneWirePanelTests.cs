@@ -156,10 +156,7 @@ namespace SmartKeyTool.Tests
         [Fact]
         public void FirmwareUpdateSendsTheChosenFile()
         {
-            // The file sits alone in a folder of its own: Mono's file dialog can deadlock while it
-            // is still listing a large folder such as /tmp.
-            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "onewire.bin");
-            File.WriteAllBytes(file, Enumerable.Range(0, 100).Select(i => (byte)(i * 7)).ToArray());
+            string file = ProgramHost.FileAlone("onewire.bin", Enumerable.Range(0, 100).Select(i => (byte)(i * 7)).ToArray());
             using (var standIn = new StandIn(SmartKeyAndOneWireTests.TwoChannelDriver))
             {
                 var panel = Show(standIn);
@@ -197,7 +194,7 @@ namespace SmartKeyTool.Tests
                 Assert.Contains(string.Format("firmware image received: 100 bytes in 4 frames (announced 100), sum 0x{0:X8}",
                     File.ReadAllBytes(file).Sum(b => b)), standIn.Log);
             }
-            File.Delete(file);
+            Directory.Delete(Path.GetDirectoryName(file), true);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -132,6 +133,17 @@ namespace SmartKeyTool.Tests
             MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
             foreach (char key in "xxxxxx\r")
                 keyPress.Invoke(Main, new object[] { new KeyPressEventArgs(key) });
+        }
+
+        /// <summary>
+        /// Writes a file alone in a new folder and returns its path: Mono's file dialog can
+        /// deadlock while it is still listing a large folder such as /tmp.
+        /// </summary>
+        public static string FileAlone(string name, byte[] content)
+        {
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, name);
+            File.WriteAllBytes(file, content);
+            return file;
         }
 
         /// <summary>Pumps the message loop until the condition holds.</summary>
