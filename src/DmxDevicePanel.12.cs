@@ -634,7 +634,9 @@ namespace SmartKeyTool
                         }
                     }
                     // Removing from the highest index down keeps the lower stored indexes valid.
-                    // Each row is deselected before removal.
+                    // Each row is deselected before removal, and no cell stays current: Mono's
+                    // grid would otherwise make the removed row current and select it again.
+                    dgvDmxScene.CurrentCell = null;
                     for (i = nCount - 1; i >= 0; i--)
                     {
                         dgvDmxScene.Rows[ListIndex[i]].Selected = false;
@@ -820,7 +822,8 @@ namespace SmartKeyTool
                     }
                     // The clipboard keeps the scenes in ascending row order, which is the order
                     // paste inserts them. Rows are removed highest first so the stored indexes
-                    // stay valid.
+                    // stay valid, with no cell current, as in delete.
+                    dgvDmxScene.CurrentCell = null;
                     for (i = nCount - 1; i >= 0; i--)
                     {
                         dgvDmxScene.Rows[ListIndexCutCopy[i]].Selected = false;

@@ -1032,7 +1032,16 @@ namespace SmartKeyTool
             {
                 return;
             }
-            dmxRdmDeviceParameter.BitControl = cbBitControl2Ch.SelectedIndex;
+
+            // CCT personalities force bit-control index 1; the combo box is left as the user set it.
+            if (dmxRdmDeviceParameter.SupportCCTSetting(cbPersonality2Ch.Text.Trim()))
+            {
+                dmxRdmDeviceParameter.BitControl = 1;
+            }
+            else
+            {
+                dmxRdmDeviceParameter.BitControl = cbBitControl2Ch.SelectedIndex;
+            }
             PushQueue.Enqueue(dmxRdmProtocolImplement.WriteBitControl);
         }
 

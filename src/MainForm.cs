@@ -209,9 +209,10 @@ namespace SmartKeyTool
             }
 
             // Clears the panel's current device, so nothing from before the scan is edited against
-            // the new list.
+            // the new list; with no node selected the panel stands on Broadcast, as Save and Read do.
             dmxDevicePanel.DmxPannelHidePara();
             dmxDevicePanel.dmxRdmDeviceParameter = null;
+            dmxDevicePanel.CurrentDeviceName = paramter.Name;
         }
 
         public void UpdateDeviceTreeView()

@@ -192,6 +192,9 @@ namespace SmartKeyTool.Tests
                 DateTime end = DateTime.Now.AddSeconds(1); // the panel's timer ticks
                 ProgramHost.Wait(() => DateTime.Now > end);
                 Assert.Equal(5, tree.Nodes.Count);
+                host.Click("saveParemeter"); // no device selected after the scan
+                host.Click("ReadParameter");
+                Assert.Equal(new[] { "Please select device first", "Please select device first" }, host.Messages.Skip(host.Messages.Count - 2));
             }
             File.Delete(Path.Combine(Application.StartupPath, "DmxDevice.ini")); // as M6 leaves it
         }
@@ -232,7 +235,7 @@ namespace SmartKeyTool.Tests
                 Assert.Equal("Save all paramters success", host.Status.Last());
                 host.Select(DmxPanelHost.A);
                 Assert.Equal(edited, boxes.Select(host.Text).Select(t => t.TrimEnd('\0')));
-                Assert.Contains("RDM 030300000021 SET E183: 00", host.StandIn.Log);
+                Assert.Equal(1, host.Get<ComboBox>("cbBitControl2Ch").SelectedIndex); // as a CCT personality sets it
 
                 host.Select(DmxPanelHost.C); // 1 channel
                 host.Get<Control>("tbDeviceLabel2Ch").Text = "Lobby";
@@ -341,6 +344,10 @@ namespace SmartKeyTool.Tests
                 Assert.False(File.Exists(file));
                 Assert.Equal(new[] { "Current Device", "Show2.csv" }, shows.Items.Cast<string>());
                 shows.SelectedIndex = 1;
+                host.Click("tsmiCopyScene");
+                foreach (string item in new[] { "tsmiPasteScene", "tsmiCutScene", "tsmiPasteScene", "tsmiDeleteScene" })
+                    host.Click(item); // each on the pasted scene, selected
+                Assert.Single(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
                 host.Click("tsmiSaveShow"); // the show listed where the deleted one was
                 Assert.Equal("Save File Show2.csv success!", host.Boxes.Last());
                 Assert.Equal(new[] { "100,5", "Scene 1,100,100,100,100,1,3,0" }, File.ReadAllLines(Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv")));
