@@ -634,8 +634,10 @@ namespace SmartKeyTool
                         }
                     }
                     // Removing from the highest index down keeps the lower stored indexes valid.
-                    // Each row is deselected before removal, and no cell stays current: Mono's
-                    // grid would otherwise make the removed row current and select it again.
+                    // Each row is deselected before removal. The position stands on the first
+                    // removed row and no cell is current: otherwise Mono's grid, following the
+                    // position while rows go, selects a row whose scene is gone.
+                    dgvDmxScene.BindingContext[dgvDmxScene.DataSource].Position = ListIndex[0];
                     dgvDmxScene.CurrentCell = null;
                     for (i = nCount - 1; i >= 0; i--)
                     {
@@ -822,7 +824,8 @@ namespace SmartKeyTool
                     }
                     // The clipboard keeps the scenes in ascending row order, which is the order
                     // paste inserts them. Rows are removed highest first so the stored indexes
-                    // stay valid, with no cell current, as in delete.
+                    // stay valid, with the position and current cell set as in delete.
+                    dgvDmxScene.BindingContext[dgvDmxScene.DataSource].Position = ListIndexCutCopy[0];
                     dgvDmxScene.CurrentCell = null;
                     for (i = nCount - 1; i >= 0; i--)
                     {

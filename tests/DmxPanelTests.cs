@@ -348,9 +348,28 @@ namespace SmartKeyTool.Tests
                 foreach (string item in new[] { "tsmiPasteScene", "tsmiCutScene", "tsmiPasteScene", "tsmiDeleteScene" })
                     host.Click(item); // each on the pasted scene, selected
                 Assert.Single(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+                for (int n = 0; n < 3; n++)
+                    host.Click("tsmiAddScene"); // Scene 2 to Scene 4
+                var enter = typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (var step in new[] { Tuple.Create("tsmiDeleteScene", 1), Tuple.Create("tsmiCutScene", 0) })
+                {
+                    if (step.Item1 == "tsmiCutScene")
+                        host.Click("tsmiAddScene"); // Scene 3 again, after Scene 4
+                    grid.CurrentCell = grid[1, step.Item2]; // edited (44, Enter): the next row is current
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = "44";
+                    enter.Invoke(grid, new object[] { Keys.Enter });
+                    grid.ClearSelection(); // the edited row and the next, by their row headers
+                    grid.Rows[step.Item2].Selected = true;
+                    grid.Rows[step.Item2 + 1].Selected = true;
+                    host.Click(step.Item1);
+                }
+                Assert.Equal(new[] { "Scene 3" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                host.Click("tsmiPasteScene");
                 host.Click("tsmiSaveShow"); // the show listed where the deleted one was
                 Assert.Equal("Save File Show2.csv success!", host.Boxes.Last());
-                Assert.Equal(new[] { "100,5", "Scene 1,100,100,100,100,1,3,0" }, File.ReadAllLines(Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv")));
+                Assert.Equal(new[] { "100,5", "Scene 1,44,100,100,100,1,3,0", "Scene 4,0,0,0,0,0,0,0", "Scene 3,0,0,0,0,0,0,0" },
+                    File.ReadAllLines(Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv")));
                 Directory.Delete(folder, true);
             }
         }
