@@ -916,6 +916,8 @@ namespace SmartKeyTool
                 dgvDmxScene.AllowUserToAddRows = false;
                 DmxShow show = ListDmxShowFile[lbShow.SelectedIndex];
                 int pos = dgvDmxScene.BindingContext[dgvDmxScene.DataSource].Position;
+                // A show with no rows has position -1; pasting there starts at the first row.
+                pos = Math.Max(pos, 0);
                 if (pos <= show.Table.Rows.Count)
                 {
                     int i;

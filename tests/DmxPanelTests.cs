@@ -368,8 +368,16 @@ namespace SmartKeyTool.Tests
                 host.Click("tsmiPasteScene");
                 host.Click("tsmiSaveShow"); // the show listed where the deleted one was
                 Assert.Equal("Save File Show2.csv success!", host.Boxes.Last());
-                Assert.Equal(new[] { "100,5", "Scene 1,44,100,100,100,1,3,0", "Scene 4,0,0,0,0,0,0,0", "Scene 3,0,0,0,0,0,0,0" },
-                    File.ReadAllLines(Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv")));
+                string[] saved = { "100,5", "Scene 1,44,100,100,100,1,3,0", "Scene 4,0,0,0,0,0,0,0", "Scene 3,0,0,0,0,0,0,0" };
+                Assert.Equal(saved, File.ReadAllLines(Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv")));
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Selected = true;
+                host.Click("tsmiCutScene"); // every row, then Paste into the empty show
+                Assert.Empty(grid.Rows);
+                host.Click("tsmiPasteScene");
+                Assert.Equal(3, grid.SelectedRows.Count);
+                host.Click("tsmiSaveShow");
+                Assert.Equal(saved, File.ReadAllLines(Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv")));
                 Directory.Delete(folder, true);
             }
         }
