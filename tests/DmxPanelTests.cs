@@ -347,7 +347,7 @@ namespace SmartKeyTool.Tests
                 host.Click("tsmiCopyScene");
                 foreach (string item in new[] { "tsmiPasteScene", "tsmiCutScene", "tsmiPasteScene", "tsmiDeleteScene" })
                     host.Click(item); // each on the pasted scene, selected
-                Assert.Single(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+                Assert.Single(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
                 for (int n = 0; n < 3; n++)
                     host.Click("tsmiAddScene"); // Scene 2 to Scene 4
                 var enter = typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -369,7 +369,8 @@ namespace SmartKeyTool.Tests
                 host.Click("tsmiSaveShow"); // the show listed where the deleted one was
                 Assert.Equal("Save File Show2.csv success!", host.Boxes.Last());
                 string[] saved = { "100,5", "Scene 1,44,100,100,100,1,3,0", "Scene 4,0,0,0,0,0,0,0", "Scene 3,0,0,0,0,0,0,0" };
-                Assert.Equal(saved, File.ReadAllLines(Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv")));
+                file = Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv");
+                Assert.Equal(saved, File.ReadAllLines(file));
                 foreach (DataGridViewRow row in grid.Rows)
                     row.Selected = true;
                 host.Click("tsmiCutScene"); // every row, then Paste into the empty show
@@ -377,7 +378,7 @@ namespace SmartKeyTool.Tests
                 host.Click("tsmiPasteScene");
                 Assert.Equal(3, grid.SelectedRows.Count);
                 host.Click("tsmiSaveShow");
-                Assert.Equal(saved, File.ReadAllLines(Path.Combine(folder, "Dmx", "SceneFiles", "Show2.csv")));
+                Assert.Equal(saved, File.ReadAllLines(file));
                 Directory.Delete(folder, true);
             }
         }
