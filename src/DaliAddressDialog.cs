@@ -131,7 +131,7 @@ namespace SmartKeyTool
                     MessageBox.Show("Find " + searchDeviceNum.ToString() + " Devices", "Message");
                 }), false);
                 this.progressStep = 10;
-                Init();
+                this.Invoke(new Action(Init));
 
                 
             }
