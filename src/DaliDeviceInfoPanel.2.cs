@@ -709,7 +709,11 @@ namespace SmartKeyTool
                     // The accepted range is 0 to 16777213, below the 24-bit values used as
                     // markers.
                     var pass1 = InputValueValidCheck.CheckTextBoxValueValid(txt_lsStartCounterResettable, 16777213u, 0u, out tmpValue);
-                    if (pass1)
+                    if (!pass1)
+                    {
+                        return false;
+                    }
+                    else
                     {
                         daliDeviceParameter.Bank206LightSourceDM.StartCounterResettable = tmpValue;
                     }
@@ -721,7 +725,11 @@ namespace SmartKeyTool
                     // The hour bound keeps tmpValue * 3600 inside the UInt32 range, so
                     // Convert.ToUInt32 below cannot overflow.
                     var pass2 = InputValueValidCheck.CheckTextBoxValueValid(txt_lsOntimeResettable, 1193046.4702777779, 0d, out tmpValue);
-                    if (pass2)
+                    if (!pass2)
+                    {
+                        return false;
+                    }
+                    else
                     {
                         // Hours typed by the user are stored as seconds, e.g. 2.5 h becomes 9000;
                         // the upper bound 1193046.4702777779 h times 3600 equals 4294967093

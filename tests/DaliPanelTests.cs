@@ -336,6 +336,11 @@ namespace SmartKeyTool.Tests
 
                 host.Click("btn_lightSourceRead");
                 Assert.Equal(new[] { "5", "2.00", "30.00" }, new[] { "txt_lsStartCounterResettable", "txt_lsOntimeResettable", "txt_lsVoltage" }.Select(host.Text));
+                host.Set("txt_lsStartCounterResettable", "x"); // no number: nothing of the tab is written
+                host.Set("txt_lsOntimeResettable", "9");
+                host.Click("btn_lightSourceSave");
+                host.Click("btn_lightSourceRead");
+                Assert.Equal("2.00", host.Text("txt_lsOntimeResettable"));
                 host.Set("txt_lsStartCounterResettable", "0");
                 host.Set("txt_lsOntimeResettable", "1.5");
                 host.Click("btn_lightSourceSave");
