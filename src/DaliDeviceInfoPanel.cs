@@ -643,6 +643,10 @@ namespace SmartKeyTool
                 return;
             }
             bool getResult = GetAddress();
+            if (!getResult)
+            {
+                return;
+            }
             bool result = UpdatePowerOnDelayTimeFromContent(daliDeviceParameter);
             if (result)
             {
