@@ -105,7 +105,7 @@ namespace SmartKeyTool.Tests
             Assert.Equal(255, DimmingValue.GetDmxLinerIndexByPercent(100));
             Assert.Equal(254, DimmingValue.GetDaliLinerIndexByPercent(100));
             Assert.Equal(0, DimmingValue.GetDmxLinerIndexByPercent(0));
-            Assert.Equal(1, DimmingValue.GetDaliLinerIndexByPercent(0));
+            Assert.Equal(0, DimmingValue.GetDaliLinerIndexByPercent(0));
             Assert.Equal(100.0, DimmingValue.GetDmxLinerDimValue(255), 6);
         }
 

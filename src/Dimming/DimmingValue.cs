@@ -362,7 +362,7 @@ namespace SmartKeyTool.Dimming
             byte level = 1;
             if (value <= 0)
             {
-                return level;
+                return 0;
 
             }
 
