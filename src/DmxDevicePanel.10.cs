@@ -142,15 +142,30 @@ namespace SmartKeyTool
                 return false;
             }
 
-            // 4-channel devices without a personality description take the simple path. It sits
-            // outside the try below, so an ArgumentException from PushPara4ChSimple reaches the
-            // caller instead of the message box.
+            // 4-channel devices without a personality description take the simple path.
+            // PushPara4ChSimple shows its own error and returns false, which stops the save as a
+            // failed check does below; an ArgumentException from the scene page is shown here.
             if(dmxRdmDeviceParameter.ChannelNum==4&&dmxRdmDeviceParameter.PersonalityDescription==null)
             {
-                PushPara4ChSimple(pushQueue);
-                if (dmxRdmDeviceParameter.DeviceType == 0x31 && dmxTabControl.Contains(tpScene))
+                try
                 {
-                    PushTabPageScene4Ch(pushQueue);
+                    if (!PushPara4ChSimple(pushQueue))
+                    {
+                        return false;
+                    }
+                    if (dmxRdmDeviceParameter.DeviceType == 0x31 && dmxTabControl.Contains(tpScene))
+                    {
+                        PushTabPageScene4Ch(pushQueue);
+                    }
+                }
+                catch(ArgumentException ex)
+                {
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK);
+                    if (updateStatusFunc != null)
+                    {
+                        updateStatusFunc(ex.Message);
+                    }
+                    return false;
                 }
             }
             else
@@ -443,8 +458,9 @@ namespace SmartKeyTool
                 dimmingValue = DimmingValue.Get8BitLinearValue(percentValue);
             }
             dimmingLabel.Text = percentValue.ToString()+"%";
-            // A single level byte is passed for the start address in dmxAddressNumericUpDown.
-            dmxRdmProtocolImplement.BuildDmx512DimmingFrame(dmxAddress, new Byte[1] { (Byte)dimmingValue });
+            // A single level byte is passed for the slider's channel, counted from the start
+            // address in dmxAddressNumericUpDown.
+            dmxRdmProtocolImplement.BuildDmx512DimmingFrame(dmxAddress + index - 1, new Byte[1] { (Byte)dimmingValue });
 
             // The timer is started only when no DMX512 send is already pending;
             // DimmingDmx512Finish clears sendDimming.
