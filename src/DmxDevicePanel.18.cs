@@ -169,7 +169,7 @@ namespace SmartKeyTool
             UpdateFailureLevel4ChSimple(UpdateAddressCount);
             int addressCount = dmxRdmDeviceParameter.AddressCount;
             // hide unavailable property
-            SetControlEnable4ChSimple(addressCount, ListSignalLostSetControl4Ch);
+            SetControlEnable4ChSimple(addressCount, ListSignalLostSetControl4ChSimple);
         }
 
         /// <summary>
