@@ -652,16 +652,14 @@ namespace SmartKeyTool
                     double x2 = right - curentValue;
                     if (x2 <= x1)
                     {
-                        // The written value is read at ActiveIndex + 1 - start, not at ActiveIndex
-                        // + 1. When start is not 0, this gives a different entry from the right
-                        // value compared just above. xx only records the snapped position; it is
-                        // not read afterwards.
-                        tb.Text = ValueTable[ActiveIndex + 1 - start].ToString(format);
+                        // xx only records the snapped position counted from start; it is not read
+                        // afterwards.
+                        tb.Text = ValueTable[ActiveIndex + 1].ToString(format);
                         xx = (ActiveIndex + 1) - start;
                     }
                     else
                     {
-                        tb.Text = ValueTable[ActiveIndex - start].ToString(format);
+                        tb.Text = ValueTable[ActiveIndex].ToString(format);
                         xx = (ActiveIndex) - start;
                     }
                 }
@@ -714,12 +712,12 @@ namespace SmartKeyTool
                     double x2 = right - curentValue;
                     if (x2 <= x1)
                     {
-                        tb.Text = ValueTable[ActiveIndex + 1 - start].ToString(format);
+                        tb.Text = ValueTable[ActiveIndex + 1].ToString(format);
                         x = (ActiveIndex + 1) - start;
                     }
                     else
                     {
-                        tb.Text = ValueTable[ActiveIndex - start].ToString(format);
+                        tb.Text = ValueTable[ActiveIndex].ToString(format);
                         x = (ActiveIndex) - start;
                     }
                 }
@@ -823,11 +821,11 @@ namespace SmartKeyTool
                     double x2 = right - curentValue;
                     if (x2 <= x1)
                     {
-                        tb.Text = ValueTable[ActiveIndex + 1 - start].ToString(format);
+                        tb.Text = ValueTable[ActiveIndex + 1].ToString(format);
                     }
                     else
                     {
-                        tb.Text = ValueTable[ActiveIndex - start].ToString(format);
+                        tb.Text = ValueTable[ActiveIndex].ToString(format);
                     }
                 }
             }

@@ -45,7 +45,7 @@ namespace SmartKeyTool
                 if (ValueIndex == len - 1)
                 {
                     tb.Text = ValueTable[len - 1].ToString(dec_pattern);
-                    return len - 1;
+                    return len - 1 - start;
                 }
                 else
                 {
@@ -60,13 +60,13 @@ namespace SmartKeyTool
                     if (SecondDistance <= FirstDistance)
                     {
                         PatternIndex = ValueIndex + 1;
-                        tb.Text = ValueTable[ValueIndex + 1 - start].ToString(dec_pattern);
+                        tb.Text = ValueTable[ValueIndex + 1].ToString(dec_pattern);
                         return PatternIndex - start;
                     }
                     else
                     {
                         PatternIndex = ValueIndex;
-                        tb.Text = ValueTable[ValueIndex - start].ToString(dec_pattern);
+                        tb.Text = ValueTable[ValueIndex].ToString(dec_pattern);
                         return PatternIndex - start;
                     }
                 }                
