@@ -307,9 +307,13 @@ namespace SmartKeyTool
             tlpDaisyMode.Visible = visible;
 
             // The Contains check stops the tab page from being added twice on repeated calls.
-            if (!dmxTabControl.Contains(tpTestAdvance))
+            if (visible && !dmxTabControl.Contains(tpTestAdvance))
             {
                 dmxTabControl.TabPages.Add(tpTestAdvance);
+            }
+            else if (!visible && dmxTabControl.Contains(tpTestAdvance))
+            {
+                dmxTabControl.TabPages.Remove(tpTestAdvance);
             }
             btnRefreshSensor.Visible = visible;
         }

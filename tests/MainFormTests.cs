@@ -138,11 +138,15 @@ namespace SmartKeyTool.Tests
             using (var host = new ProgramHost(Driver, Configure.CommunicationProtocol.OneWireProtocol))
             {
                 var readAll = host.Field<ToolStripButton>("tsbReadAll");
+                var dmxPages = DmxPanelHost.Get<TabControl>(host.Main.dmxDevicePanel, "dmxTabControl").TabPages;
+                var testAdvance = DmxPanelHost.Get<TabPage>(host.Main.dmxDevicePanel, "tpTestAdvance");
                 Assert.False(readAll.Visible);
                 host.TypeDebugKeys();
                 Assert.True(readAll.Visible && host.Field<ToolStripButton>("tsbResetDiagnose").Visible);
+                Assert.Contains(testAdvance, dmxPages.Cast<TabPage>());
                 host.TypeDebugKeys();
                 Assert.False(readAll.Visible);
+                Assert.DoesNotContain(testAdvance, dmxPages.Cast<TabPage>());
             }
         }
 
