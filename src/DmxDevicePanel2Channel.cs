@@ -351,15 +351,16 @@ namespace SmartKeyTool
 
         /// <summary>
         /// Bulk refresh in which any non-zero bit pair counts as Enable. It assumes OutputSet is
-        /// not null and that there is a combo box for each byte pair.
+        /// not null and that there is a combo box for each channel's byte or byte pair.
         /// </summary>
         private void UpdateOutputSetCombox3Ch()
         {
-            int count = dmxRdmDeviceParameter.OutputSet.Length / 2;
+            int stride = (dmxRdmDeviceParameter.OutputSet.Length == dmxRdmDeviceParameter.ChannelNum) ? 1 : 2;
+            int count = dmxRdmDeviceParameter.OutputSet.Length / stride;
             for (int i = 0; i < count; i++)
             {
                 ComboBox cb = (ComboBox)ListOutputSetControl[i];
-                byte value = (byte)((dmxRdmDeviceParameter.OutputSet[i * 2 + 1] >> 2) & 0x03);
+                byte value = (byte)((dmxRdmDeviceParameter.OutputSet[i * stride + stride - 1] >> 2) & 0x03);
                 if (value != 0)
                     cb.SelectedIndex = 1;
                 else
