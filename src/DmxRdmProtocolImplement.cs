@@ -145,8 +145,10 @@ namespace SmartKeyTool
             public void ReadSensor(DmxRdmDeviceParameter dmxRdmDeviceParameter)
             {
                 // Fast dimming sends are paused while sensors are read and switched back on at the
-                // end of the method.
+                // end of the method, also when a read throws.
                 DimmingFastSend = false;
+                try
+                {
                 this.ReadSensorInfo(dmxRdmDeviceParameter);
                 //ADC采集的功率板温度和待机功耗板温度另外读取
                 if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE157))
@@ -183,7 +185,11 @@ namespace SmartKeyTool
                     dmxRdmDeviceParameter.MaxCurrent = null;
                     dmxRdmDeviceParameter.Current = null;
                 }
-                DimmingFastSend = true;
+                }
+                finally
+                {
+                    DimmingFastSend = true;
+                }
                 
             }
 
@@ -269,6 +275,8 @@ namespace SmartKeyTool
             public void ReadAllParameter(DmxRdmDeviceParameter dmxRdmDeviceParameter, Func<string, bool> ReadParaCallBack)
             {
                 DimmingFastSend = false;
+                try
+                {
                 // The command timeout is changed to 150 before any of the reads start.
                 ChangeTimeoutCmd(150);
                 ReadParaCallBack.Invoke("Device Information");
@@ -658,6 +666,11 @@ namespace SmartKeyTool
                 // DataHasRead is set only when every step above completes. Exceptions from the
                 // unguarded reads propagate and leave it unchanged.
                 dmxRdmDeviceParameter.DataHasRead = true;
+                }
+                finally
+                {
+                    DimmingFastSend = true;
+                }
             }
 
             public void WriteDeviceLabel(DmxRdmDeviceParameter dmxRdmDeviceParameter)
@@ -763,14 +776,15 @@ namespace SmartKeyTool
                     WriteDmxStartAddress(dmxRdmDeviceParameter);
                     // The EEPROM save is attempted even if the address write did not take effect.
                     // A failed save adds the device UID to failList.
-                    if(!DeviceSaveEeprom(dmxRdmDeviceParameter))
+                    bool saved = DeviceSaveEeprom(dmxRdmDeviceParameter);
+                    if(!saved)
                     {
                         if(failList != "") failList += ", ";
                         failList += StringBytesToString(dmxRdmDeviceParameter.RdmUid);
                     }
                     ReadDeviceInfo(dmxRdmDeviceParameter);
                     
-                    if (startAddressdata != dmxRdmDeviceParameter.DmxStartAddress)
+                    if (startAddressdata != dmxRdmDeviceParameter.DmxStartAddress || !saved)
                         processHandle(dmxRdmDeviceParameter, false);
                     else
                         processHandle(dmxRdmDeviceParameter, true);
