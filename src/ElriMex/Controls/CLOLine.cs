@@ -108,19 +108,23 @@ namespace ElriMex.Controls
             using (SolidBrush solidBrush = new SolidBrush(Color.Black))
             {
                 using (Pen pen = new Pen(solidBrush))
+                using (Font titleFont = new Font("宋体", 12.0f))
+                using (Font yTickFont = new Font("宋体", 7.0f))
+                using (Font measureFont = new Font("verdana", 11.0f))
+                using (Font xTickFont = new Font("verdana", 6.0f))
                 {
                     graphics.DrawLine(pen, graphOriginPoint.X, graphOriginPoint.Y, outerRightPoint.X, graphOriginPoint.Y);
 
                     graphics.DrawPolygon(pen, rightRulerArrow);
                     graphics.FillPolygon(solidBrush, rightRulerArrow);
-                    graphics.DrawString("Hrs", new Font("宋体", 12.0f), solidBrush,
+                    graphics.DrawString("Hrs", titleFont, solidBrush,
                         new PointF(rightValueTextOffset, graphOriginPoint.Y + 3));
 
                     graphics.DrawLine(pen, graphOriginPoint.X, graphOriginPoint.Y, graphOriginPoint.X, rulerRightX);
 
                     graphics.DrawPolygon(pen, leftRulerArrow);
                     graphics.FillPolygon(solidBrush, leftRulerArrow);
-                    graphics.DrawString("%", new Font("宋体", 12.0f), solidBrush, new PointF(20, 5));
+                    graphics.DrawString("%", titleFont, solidBrush, new PointF(20, 5));
 
                     // With a height of 400, the origin Y is 360 and the plot height is
                     // 360-10-10-15 = 325, which gives 25 px per row.
@@ -131,7 +135,7 @@ namespace ElriMex.Controls
                     {
                         graphics.DrawString(
                           (i * 10).ToString(System.Globalization.CultureInfo.InvariantCulture),
-                          new Font("宋体", 7.0f),
+                          yTickFont,
                           solidBrush,
                           new PointF(graphOriginPoint.X - 30, graphOriginPoint.Y - i * yGraphHeightPerRowPixel - 6));
                         graphics.DrawLine(pen, graphOriginPoint.X - 3, graphOriginPoint.Y - i * yGraphHeightPerRowPixel, graphOriginPoint.X,
@@ -147,10 +151,10 @@ namespace ElriMex.Controls
                         SizeF sizef;
                         using (Graphics gstrLength = CreateGraphics())
                         {
-                            sizef = gstrLength.MeasureString(str, new Font("verdana", 11.0f));
+                            sizef = gstrLength.MeasureString(str, measureFont);
                         }
                         graphics.DrawString(str,
-                            new Font("verdana", 6.0f),
+                            xTickFont,
                             solidBrush,
                             new PointF(graphOriginPoint.X + i * xGraphWidthPixel - sizef.Width / 2, graphOriginPoint.Y + 3));
                         graphics.DrawLine(pen, graphOriginPoint.X + i * xGraphWidthPixel, graphOriginPoint.Y, graphOriginPoint.X + i * xGraphWidthPixel, graphOriginPoint.Y - 3);

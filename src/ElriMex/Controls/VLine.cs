@@ -79,6 +79,7 @@ namespace ElriMex.Controls
             Graphics g = e.Graphics;
             using (SolidBrush brush = new SolidBrush(Color.White))
             using (Pen pen = new Pen(brush, 2f))
+            using (Font font = new Font("verdana", 8))
             {
                 g.FillRectangle(brush, 0, 0, client_width, client_height);
                 brush.Color = Color.Black;
@@ -115,7 +116,7 @@ namespace ElriMex.Controls
                     //begin style to print X axis PointF
                     if (i < 11)
                     {
-                        g.DrawString(strX, new Font("verdana", 8), brush, pos_X, pos_y);
+                        g.DrawString(strX, font, brush, pos_X, pos_y);
                     }
                 }
 
@@ -144,11 +145,11 @@ namespace ElriMex.Controls
                     SizeF scrStrSize;
                     using (Graphics gh = CreateGraphics())
                     {
-                        scrStrSize = gh.MeasureString(strY, new Font("verdana", 8));
+                        scrStrSize = gh.MeasureString(strY, font);
                     }
 
                     // The label is right-aligned against the Y axis at x = 40.
-                    g.DrawString(strY, new Font("verdana", 8), brush, (40) - scrStrSize.Width, pos_y);
+                    g.DrawString(strY, font, brush, (40) - scrStrSize.Width, pos_y);
                 }
                 //draw output PointF graph
                 for (Int32 k = 0; k < (DATAs.Length - 1); k++)

@@ -87,6 +87,7 @@ namespace ElriMex.Controls
             Graphics g = e.Graphics;
             using (SolidBrush brush = new SolidBrush(Color.White))
             using (Pen ppen = new Pen(brush, 2f))
+            using (Font font = new Font("verdana", 8))
             {
                 g.FillRectangle(brush, 0, 0, client_width, client_height);
                 brush.Color = color;
@@ -132,10 +133,10 @@ namespace ElriMex.Controls
                     SizeF scrStrSize;
                     using (Graphics gh = CreateGraphics())
                     {
-                        scrStrSize = gh.MeasureString(strY, new Font("verdana", 8));
+                        scrStrSize = gh.MeasureString(strY, font);
                     }
                     // The extra 2 pixels keep the "V" label clear of the axis line.
-                    g.DrawString(strY, new Font("verdana", 8), brush, (40) - scrStrSize.Width - 2, pos_y);
+                    g.DrawString(strY, font, brush, (40) - scrStrSize.Width - 2, pos_y);
                 }
                 //draw output PointF graph
                 for (Int32 k = 0; k < (DATAs.Length - 1); k++)
@@ -153,7 +154,7 @@ namespace ElriMex.Controls
                     // where the default curve reaches its top.
                     if (k == (DATAs.Length - 2))
                     {
-                        g.DrawString("100%", new Font("verdana", 8), brush, c, d - 20);
+                        g.DrawString("100%", font, brush, c, d - 20);
                     }
                     k--;
                     //DrawLine
