@@ -105,11 +105,12 @@ namespace SmartKeyTool
                         {
                             // Index only advances in the send callback. Until then Index equals
                             // the LastIndex check value, so that scene is not sent again. In
-                            // StartSimulate, LastIndex is -1 and is never updated afterwards.
+                            // StartSimulate, LastIndex is -1 and is set to Index on each send.
                             if (Index != LastIndex)// 避免发送重复消息
                             {
                                 if (Index < ListItem.Count)
                                 {
+                                    LastIndex = Index;
 
                                     label1.Text = "Simulate Scene " + (Index + 1).ToString() + " of " + ListItem.Count.ToString();
                                     // Scaled seconds are rounded to UInt16, e.g. a fade of 2.5 s
@@ -180,6 +181,8 @@ namespace SmartKeyTool
                 // Sends the scene count before any scene, and does not wait for completion (no
                 // callback).
                 SendSceneSimulateSceneNumber(ListItem.Count);//发送开始模拟指令
+                if (dmxRdmDeviceParameter.IsBroadcastDevice())
+                    return;
 
 
                 PercentTotalTime = TotalTime;
