@@ -233,7 +233,11 @@ namespace SmartKeyTool.Help
                 }
                 if (normalComName!=comName)
                 {
-                    // Here port is taken to be non-null whenever an adapter exists.
+                    // Without a stored config a new port is created for the adapter.
+                    if (port == null)
+                    {
+                        port = new SerialPort();
+                    }
                     port.PortName = normalComName;
                 }
             }
