@@ -548,7 +548,16 @@ namespace SmartKeyTool
                 }
                 catch (Exception)
                 {
-
+                    try
+                    {
+                        this.BeginInvoke(new Action(() =>
+                        {
+                            checkSmartKeyTimer.Enabled = true;
+                        }));
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
 
             }, null);
