@@ -284,6 +284,7 @@ namespace SmartKeyTool.Tests
                 ProgramHost.Wait(() => host.Text("txtRefresh") == "Refresh Count: 1");
                 ListViewItem sensor = host.Get<ListView>("sensorListView").Items[0];
                 Assert.Equal("Board\0 35 ℃", sensor.Text + " " + sensor.SubItems[1].Text);
+                Assert.Equal(new[] { "85 ℃", "0 ℃" }, new[] { sensor.SubItems[4].Text, sensor.SubItems[5].Text }); // normal maximum, then minimum
                 host.Get<NumericUpDown>("nudCycleTime").Value = 1000; // a read each second
                 DateTime start = DateTime.Now;
                 host.Get<CheckBox>("cbAutoRefresh").Checked = true;

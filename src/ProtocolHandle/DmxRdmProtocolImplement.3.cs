@@ -159,6 +159,11 @@ namespace SmartKeyTool.ProtocolHandle
             { 
                 byte[] outData;
                 rdmPackage = AnalyseRdmResponseFrame(appPackage.Package, 0x50, out outData, (byte)0xCC, 0);
+                if (rdmPackage == null)
+                {
+                    dmxRdmDeviceParameter.StandardSupportParameter = null;
+                    return;
+                }
             }
             catch (Exception)
             {
@@ -198,6 +203,11 @@ namespace SmartKeyTool.ProtocolHandle
                 try
                 {
                     rdmPackage = AnalyseRdmResponseFrame(appPackage.Package, 0xE186, out outData, (byte)0xCC, 0);
+                    if (rdmPackage == null)
+                    {
+                        dmxRdmDeviceParameter.ManufactureSupportParameter = null;
+                        return;
+                    }
                 }
                 catch (Exception)
                 {
