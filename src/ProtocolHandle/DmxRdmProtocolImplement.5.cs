@@ -1247,12 +1247,10 @@ namespace SmartKeyTool.ProtocolHandle
                     ReceiveAppPackage receivePackage = SendOrReceivePackage(package, 55,
                         MacProtocolFrameImplement.MacFrameType.RDMNormalCmd, 3);
 
-                    // A failure here writes -1 to DaisyChainMode, not to the power-on time. The
-                    // method returns without throwing even after three failed tries.
+                    // A failure here is retried, and the method throws after three failed tries.
                     if ((receivePackage == null) || (((uint)receivePackage.AckCode) != 0))
                     {
-                        dmxRdmDeviceParameter.DaisyChainMode = -1;
-                        return;
+                        throw new MacReceiveFrameException("fail  read Power On Time");
                     }
                     byte[] content;
                     byte[] uid = AnalyseRdmResponseFrame(receivePackage.Package, 0xE18E,
@@ -1284,6 +1282,7 @@ namespace SmartKeyTool.ProtocolHandle
                 }
                 retry++;
             }
+            throw new MacReceiveFrameException("fail  read Power On Time");
         }
         public void WritePowerOnTime(DmxRdmDeviceParameter dmxRdmDeviceParameter)
         {
@@ -1300,8 +1299,7 @@ namespace SmartKeyTool.ProtocolHandle
 
                     if ((receivePackage == null) || (((uint)receivePackage.AckCode) != 0))
                     {
-                        dmxRdmDeviceParameter.DaisyChainMode = -1;
-                        return;
+                        throw new MacReceiveFrameException("fail  write Power On Time");
                     }
                     byte[] content;
                     byte[] uid = AnalyseRdmResponseFrame(receivePackage.Package, 0xE18E,
@@ -1325,6 +1323,7 @@ namespace SmartKeyTool.ProtocolHandle
                 }
                 retry++;
             }
+            throw new MacReceiveFrameException("fail  write Power On Time");
         }
         #endregion
     }
