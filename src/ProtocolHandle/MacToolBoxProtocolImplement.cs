@@ -168,6 +168,7 @@ namespace SmartKeyTool.ProtocolHandle
                     communicationPort.DiscardInBuffer();
                     communicationPort.DiscardOutBuffer();
                     communicationPort.ReadTimeout = MIN_TIMEOUT;
+                    LastTimeOut = MIN_TIMEOUT;
                     // Invoked without a null check, unlike the catch branch. With no handler set,
                     // the resulting exception lands in the catch and reports Disconnect.
                     macProtocolPhyLayerStatusHandle(communicationPort, MacPhyLayerStatus.Connect);
