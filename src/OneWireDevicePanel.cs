@@ -407,11 +407,13 @@ namespace SmartKeyTool
                     fadeSettingIconArray[i].Enable = true;
                     fadeSettingIconArray[i].Visible = true;
                     fadeSettingIconArray[i].SettingDescription.Text = description;
-                    // If the device value is not one of the 150..1600 ms items, it is shown as
-                    // plain text. PushFadeTime then sends Text as it is.
+                    // If the device value is not one of the 150..1600 ms items, SelectedItem selects
+                    // nothing and leaves the old text, so the value is also set as plain text.
+                    // PushFadeTime then sends Text as it is.
                     try
                     {
                         domainUpDown.SelectedItem = time_value;
+                        domainUpDown.Text = time_value;
                     }
                     catch (Exception)
                     {

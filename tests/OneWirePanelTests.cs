@@ -148,8 +148,12 @@ namespace SmartKeyTool.Tests
                 var panel = Show(standIn);
                 panel.SetPanelParameter(null, true);
                 Assert.Equal("9.0", Find<TextBox>(panel, "maxVoltTextBox").Text);
+                Find<DomainUpDown>(panel, "fadeDomainUpDown1").Text = "2000"; // typed, beyond the listed 150..1600 ms
                 panel.SaveAllParameter();
                 Assert.Equal("Write All Parameters Success", status.Last());
+                Find<DomainUpDown>(panel, "fadeDomainUpDown1").Text = "500";
+                panel.SetPanelParameter(null, true);
+                Assert.Equal("2000", Find<DomainUpDown>(panel, "fadeDomainUpDown1").Text);
             }
         }
 

@@ -702,9 +702,9 @@ namespace SmartKeyTool.ProtocolHandle
                     {
                         int value;
                         value = FadeTime[ch];
-                        // Stored steps are 50 ms each; 3 to 32 steps show as 150 to 1600 ms, and
+                        // Stored steps are 50 ms each; 3 to 200 steps show as 150 to 10000 ms, and
                         // anything else shows the 150 ms default.
-                        if (value >= 3 && value <= 32)
+                        if (value >= 3 && value <= 200)
                         {
                             return (value * 50).ToString();
                         }
@@ -828,7 +828,7 @@ namespace SmartKeyTool.ProtocolHandle
                 case DRIVER_0_10_V_2CH_4CH_TYPE2CH:
                     {
                         // Integer division drops the remainder, so "175" becomes step 3 and
-                        // passes. The accepted range is 150 to 10049 ms, wider than the 3 to 32
+                        // passes. The accepted range is 150 to 10049 ms, the 3 to 200
                         // steps GetFadeTimeValue will show. Text that is not a number makes
                         // Convert.ToInt32 throw FormatException.
                         int time = Convert.ToInt32(value) / 50;
