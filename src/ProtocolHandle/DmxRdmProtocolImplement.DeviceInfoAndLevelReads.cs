@@ -898,10 +898,10 @@ namespace SmartKeyTool.ProtocolHandle
                     sensorKind = rdmPackage[1];
                     sensorUnit = rdmPackage[2];
                     sensorPreUnit = rdmPackage[3];
-                    sensorRangeMax = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 4));
-                    sensorRangeMin = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 6));
-                    sensorNormalMax = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 8));
-                    sensorNormalMin = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 10));
+                    sensorRangeMin = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 4));
+                    sensorRangeMax = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 6));
+                    sensorNormalMin = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 8));
+                    sensorNormalMax = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 10));
 
                     if (descLen <= 0)
                     {
@@ -969,7 +969,7 @@ namespace SmartKeyTool.ProtocolHandle
                         var sensorLowestValue = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 3));
                         var sensorHighestValue = IPAddress.NetworkToHostOrder(BitConverter.ToInt16(rdmPackage, 5));
 
-                        var rdmSensorInfo = new RdmSensor(sensorDescription, sensorKind, sensorUnit, sensorPreUnit, sesorValue, sensorNormalMin, sensorNormalMax, sensorHighestValue, sensorLowestValue);
+                        var rdmSensorInfo = new RdmSensor(sensorDescription, sensorKind, sensorUnit, sensorPreUnit, sesorValue, sensorNormalMax, sensorNormalMin, sensorHighestValue, sensorLowestValue);
                         
                         dmxRdmDeviceParameter.RdmSensorArray[i] = rdmSensorInfo;
 
