@@ -149,42 +149,42 @@ namespace SmartKeyTool
                 DimmingFastSend = false;
                 try
                 {
-                this.ReadSensorInfo(dmxRdmDeviceParameter);
-                //ADC采集的功率板温度和待机功耗板温度另外读取
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE157))
-                {
-                    dmxRdmDeviceParameter.HaveNtc = true;
-                    this.ReadNTCValue(dmxRdmDeviceParameter);
-                }
-                else
-                {
-                    dmxRdmDeviceParameter.HaveNtc = false;
-                    dmxRdmDeviceParameter.NTCValue = -1;
-                }
+                    this.ReadSensorInfo(dmxRdmDeviceParameter);
+                    //ADC采集的功率板温度和待机功耗板温度另外读取
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE157))
+                    {
+                        dmxRdmDeviceParameter.HaveNtc = true;
+                        this.ReadNTCValue(dmxRdmDeviceParameter);
+                    }
+                    else
+                    {
+                        dmxRdmDeviceParameter.HaveNtc = false;
+                        dmxRdmDeviceParameter.NTCValue = -1;
+                    }
                 
-                //点量灯
-                this.ReadLightOnTime(dmxRdmDeviceParameter);
+                    //点量灯
+                    this.ReadLightOnTime(dmxRdmDeviceParameter);
 
-                try
-                {
-                    this.RDMSniff(dmxRdmDeviceParameter);
-                    if (dmxRdmDeviceParameter.MaxCurrent != null)
+                    try
                     {
-                        this.ReadCurrent(dmxRdmDeviceParameter);   
-                    }
-                    //单路、ISeries产品回读最低电流电压和丢光报警
-                    if (dmxRdmDeviceParameter.ChannelNum == 1
-                        && dmxRdmDeviceParameter.DeviceType == (byte)KeyCommand.DeviceType.ISeries)
-                    {
-                        ReadLossOfSignalDelayAndLevel(dmxRdmDeviceParameter);
-                    }
+                        this.RDMSniff(dmxRdmDeviceParameter);
+                        if (dmxRdmDeviceParameter.MaxCurrent != null)
+                        {
+                            this.ReadCurrent(dmxRdmDeviceParameter);   
+                        }
+                        //单路、ISeries产品回读最低电流电压和丢光报警
+                        if (dmxRdmDeviceParameter.ChannelNum == 1
+                            && dmxRdmDeviceParameter.DeviceType == (byte)KeyCommand.DeviceType.ISeries)
+                        {
+                            ReadLossOfSignalDelayAndLevel(dmxRdmDeviceParameter);
+                        }
                     
-                }
-                catch
-                {
-                    dmxRdmDeviceParameter.MaxCurrent = null;
-                    dmxRdmDeviceParameter.Current = null;
-                }
+                    }
+                    catch
+                    {
+                        dmxRdmDeviceParameter.MaxCurrent = null;
+                        dmxRdmDeviceParameter.Current = null;
+                    }
                 }
                 finally
                 {
@@ -277,395 +277,395 @@ namespace SmartKeyTool
                 DimmingFastSend = false;
                 try
                 {
-                // The command timeout is changed to 150 before any of the reads start.
-                ChangeTimeoutCmd(150);
-                ReadParaCallBack.Invoke("Device Information");
-                ReadDeviceInfo(dmxRdmDeviceParameter);
+                    // The command timeout is changed to 150 before any of the reads start.
+                    ChangeTimeoutCmd(150);
+                    ReadParaCallBack.Invoke("Device Information");
+                    ReadDeviceInfo(dmxRdmDeviceParameter);
                 
-                ReadParaCallBack.Invoke("Standard Support Parameters");
-                ReadStandardSupportParameters(dmxRdmDeviceParameter);
+                    ReadParaCallBack.Invoke("Standard Support Parameters");
+                    ReadStandardSupportParameters(dmxRdmDeviceParameter);
 
-                ReadParaCallBack.Invoke("Manufacture Command");
-                // The supported-parameter list read here is what every later
-                // SupportManufactureParameter check relies on, so this read must come before them.
-                ReadManufactureSupportedParameters(dmxRdmDeviceParameter);
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE157))
-                {
-                    dmxRdmDeviceParameter.HaveNtc = true;
-                }
-                else dmxRdmDeviceParameter.HaveNtc = false;
-                ReadParaCallBack.Invoke("");
-                ReadManufactureCommand(dmxRdmDeviceParameter);
+                    ReadParaCallBack.Invoke("Manufacture Command");
+                    // The supported-parameter list read here is what every later
+                    // SupportManufactureParameter check relies on, so this read must come before them.
+                    ReadManufactureSupportedParameters(dmxRdmDeviceParameter);
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE157))
+                    {
+                        dmxRdmDeviceParameter.HaveNtc = true;
+                    }
+                    else dmxRdmDeviceParameter.HaveNtc = false;
+                    ReadParaCallBack.Invoke("");
+                    ReadManufactureCommand(dmxRdmDeviceParameter);
 
-                // Without sniff support the device is treated as single-channel. ChannelNum feeds
-                // the loss-of-signal check and the scene check further down.
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE06))
-                {
-                    this.RDMSniff(dmxRdmDeviceParameter);
-                }
-                else
-                {
-                    dmxRdmDeviceParameter.ChannelNum = 1;
-                }
+                    // Without sniff support the device is treated as single-channel. ChannelNum feeds
+                    // the loss-of-signal check and the scene check further down.
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE06))
+                    {
+                        this.RDMSniff(dmxRdmDeviceParameter);
+                    }
+                    else
+                    {
+                        dmxRdmDeviceParameter.ChannelNum = 1;
+                    }
 
-                ReadParaCallBack.Invoke("Firmware Version");
-                ReadFirmwareVersion(dmxRdmDeviceParameter);
+                    ReadParaCallBack.Invoke("Firmware Version");
+                    ReadFirmwareVersion(dmxRdmDeviceParameter);
 
-                ReadParaCallBack.Invoke("Device Description");
-                this.ReadDeviceDescription(dmxRdmDeviceParameter);
+                    ReadParaCallBack.Invoke("Device Description");
+                    this.ReadDeviceDescription(dmxRdmDeviceParameter);
 
-                ReadParaCallBack.Invoke("Device Label");
-                ReadDeviceLabel(dmxRdmDeviceParameter);
+                    ReadParaCallBack.Invoke("Device Label");
+                    ReadDeviceLabel(dmxRdmDeviceParameter);
 
-                ReadParaCallBack.Invoke("Sensor Information");
-                ReadSensorInfo(dmxRdmDeviceParameter);
+                    ReadParaCallBack.Invoke("Sensor Information");
+                    ReadSensorInfo(dmxRdmDeviceParameter);
                 
-                // The curve mode decides the min level, so the curve is always read before the min
-                // level in both branches.
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE053)
-                        && SupportStandardParameter(dmxRdmDeviceParameter, 0x00E0))
-                {
-                    ReadParaCallBack.Invoke("Curve");
-                    this.ReadChannelCurve(dmxRdmDeviceParameter);
-                    //曲线模式决定Min Level
-                    if (this.SupportStandardParameter(dmxRdmDeviceParameter, 0x0340))
+                    // The curve mode decides the min level, so the curve is always read before the min
+                    // level in both branches.
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE053)
+                            && SupportStandardParameter(dmxRdmDeviceParameter, 0x00E0))
                     {
-                        ReadParaCallBack.Invoke("Min MINLevel");
-                        this.ReadMinLevelMin(dmxRdmDeviceParameter);
-                    }
-                    ReadParaCallBack.Invoke("MIN Level");
-                    ReadMinLevel(dmxRdmDeviceParameter);
-                    dmxRdmDeviceParameter.MinLevleSupported = true;
-                }
-                else
-                {
-                    ReadParaCallBack.Invoke("Curve");
-                    ReadCurve(dmxRdmDeviceParameter);
-                    if (this.SupportStandardParameter(dmxRdmDeviceParameter, 0x0340))
-                    {
-                        ReadParaCallBack.Invoke("Min MINLevel");
-                        this.ReadMinLevelMin(dmxRdmDeviceParameter);
-                    }
-                    if (this.SupportStandardParameter(dmxRdmDeviceParameter, 0x0341))
-                    {
+                        ReadParaCallBack.Invoke("Curve");
+                        this.ReadChannelCurve(dmxRdmDeviceParameter);
+                        //曲线模式决定Min Level
+                        if (this.SupportStandardParameter(dmxRdmDeviceParameter, 0x0340))
+                        {
+                            ReadParaCallBack.Invoke("Min MINLevel");
+                            this.ReadMinLevelMin(dmxRdmDeviceParameter);
+                        }
                         ReadParaCallBack.Invoke("MIN Level");
-                        ReadMinLevelOld(dmxRdmDeviceParameter);
+                        ReadMinLevel(dmxRdmDeviceParameter);
                         dmxRdmDeviceParameter.MinLevleSupported = true;
                     }
-                    else dmxRdmDeviceParameter.MinLevleSupported = false;
-                }
-
-                ReadParaCallBack.Invoke("Fade Time");
-                ReadFadeTime(dmxRdmDeviceParameter);
-
-                if (SupportStandardParameter(dmxRdmDeviceParameter, 0x00E0))
-                {
-                    // A personality number of 0 skips the personality read, and any earlier
-                    // PersonalityDescription is kept.
-                    if (dmxRdmDeviceParameter.PersonalityNo != 0)
+                    else
                     {
-                        ReadParaCallBack.Invoke("Personality");
-                        ReadPersonality(dmxRdmDeviceParameter);
-                    }
-                }
-                else
-                {
-                    // Without the standard personality parameter, the description list is cleared
-                    // and an address count or group count is read instead, at most one of them.
-                    dmxRdmDeviceParameter.PersonalityDescription = null;
-                    if (this.SupportManufactureParameter(dmxRdmDeviceParameter, 0xE301))
-                    {
-                        ReadParaCallBack.Invoke("Address Count");
-                        ReadAddressCount(dmxRdmDeviceParameter);
-                    }
-                    else if (this.SupportManufactureParameter(dmxRdmDeviceParameter, 0xE052))
-                    {
-                        ReadParaCallBack.Invoke("Group Count");
-                        ReadGroupCount(dmxRdmDeviceParameter);
-                    }
-                }
-
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE302))
-                {
-                    ReadParaCallBack.Invoke("Output Power Limit");
-                    ReadOutputPowerLimit(dmxRdmDeviceParameter);
-                }
-
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE084))
-                {
-                    ReadParaCallBack.Invoke("Output Setting");
-                    ReadOutputSet(dmxRdmDeviceParameter);
-                }
-
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE182))
-                {
-                    ReadParaCallBack.Invoke("CCT Profile");
-                    ReadCCTProfile(dmxRdmDeviceParameter);
-                }
-
-                //Power On Level
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE181))
-                {
-                    ReadParaCallBack.Invoke("Power On Level");
-                    ReadPowerOnLevel(dmxRdmDeviceParameter);
-                }
-                else
-                {
-                    dmxRdmDeviceParameter.PowerOnLevel = null;
-                }
-
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE0B))
-                {
-                    ReadParaCallBack.Invoke("System Failure Level");
-                    ReadSystemFailureLevel(dmxRdmDeviceParameter);
-                }
-                else
-                {
-                    dmxRdmDeviceParameter.SystemFailureLevelSetting = null;
-                }
-
-                bool HaveDualFunctionB = false;
-                if (dmxRdmDeviceParameter.PersonalityDescription != null)
-                {
-                    foreach (String personality in dmxRdmDeviceParameter.PersonalityDescription)
-                    {
-                        if (personality.ToString().ToUpper().Contains("DUAL"))
+                        ReadParaCallBack.Invoke("Curve");
+                        ReadCurve(dmxRdmDeviceParameter);
+                        if (this.SupportStandardParameter(dmxRdmDeviceParameter, 0x0340))
                         {
-                            HaveDualFunctionB = true;
-                            break;
+                            ReadParaCallBack.Invoke("Min MINLevel");
+                            this.ReadMinLevelMin(dmxRdmDeviceParameter);
+                        }
+                        if (this.SupportStandardParameter(dmxRdmDeviceParameter, 0x0341))
+                        {
+                            ReadParaCallBack.Invoke("MIN Level");
+                            ReadMinLevelOld(dmxRdmDeviceParameter);
+                            dmxRdmDeviceParameter.MinLevleSupported = true;
+                        }
+                        else dmxRdmDeviceParameter.MinLevleSupported = false;
+                    }
+
+                    ReadParaCallBack.Invoke("Fade Time");
+                    ReadFadeTime(dmxRdmDeviceParameter);
+
+                    if (SupportStandardParameter(dmxRdmDeviceParameter, 0x00E0))
+                    {
+                        // A personality number of 0 skips the personality read, and any earlier
+                        // PersonalityDescription is kept.
+                        if (dmxRdmDeviceParameter.PersonalityNo != 0)
+                        {
+                            ReadParaCallBack.Invoke("Personality");
+                            ReadPersonality(dmxRdmDeviceParameter);
                         }
                     }
-                }
-                //mode
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE059))
-                {
-                    ReadParaCallBack.Invoke("Daisy Chain Mode");
-                    ReadDaisyChainMode(dmxRdmDeviceParameter);
-
-                    ReadParaCallBack.Invoke("Slave Count Mode");
-                    ReadSlaveCountMode(dmxRdmDeviceParameter);
-                }
-                else 
+                    else
                     {
-                        dmxRdmDeviceParameter.DaisyChainMode = -1;
-                        dmxRdmDeviceParameter.SlaveCount = -1;
-                }
-
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE183))
-                {
-                    ReadParaCallBack.Invoke("Read Bit Control");
-                    ReadBitControl(dmxRdmDeviceParameter);
-                }
-                else if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE004))
-                {
-                    ReadParaCallBack.Invoke("Read Bit Control");
-                    ReadBits8Or16Control(dmxRdmDeviceParameter);
-                }
-                else
-                {
-                    dmxRdmDeviceParameter.BitControl = -1;
-                }
-
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE157))
-                {
-                    ReadParaCallBack.Invoke("Read External NTC Temperature Setting");
-                    this.ReadNTCValue(dmxRdmDeviceParameter);
-                }
-                else
-                {
-                    dmxRdmDeviceParameter.NTCValue = -1;
-                }
-
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE185))
-                {
-                    ReadParaCallBack.Invoke("Read AUX Power Enable"); 
-                    this.ReadAuxEnable(dmxRdmDeviceParameter);
-                }
-                else
-                {
-                    dmxRdmDeviceParameter.AuxEnable = AuxOutputType.UnSupport;
-                }
-
-                // Once the user ticks "do not show again", the minimum version is not even read on
-                // later calls.
-                if (!VersionLowNotShowAgain && SupportManufactureParameter(dmxRdmDeviceParameter, 0xE090))
-                {
-                    ReadParaCallBack.Invoke("Read Lowest Smart Key Version"); 
-                    // The value is reset before reading, so a failed or empty read leaves "" and
-                    // no warning is shown.
-                    dmxRdmDeviceParameter.LowestSmartkeyVersion = "";
-                    ReadLowestSmartkeyVersion(dmxRdmDeviceParameter);
-                    bool needShow = false;
-                    // The device's minimum version is compared part by part against the tool's
-                    // version. Substring(1) drops the first character of the tool's version before
-                    // splitting on dots. For example, device "2.1.5" against tool "V2.1" matches
-                    // over two parts, and the device string is longer, so the dialog is shown.
-                    // Device "2.1" against tool "V2.1.0" does not show it.
-                    if (dmxRdmDeviceParameter.LowestSmartkeyVersion != "" && dmxRdmDeviceParameter.LowestSmartkeyVersion.Contains('.'))
-                    {
-                        String[] serversVersion = dmxRdmDeviceParameter.LowestSmartkeyVersion.Split('.');
-                        if (SmartKeyVersion != null && SmartKeyVersion != "")
+                        // Without the standard personality parameter, the description list is cleared
+                        // and an address count or group count is read instead, at most one of them.
+                        dmxRdmDeviceParameter.PersonalityDescription = null;
+                        if (this.SupportManufactureParameter(dmxRdmDeviceParameter, 0xE301))
                         {
-                            String[] localVersion = SmartKeyVersion.Substring(1).Split('.');
-                            int compareLength = 0;
-                            if(serversVersion.Count() < localVersion.Count())
+                            ReadParaCallBack.Invoke("Address Count");
+                            ReadAddressCount(dmxRdmDeviceParameter);
+                        }
+                        else if (this.SupportManufactureParameter(dmxRdmDeviceParameter, 0xE052))
+                        {
+                            ReadParaCallBack.Invoke("Group Count");
+                            ReadGroupCount(dmxRdmDeviceParameter);
+                        }
+                    }
+
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE302))
+                    {
+                        ReadParaCallBack.Invoke("Output Power Limit");
+                        ReadOutputPowerLimit(dmxRdmDeviceParameter);
+                    }
+
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE084))
+                    {
+                        ReadParaCallBack.Invoke("Output Setting");
+                        ReadOutputSet(dmxRdmDeviceParameter);
+                    }
+
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE182))
+                    {
+                        ReadParaCallBack.Invoke("CCT Profile");
+                        ReadCCTProfile(dmxRdmDeviceParameter);
+                    }
+
+                    //Power On Level
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE181))
+                    {
+                        ReadParaCallBack.Invoke("Power On Level");
+                        ReadPowerOnLevel(dmxRdmDeviceParameter);
+                    }
+                    else
+                    {
+                        dmxRdmDeviceParameter.PowerOnLevel = null;
+                    }
+
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE0B))
+                    {
+                        ReadParaCallBack.Invoke("System Failure Level");
+                        ReadSystemFailureLevel(dmxRdmDeviceParameter);
+                    }
+                    else
+                    {
+                        dmxRdmDeviceParameter.SystemFailureLevelSetting = null;
+                    }
+
+                    bool HaveDualFunctionB = false;
+                    if (dmxRdmDeviceParameter.PersonalityDescription != null)
+                    {
+                        foreach (String personality in dmxRdmDeviceParameter.PersonalityDescription)
+                        {
+                            if (personality.ToString().ToUpper().Contains("DUAL"))
                             {
-                                compareLength = serversVersion.Count();
-                            }
-                            else 
-                            {
-                                compareLength = localVersion.Count();
-                            }
-                            int intServer = 0;
-                            int intLocal = 0;
-                            int i;
-                            for (i = 0; i < compareLength; i++)
-                            {
-                                // A part that is not a number reports the bad string and stops the
-                                // comparison. Because the loop breaks before the end, i stays
-                                // below compareLength and the length rule below is skipped.
-                                if (!int.TryParse(serversVersion[i], out intServer))
-                                {
-                                    MessageBox.Show("error version in power: " + dmxRdmDeviceParameter.LowestSmartkeyVersion);
-                                    break;
-                                }
-                                if (!int.TryParse(localVersion[i], out intLocal))
-                                {
-                                    MessageBox.Show("error smart key version: " + SmartKeyVersion, "Warning");
-                                    break;
-                                }
-                                // The first differing part decides the result. A higher tool part
-                                // ends the check with no warning.
-                                if (intLocal > intServer)
-                                {
-                                    break;
-                                }
-                                else if (intLocal < intServer)
-                                {
-                                    needShow = true;
-                                    break;
-                                }
-                            }
-                            // This is reached only when every compared part was equal. A longer
-                            // device version then counts as newer.
-                            if (i >= compareLength)//版本号是一样的但长度不一样的情况
-                            {
-                                if (serversVersion.Count() > localVersion.Count())
-                                {
-                                    needShow = true;
-                                }
+                                HaveDualFunctionB = true;
+                                break;
                             }
                         }
                     }
+                    //mode
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE059))
+                    {
+                        ReadParaCallBack.Invoke("Daisy Chain Mode");
+                        ReadDaisyChainMode(dmxRdmDeviceParameter);
 
-                    if (needShow)
-                    {
-                        FormVersionLow form = new FormVersionLow();
-                        form.SetText("The version of Smart Key Network is lower than needed, some parameter maybe not set.\r\n\r\nVeresion " + dmxRdmDeviceParameter.LowestSmartkeyVersion + " or upper are needed.");
-                        DialogResult result = form.ShowDialog();
-                        if (form.GetNotShowAgain())
-                        {
-                            VersionLowNotShowAgain = true;
-                        }
+                        ReadParaCallBack.Invoke("Slave Count Mode");
+                        ReadSlaveCountMode(dmxRdmDeviceParameter);
                     }
-                }
-                //电流
-                try
-                {
-                    ReadParaCallBack.Invoke("Sniff Device");
-                    this.RDMSniff(dmxRdmDeviceParameter);
-                    // Current is read only when the sniff produced a maximum current.
-                    if (dmxRdmDeviceParameter.MaxCurrent != null)
-                    {
-                        if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE171))
+                    else 
                         {
-                            dmxRdmDeviceParameter.CvOutputSupported = true;
-                            ReadParaCallBack.Invoke("Output type");
-                            ReadCvOutputSet(dmxRdmDeviceParameter);
-                            ReadParaCallBack.Invoke("Current");
-                            ReadCurrent(dmxRdmDeviceParameter);
-                        }
-                        else
-                        {
-                            dmxRdmDeviceParameter.CvOutputSupported = false;
-                            ReadParaCallBack.Invoke("Current");
-                            ReadCurrent(dmxRdmDeviceParameter);
-                        }
-                    }
-                    //单路、ISeries产品回读最低丢光报警延时和报警电平
-                    if (dmxRdmDeviceParameter.ChannelNum == 1
-                        && dmxRdmDeviceParameter.DeviceType == (byte)KeyCommand.DeviceType.ISeries)
-                    {
-                        ReadParaCallBack.Invoke("System Failure Level And Time");
-                        ReadLossOfSignalDelayAndLevel(dmxRdmDeviceParameter);
+                            dmxRdmDeviceParameter.DaisyChainMode = -1;
+                            dmxRdmDeviceParameter.SlaveCount = -1;
                     }
 
-                }
-                catch
-                {
-                    dmxRdmDeviceParameter.MaxCurrent = null;
-                    dmxRdmDeviceParameter.Current = null;
-                }
-                
-                // 读 Min VBus
-                try
-                {
-                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE22))
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE183))
                     {
-                        ReadParaCallBack.Invoke("MIN VBus Voltage");
-                        ReadMinVBusVol(dmxRdmDeviceParameter);
+                        ReadParaCallBack.Invoke("Read Bit Control");
+                        ReadBitControl(dmxRdmDeviceParameter);
                     }
-                }
-                catch
-                {
-                    // A failed min VBus read is recorded as 0 and does not stop the rest of the
-                    // read.
-                    dmxRdmDeviceParameter.MinVBusVol = 0;
-                }
-                //灌浆
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE202))
-                {
-                    ReadParaCallBack.Invoke("Start Time");
-                    ReadStartTime(dmxRdmDeviceParameter);
-                }
-                if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE201))
-                {
-                    ReadParaCallBack.Invoke("Twinkle Parameters");
-                    ReadTwinkleParas(dmxRdmDeviceParameter);
-                }
-                //scene
-                if ((SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE01)
-                        || SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE0B))
-                    && (dmxRdmDeviceParameter.DeviceType == (byte)KeyCommand.DeviceType.ISeries
-                        || dmxRdmDeviceParameter.DeviceType == (byte)KeyCommand.DeviceType.Outlet)
-                    && dmxRdmDeviceParameter.ChannelNum == 4
-                        )
-                {
-                    dmxRdmDeviceParameter.HaveScene = true;
+                    else if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE004))
+                    {
+                        ReadParaCallBack.Invoke("Read Bit Control");
+                        ReadBits8Or16Control(dmxRdmDeviceParameter);
+                    }
+                    else
+                    {
+                        dmxRdmDeviceParameter.BitControl = -1;
+                    }
+
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE157))
+                    {
+                        ReadParaCallBack.Invoke("Read External NTC Temperature Setting");
+                        this.ReadNTCValue(dmxRdmDeviceParameter);
+                    }
+                    else
+                    {
+                        dmxRdmDeviceParameter.NTCValue = -1;
+                    }
+
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE185))
+                    {
+                        ReadParaCallBack.Invoke("Read AUX Power Enable"); 
+                        this.ReadAuxEnable(dmxRdmDeviceParameter);
+                    }
+                    else
+                    {
+                        dmxRdmDeviceParameter.AuxEnable = AuxOutputType.UnSupport;
+                    }
+
+                    // Once the user ticks "do not show again", the minimum version is not even read on
+                    // later calls.
+                    if (!VersionLowNotShowAgain && SupportManufactureParameter(dmxRdmDeviceParameter, 0xE090))
+                    {
+                        ReadParaCallBack.Invoke("Read Lowest Smart Key Version"); 
+                        // The value is reset before reading, so a failed or empty read leaves "" and
+                        // no warning is shown.
+                        dmxRdmDeviceParameter.LowestSmartkeyVersion = "";
+                        ReadLowestSmartkeyVersion(dmxRdmDeviceParameter);
+                        bool needShow = false;
+                        // The device's minimum version is compared part by part against the tool's
+                        // version. Substring(1) drops the first character of the tool's version before
+                        // splitting on dots. For example, device "2.1.5" against tool "V2.1" matches
+                        // over two parts, and the device string is longer, so the dialog is shown.
+                        // Device "2.1" against tool "V2.1.0" does not show it.
+                        if (dmxRdmDeviceParameter.LowestSmartkeyVersion != "" && dmxRdmDeviceParameter.LowestSmartkeyVersion.Contains('.'))
+                        {
+                            String[] serversVersion = dmxRdmDeviceParameter.LowestSmartkeyVersion.Split('.');
+                            if (SmartKeyVersion != null && SmartKeyVersion != "")
+                            {
+                                String[] localVersion = SmartKeyVersion.Substring(1).Split('.');
+                                int compareLength = 0;
+                                if(serversVersion.Count() < localVersion.Count())
+                                {
+                                    compareLength = serversVersion.Count();
+                                }
+                                else 
+                                {
+                                    compareLength = localVersion.Count();
+                                }
+                                int intServer = 0;
+                                int intLocal = 0;
+                                int i;
+                                for (i = 0; i < compareLength; i++)
+                                {
+                                    // A part that is not a number reports the bad string and stops the
+                                    // comparison. Because the loop breaks before the end, i stays
+                                    // below compareLength and the length rule below is skipped.
+                                    if (!int.TryParse(serversVersion[i], out intServer))
+                                    {
+                                        MessageBox.Show("error version in power: " + dmxRdmDeviceParameter.LowestSmartkeyVersion);
+                                        break;
+                                    }
+                                    if (!int.TryParse(localVersion[i], out intLocal))
+                                    {
+                                        MessageBox.Show("error smart key version: " + SmartKeyVersion, "Warning");
+                                        break;
+                                    }
+                                    // The first differing part decides the result. A higher tool part
+                                    // ends the check with no warning.
+                                    if (intLocal > intServer)
+                                    {
+                                        break;
+                                    }
+                                    else if (intLocal < intServer)
+                                    {
+                                        needShow = true;
+                                        break;
+                                    }
+                                }
+                                // This is reached only when every compared part was equal. A longer
+                                // device version then counts as newer.
+                                if (i >= compareLength)//版本号是一样的但长度不一样的情况
+                                {
+                                    if (serversVersion.Count() > localVersion.Count())
+                                    {
+                                        needShow = true;
+                                    }
+                                }
+                            }
+                        }
+
+                        if (needShow)
+                        {
+                            FormVersionLow form = new FormVersionLow();
+                            form.SetText("The version of Smart Key Network is lower than needed, some parameter maybe not set.\r\n\r\nVeresion " + dmxRdmDeviceParameter.LowestSmartkeyVersion + " or upper are needed.");
+                            DialogResult result = form.ShowDialog();
+                            if (form.GetNotShowAgain())
+                            {
+                                VersionLowNotShowAgain = true;
+                            }
+                        }
+                    }
+                    //电流
                     try
                     {
-                        // DimmingStart is cleared before the scene reads.
-                        this.DimmingStart = false;
-                        ReadParaCallBack.Invoke("Scene");
-                        ReadShowScene(dmxRdmDeviceParameter);
-                        ReadSettingData(dmxRdmDeviceParameter);
-                        ReadLoopSet(dmxRdmDeviceParameter);
+                        ReadParaCallBack.Invoke("Sniff Device");
+                        this.RDMSniff(dmxRdmDeviceParameter);
+                        // Current is read only when the sniff produced a maximum current.
+                        if (dmxRdmDeviceParameter.MaxCurrent != null)
+                        {
+                            if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE171))
+                            {
+                                dmxRdmDeviceParameter.CvOutputSupported = true;
+                                ReadParaCallBack.Invoke("Output type");
+                                ReadCvOutputSet(dmxRdmDeviceParameter);
+                                ReadParaCallBack.Invoke("Current");
+                                ReadCurrent(dmxRdmDeviceParameter);
+                            }
+                            else
+                            {
+                                dmxRdmDeviceParameter.CvOutputSupported = false;
+                                ReadParaCallBack.Invoke("Current");
+                                ReadCurrent(dmxRdmDeviceParameter);
+                            }
+                        }
+                        //单路、ISeries产品回读最低丢光报警延时和报警电平
+                        if (dmxRdmDeviceParameter.ChannelNum == 1
+                            && dmxRdmDeviceParameter.DeviceType == (byte)KeyCommand.DeviceType.ISeries)
+                        {
+                            ReadParaCallBack.Invoke("System Failure Level And Time");
+                            ReadLossOfSignalDelayAndLevel(dmxRdmDeviceParameter);
+                        }
+
                     }
                     catch
                     {
+                        dmxRdmDeviceParameter.MaxCurrent = null;
+                        dmxRdmDeviceParameter.Current = null;
+                    }
+                
+                    // 读 Min VBus
+                    try
+                    {
+                        if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE22))
+                        {
+                            ReadParaCallBack.Invoke("MIN VBus Voltage");
+                            ReadMinVBusVol(dmxRdmDeviceParameter);
+                        }
+                    }
+                    catch
+                    {
+                        // A failed min VBus read is recorded as 0 and does not stop the rest of the
+                        // read.
+                        dmxRdmDeviceParameter.MinVBusVol = 0;
+                    }
+                    //灌浆
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE202))
+                    {
+                        ReadParaCallBack.Invoke("Start Time");
+                        ReadStartTime(dmxRdmDeviceParameter);
+                    }
+                    if (SupportManufactureParameter(dmxRdmDeviceParameter, 0xE201))
+                    {
+                        ReadParaCallBack.Invoke("Twinkle Parameters");
+                        ReadTwinkleParas(dmxRdmDeviceParameter);
+                    }
+                    //scene
+                    if ((SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE01)
+                            || SupportManufactureParameter(dmxRdmDeviceParameter, 0xEE0B))
+                        && (dmxRdmDeviceParameter.DeviceType == (byte)KeyCommand.DeviceType.ISeries
+                            || dmxRdmDeviceParameter.DeviceType == (byte)KeyCommand.DeviceType.Outlet)
+                        && dmxRdmDeviceParameter.ChannelNum == 4
+                            )
+                    {
+                        dmxRdmDeviceParameter.HaveScene = true;
+                        try
+                        {
+                            // DimmingStart is cleared before the scene reads.
+                            this.DimmingStart = false;
+                            ReadParaCallBack.Invoke("Scene");
+                            ReadShowScene(dmxRdmDeviceParameter);
+                            ReadSettingData(dmxRdmDeviceParameter);
+                            ReadLoopSet(dmxRdmDeviceParameter);
+                        }
+                        catch
+                        {
+                            dmxRdmDeviceParameter.HaveScene = false;
+                        }
+                    }
+                    else
+                    {
                         dmxRdmDeviceParameter.HaveScene = false;
                     }
-                }
-                else
-                {
-                    dmxRdmDeviceParameter.HaveScene = false;
-                }
-                //读强度回到普通调光模式
-                DimmingFastSend = true;
-                ReadParaCallBack.Invoke("Read All Parameters success");
-                // DataHasRead is set only when every step above completes. Exceptions from the
-                // unguarded reads propagate and leave it unchanged.
-                dmxRdmDeviceParameter.DataHasRead = true;
+                    //读强度回到普通调光模式
+                    DimmingFastSend = true;
+                    ReadParaCallBack.Invoke("Read All Parameters success");
+                    // DataHasRead is set only when every step above completes. Exceptions from the
+                    // unguarded reads propagate and leave it unchanged.
+                    dmxRdmDeviceParameter.DataHasRead = true;
                 }
                 finally
                 {
