@@ -148,12 +148,13 @@ namespace SmartKeyTool.Tests
                 var panel = Show(standIn);
                 panel.SetPanelParameter(null, true);
                 Assert.Equal("9.0", Find<TextBox>(panel, "maxVoltTextBox").Text);
-                Find<DomainUpDown>(panel, "fadeDomainUpDown1").Text = "2000"; // typed, beyond the listed 150..1600 ms
+                var fade = Find<DomainUpDown>(panel, "fadeDomainUpDown1");
+                fade.Text = "2000"; // beyond the listed 150..1600 ms
                 panel.SaveAllParameter();
                 Assert.Equal("Write All Parameters Success", status.Last());
-                Find<DomainUpDown>(panel, "fadeDomainUpDown1").Text = "500";
+                fade.Text = "500";
                 panel.SetPanelParameter(null, true);
-                Assert.Equal("2000", Find<DomainUpDown>(panel, "fadeDomainUpDown1").Text);
+                Assert.Equal("2000", fade.Text);
             }
         }
 
