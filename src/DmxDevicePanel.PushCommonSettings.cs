@@ -624,7 +624,7 @@ namespace SmartKeyTool
             //ch2 start
             if (CheckControlVisible(tlpCh2SignalLostSet2Ch) && tlpCh2SignalLostSet2Ch.Visible)
             {
-                if (failureLevelComboBox2.Text == HOLD)
+                if (cbCh2SignalLostSet2Ch.Text == HOLD)
                 {
                     cbCh2SignalLostSet2Ch.ForeColor = Color.Black;
                     actionCt = 0;
@@ -632,9 +632,9 @@ namespace SmartKeyTool
                 else
                 {
                     actionCt = 1;
-                    if (!InputValueValidCheck.CheckComboBoxValueValid(cbCh1SignalLostSet2Ch, DIM_LEVEL_MAX, 0, out chTwoDimValue))
+                    if (!InputValueValidCheck.CheckComboBoxValueValid(cbCh2SignalLostSet2Ch, DIM_LEVEL_MAX, 0, out chTwoDimValue))
                     {
-                        cbCh1SignalLostSet2Ch.ForeColor = Color.Red;
+                        cbCh2SignalLostSet2Ch.ForeColor = Color.Red;
                         throw new ArgumentException("Failure Level Parameter Wrong");
                     }
                 }
@@ -706,14 +706,6 @@ namespace SmartKeyTool
                     action = 1;
                     if (!InputValueValidCheck.CheckComboBoxValueValid(cbDim, DIM_LEVEL_MAX, 0, out chValueTriple))
                     {
-                        if (dmxRdmDeviceParameter.DeviceType == (int)DmxDeviceType.DmxDriverTriple)
-                        {
-                            if (chValueTriple < dmxRdmDeviceParameter.MinMinLevelPercent)
-                            {
-                                cbDim.ForeColor = Color.Red;
-                                throw new ArgumentException("Failure Level Parameter Wrong");
-                            }
-                        }
                         string item = cbPersonality2Ch.SelectedItem.ToString().ToLower();
                         if (item.Contains("dual"))
                         {
@@ -721,6 +713,15 @@ namespace SmartKeyTool
                         }
                         else
                         {
+                            throw new ArgumentException("Failure Level Parameter Wrong");
+                        }
+                    }
+                    if (dmxRdmDeviceParameter.DeviceType == (int)DmxDeviceType.DmxDriverTriple)
+                    {
+                        // On triple drivers, 0 (off) is always allowed, as in PushFailureLevel.
+                        if (chValueTriple != 0 && chValueTriple < dmxRdmDeviceParameter.MinMinLevelPercent)
+                        {
+                            cbDim.ForeColor = Color.Red;
                             throw new ArgumentException("Failure Level Parameter Wrong");
                         }
                     }
@@ -775,13 +776,13 @@ namespace SmartKeyTool
                 int ctValueQuadro = 3200;
                 if (cbSignalLostCt2Ch.Text.ToLower() == "hold")
                 {
-                    dmxRdmDeviceParameter.SystemFailureLevelSetting.Action[1] = 1;
-                    dmxRdmDeviceParameter.SystemFailureLevelSetting.Action[3] = 1;
+                    dmxRdmDeviceParameter.SystemFailureLevelSetting.Action[1] = 0;
+                    dmxRdmDeviceParameter.SystemFailureLevelSetting.Action[3] = 0;
                 }
                 else
                 {
-                    dmxRdmDeviceParameter.SystemFailureLevelSetting.Action[1] = 0;
-                    dmxRdmDeviceParameter.SystemFailureLevelSetting.Action[3] = 0;
+                    dmxRdmDeviceParameter.SystemFailureLevelSetting.Action[1] = 1;
+                    dmxRdmDeviceParameter.SystemFailureLevelSetting.Action[3] = 1;
                     if (!InputValueValidCheck.CheckComboBoxValueValid(cbSignalLostCt2Ch, dmxRdmDeviceParameter.CCTAttr.LogicCoolest, dmxRdmDeviceParameter.CCTAttr.LogicWarmest, out ctValueQuadro))
                     {
                         throw new ArgumentException("Signal lost CT Wrong");

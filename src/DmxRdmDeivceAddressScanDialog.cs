@@ -245,6 +245,9 @@ namespace SmartKeyTool
         /// </summary>
         private void SetDmxAddressedFinishCallback(IAsyncResult ir)
         {
+            // Set when a new auto-test scan starts below; its finish callback re-enables the
+            // controls.
+            bool nextStarted = false;
             try
             {
                 System.Runtime.Remoting.Messaging.AsyncResult ar = (System.Runtime.Remoting.Messaging.AsyncResult)ir;
@@ -288,6 +291,7 @@ namespace SmartKeyTool
                             {
                                 dmxAddressNumericUpDown.Value++;
                                 StartAutoTest();
+                                nextStarted = true;
                             }
                         }
                     }
@@ -337,6 +341,7 @@ namespace SmartKeyTool
                             {
                                 dmxAddressNumericUpDown.Value++;
                                 StartAutoTest();
+                                nextStarted = true;
                             }
                         }
                     }
@@ -347,13 +352,16 @@ namespace SmartKeyTool
             finally
             {
                 // Runs after both success and error, re-enabling the controls that were disabled
-                // when the scan started.
+                // when the scan started, unless a new auto-test scan has disabled them again.
                 this.Invoke(new Action(() =>
                 {
-                    deivceGroupBox.Enabled = true;
-                    cbAutoAddress.Enabled = true;
-                    dmxAddressNumericUpDown.Enabled = true;
-                    searchButton.Text = "Search";
+                    if (!nextStarted)
+                    {
+                        deivceGroupBox.Enabled = true;
+                        cbAutoAddress.Enabled = true;
+                        dmxAddressNumericUpDown.Enabled = true;
+                        searchButton.Text = "Search";
+                    }
                 }));
             }
         }
@@ -514,6 +522,9 @@ namespace SmartKeyTool
         private void SearchingAddressedFinishCallback(IAsyncResult ir)
         {
             string endtype;
+            // Set when an address write or a new auto-test scan starts below; its own finish
+            // callback re-enables the controls.
+            bool nextStarted = false;
             // ScanStep holds the last step reported by the worker. The log shows it 1-based, and
             // the resume passes n - 1, which is ScanStep itself, as the step to continue from.
             int n = ScanStep + 1;
@@ -601,7 +612,7 @@ namespace SmartKeyTool
                         // device and was not aborted.
                         if (cbAutoAddress.Checked)
                         {
-                            AutoDmxAddress(Convert.ToInt32(dmxAddressNumericUpDown.Value));
+                            nextStarted = AutoDmxAddress(Convert.ToInt32(dmxAddressNumericUpDown.Value));
                             
                         }
                         else
@@ -616,6 +627,7 @@ namespace SmartKeyTool
                                     {
                                         dmxAddressNumericUpDown.Value++;
                                         StartAutoTest();
+                                        nextStarted = true;
                                     }
                                     
                                 }
@@ -638,6 +650,7 @@ namespace SmartKeyTool
                                 {
                                     dmxAddressNumericUpDown.Value++;
                                     StartAutoTest();
+                                    nextStarted = true;
                                 }
                             }
                         }
@@ -663,10 +676,13 @@ namespace SmartKeyTool
             {
                 this.Invoke(new Action(() =>
                 {
-                    deivceGroupBox.Enabled = true;
-                    cbAutoAddress.Enabled = true;
-                    dmxAddressNumericUpDown.Enabled = true;
-                    searchButton.Text = "Search";
+                    if (!nextStarted)
+                    {
+                        deivceGroupBox.Enabled = true;
+                        cbAutoAddress.Enabled = true;
+                        dmxAddressNumericUpDown.Enabled = true;
+                        searchButton.Text = "Search";
+                    }
 
                     // After the scan the label column is narrower when more than 22 devices were
                     // found.
@@ -755,6 +771,7 @@ namespace SmartKeyTool
             {
                 MessageBox.Show("You need abort search device", "Warning");
                 e.Cancel = true;
+                return;
             }
 
             // The all-0xFF UID addresses every device, so identify is switched off on the whole

@@ -136,6 +136,7 @@ namespace SmartKeyTool.Tests
                 int step = 0, scans = 1;
                 string[] found = null;
                 object identified = null;
+                bool? fastSendAfterRefusedClose = null, groupEnabledWhileSetting = null;
                 host.Handle = form =>
                 {
                     if (form is frmChangeStartAddress)
@@ -152,6 +153,17 @@ namespace SmartKeyTool.Tests
                         ((NumericUpDown)ProgramHost.Field(form, "dmxAddressNumericUpDown")).Value = 509;
                         ((Button)ProgramHost.Field(form, "searchButton")).PerformClick();
                     }
+                    else if (step == 1 && scans == 1 && fastSendAfterRefusedClose == null)
+                    {
+                        fastSendAfterRefusedClose = true; // closing while the scan runs is refused
+                        form.BeginInvoke(new Action(() =>
+                        {
+                            form.Close();
+                            fastSendAfterRefusedClose = ((DmxRdmProtocolImplement)ProgramHost.Field(form, "dmxRdmProtocolImplement")).DimmingFastSend;
+                        }));
+                    }
+                    else if (step == 1 && ((Label)ProgramHost.Field(form, "searchLabel")).Text.StartsWith("Set "))
+                        groupEnabledWhileSetting = groupEnabledWhileSetting == true || ((Control)ProgramHost.Field(form, "deivceGroupBox")).Enabled;
                     else if (step == 1 && host.Messages.Count(m => m.Contains("Find 4 devices")) == scans)
                     {
                         step = 2;
@@ -178,6 +190,9 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(new[] { "Dmx 030300000021 509", "Dmx 030300000042 1", "Dmx 030300000063 5", "Dmx 030300000084 6" }, found);
                 Assert.Contains("RDM 030300000042 SET 00F0: 00 01", host.StandIn.Log);
                 Assert.Equal("Identify OFF", identified);
+                Assert.Contains("You need abort search device", host.Messages);
+                Assert.False(fastSendAfterRefusedClose);
+                Assert.False(groupEnabledWhileSetting); // while the found devices get their addresses
                 Assert.Equal("Success to write device parameter", host.Messages.Last());
                 foreach (string set in new[] { "1000: 01", "00F0: 00 64", "0082: 46 72 6F 6E 74" })
                     Assert.Contains("RDM 030300000021 SET " + set, host.StandIn.Log);
@@ -252,6 +267,27 @@ namespace SmartKeyTool.Tests
                 foreach (string uid in new[] { DmxPanelHost.A, DmxPanelHost.C, DmxPanelHost.B })
                     Assert.Contains("RDM " + uid + " settings stored", host.StandIn.Log);
                 Assert.Empty(host.Boxes);
+            }
+
+            // Failure levels of a dual driver without per-channel settings, and of a triple driver with them
+            const string Dual = "030300000085", Triple = "030300000086";
+            using (var host = new DmxPanelHost(
+                "[rdm]\nuid = 03 03 00 00 00 85\naddress = 20\ntype = 0x30\nchannels = 2\ncurrent = 700 700\ncurves = linear; gamma\ncurve = 1\n" +
+                "minlevel = 1\npersonalities = 2 Dual\n0x0141 = 00 00 00 3C FF FF 00\n0xE181 = FF FF 0F A0\n0xEE0B = 00 00 FF FF 03 E8 0F A0\n" +
+                "[rdm]\nuid = 03 03 00 00 00 86\naddress = 30\ntype = 0x33\nchannels = 2\ncurrent = 500 500\ncurves = linear; gamma\ncurve = 1 1\n" +
+                "minlevel = 20 20\npersonalities = 2 Dual\n0x0340 = 00 0D\n0xE181 = FF FF 0F A0\n0xEE0B = 00 00 FF FF 03 E8 0F A0\n"))
+            {
+                host.Select(Dual);
+                host.Get<Control>("cbCh1SignalLostSet2Ch").Text = "20";
+                host.Get<Control>("cbCh2SignalLostSet2Ch").Text = "40";
+                host.Panel.SaveAllParameter();
+                Assert.Contains("RDM " + Dual + " SET EE0B: 01 01 33 66", host.StandIn.Log);
+
+                host.Select(Triple); // its minimum level is 13 (5.1 %)
+                host.Get<Control>("cbCh1SignalLostSet2Ch").Text = "2";
+                host.Panel.SaveAllParameter();
+                Assert.Equal(new[] { "Failure Level Parameter Wrong" }, host.Boxes);
+                Assert.DoesNotContain("RDM " + Triple + " SET EE0B", host.StandIn.Log);
             }
         }
 
