@@ -797,15 +797,18 @@ namespace SmartKeyTool
             public void WriteAllParameter(List<DmxRdmDeviceParameter> dmxRdmDeviceList, Action<DmxRdmDeviceParameter, String> processHandle, Queue<Action<DmxRdmDeviceParameter>> saveActionQueue)
             {
                 DmxRdmDeviceParameter dmxRdmDeviceParameter = null;
+                bool failed = false;
                 for (int i = 0; i != 0 + dmxRdmDeviceList.Count; ++i)
                 {
                     dmxRdmDeviceParameter = dmxRdmDeviceList[i];
-                    // Every queued action runs on every device, each with up to three tries.
-                    // Exceptions are swallowed, so an action that fails three times is skipped
-                    // silently.
+                    String message = null;
+                    // Every queued action runs on every device, each with up to three tries. An
+                    // action that fails three times is named in the device's message, and the
+                    // other actions and devices still run.
                     foreach (Action<DmxRdmDeviceParameter> action in saveActionQueue)
                     {
-                        for (int j = 0; j < 3; ++j)
+                        int j;
+                        for (j = 0; j < 3; ++j)
                         {
                             try
                             {
@@ -817,12 +820,17 @@ namespace SmartKeyTool
                             }
                             break;
                         }
+                        if (j == 3)
+                            message = action.Method.Name + " Failed";
                     }
-                    // processHandle is always called with a null message once a device's actions
-                    // have run.
-                    processHandle(dmxRdmDeviceParameter, null);
+                    // processHandle gets a null message once all of a device's actions succeeded.
+                    processHandle(dmxRdmDeviceParameter, message);
+                    if (message != null)
+                        failed = true;
                 }
-
+                // A failed device fails the whole write once every device has been tried.
+                if (failed)
+                    throw new MacReceiveFrameException("fail  write all parameters");
             }
 
             public void WriteAllDevicePara(List<String> ListDevice, Action<String> processHandle, Action<String> finishHandle)

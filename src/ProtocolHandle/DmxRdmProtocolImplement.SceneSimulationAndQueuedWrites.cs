@@ -105,9 +105,9 @@ namespace SmartKeyTool.ProtocolHandle
         /// </summary>
         public void WriteMaxLevel(DmxRdmDeviceParameter dmxRdmDeviceParameter)
         {
-            if (dmxRdmDeviceParameter.MinLevel == null)
+            if (dmxRdmDeviceParameter.MaxLevel == null)
                 return;
-            if (dmxRdmDeviceParameter.MinLevel.Count() < 1)
+            if (dmxRdmDeviceParameter.MaxLevel.Count() < 1)
                 return;
             byte[] parameter = new byte[5];
             parameter[0x00] = 0x00;
@@ -332,7 +332,7 @@ namespace SmartKeyTool.ProtocolHandle
         /// <summary>
         /// Writes the output setting and the 16-bit voltage big-endian, plus bytes 00 C8 when
         /// CvOutputChangeLight is set. Transport failures and exceptions are retried up to three
-        /// times and are never thrown to the caller.
+        /// times; after the third the write throws, so the save reports it.
         /// </summary>
         public void WriteCvOutputSet(DmxRdmDeviceParameter dmxRdmDeviceParameter)
         {
@@ -373,6 +373,10 @@ namespace SmartKeyTool.ProtocolHandle
                     continue;
                 }
                 break;
+            }
+            if (repeatNum >= 3)
+            {
+                throw new MacReceiveFrameException("fail  write cv output set");
             }
         }
 
