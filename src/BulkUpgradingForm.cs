@@ -200,8 +200,8 @@ namespace SmartKeyTool
                         progressBarControl.Maximum = 100;
                         progressBarControl.Value = 0;
                         barArray.Add(progressBarControl);
-                        // timeout is overwritten for every row, so only the value from the last
-                        // row in the list is passed to DownloadOneByOne and used for every driver.
+                        // timeout is worked out again for every row, and each row's download
+                        // keeps its own value.
                         timeout = device.DownloadTimeout;
                         // When byte 2 of the file is 0x88, the timeout is raised to at least
                         // SECOND_FILE_TIMEOUT. A device timeout of 100 becomes 160, and one of 200
@@ -213,10 +213,11 @@ namespace SmartKeyTool
                                 timeout = SECOND_FILE_TIMEOUT;
                             }
                         }
-                        // The queue holds the same DownloadFirmware delegate once per row. The
-                        // device for each call comes from daliDevices by position, so the queue
-                        // order and the row order must match.
-                        Action<byte[], DeviceParameter, int, int, Action<int>> act = appProtocolImplement.DownloadFirmware;
+                        // The queue holds one DownloadFirmware call per row, with that row's
+                        // timeout. The device for each call comes from daliDevices by position, so
+                        // the queue order and the row order must match.
+                        int rowTimeout = timeout;
+                        Action<byte[], DeviceParameter, int, int, Action<int>> act = (c, d, r, t, p) => appProtocolImplement.DownloadFirmware(c, d, r, rowTimeout, p);
                         DownloadQueue.Enqueue(act);
                     }
                     Action<byte[], int, int, Action<int>, Queue<Action<byte[], DaliDeviceParameter, int, int, Action<int>>>> DownloadMethod = DownloadOneByOne;
