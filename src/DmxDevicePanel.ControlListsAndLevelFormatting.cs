@@ -502,7 +502,7 @@ namespace SmartKeyTool
                         {
                             int keyNum = StrTable.Count();
                             int num = 0;
-                            int ActiveIndex = 0;
+                            int ActiveIndex = start;
                             // Mono's DomainUpDown reads the old selected item when the index is set,
                             // so the selection is cleared before the items are.
                             dud.SelectedIndex = -1;
@@ -510,8 +510,8 @@ namespace SmartKeyTool
                             // Rebuilds the up-down items from StrTable[start..], so item k of the
                             // control matches table index k + start. ActiveIndex ends as the last
                             // index whose ValueTable entry is at or below the typed value, which
-                            // assumes ValueTable rises. A value below every entry leaves
-                            // ActiveIndex at 0, not at start.
+                            // assumes ValueTable rises. A value below every entry from start
+                            // leaves ActiveIndex at start, so the first item is chosen.
                             for (int i = start; i < keyNum; i++)
                             {
                                 dud.Items.Add(Convert.ToDouble(StrTable[i]).ToString(format));
@@ -569,7 +569,7 @@ namespace SmartKeyTool
             {
                 int keyNum = ValueTable.Count();
                 int num = 0;
-                int ActiveIndex = 0;
+                int ActiveIndex = start;
                 for (int i = start; i < keyNum; i++)
                 {
                     if (curentValue >= ValueTable[i])
