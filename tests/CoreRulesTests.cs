@@ -129,6 +129,9 @@ namespace SmartKeyTool.Tests
                 Assert.Equal(Configure.CommunicationProtocol.OneWireProtocol, configure.GetCommunicationProtocol());
                 Assert.Equal("2.03", configure.GetSmartKeyMinVersion());
                 Assert.False(configure.UpgradeModeIsUnicastOnly());
+                configure.SavePortConfig("/dev/ttyS8");
+                configure.SavePortConfig("/dev/ttyS9"); // after a save, with no port cached
+                Assert.Equal("/dev/ttyS9", configure.GetPortConfig().PortName);
             }
             finally
             {

@@ -456,7 +456,9 @@ public class Configure
     /// <param name="portName"></param>
     public void SavePortConfig(string portName)
     {
-        SavePortConfig(portName, (int)(_serialPort.Parity), _serialPort.BaudRate, _serialPort.DataBits, (int)_serialPort.StopBits);
+        // The cached port is null after a save, so it is loaded again here.
+        SerialPort port = GetPortConfig();
+        SavePortConfig(portName, (int)(port.Parity), port.BaudRate, port.DataBits, (int)port.StopBits);
     }
     
     public void SavePortConfig(XmlDocument xmlDoc, string portName, int parity, int baudRate, int dataBits, int stopBits)
@@ -626,7 +628,7 @@ public class Configure
     #endregion
 
     #region 新增 dimmingStragety
-    public void GetDimmingStrategy(DriverTypeByDimmingStrategy deviceType,string sapNum)
+    public void GetDimmingStrategy(out DriverTypeByDimmingStrategy deviceType,string sapNum)
     {
         deviceType = GetStrategyBySap(sapNum);
     }
