@@ -72,37 +72,44 @@ namespace SmartKeyTool.ProtocolHandle
             // big-endian at bytes 4..7.
             byte[] bytes = new byte[8];
 
-            // Bit positions here run from D0 upward (MTP=0x01 ... FT=0x10), the reverse of the
-            // D7..D3 addresses in the property comments; EnableDIS and EnableCheckAll are never
-            // packed.
+            // Each flag goes to the bit that its property comment gives: MTP D7 down to DIS D2,
+            // and CheckAll D0.
             bytes[0] = 0x00;
             if (EnableMTP)
             {
                 // Since the byte starts at zero, each else-branch mask has no effect; only the set
                 // branches change the value.
-                bytes[0] = Convert.ToByte(bytes[0] | 0x01);
+                bytes[0] = Convert.ToByte(bytes[0] | 0x80);
             }
             else
             {
-                bytes[0] = Convert.ToByte(bytes[0] & 0xFE);
+                bytes[0] = Convert.ToByte(bytes[0] & 0x7F);
             }
             if (EnableCLO)
             {
-                bytes[0] = Convert.ToByte(bytes[0] | 0x02);
+                bytes[0] = Convert.ToByte(bytes[0] | 0x40);
             }
             else
             {
-                bytes[0] = Convert.ToByte(bytes[0] & 0xFD);
+                bytes[0] = Convert.ToByte(bytes[0] & 0xBF);
             }
             if (EnableOTL)
             {
-                bytes[0] = Convert.ToByte(bytes[0] | 0x04);
+                bytes[0] = Convert.ToByte(bytes[0] | 0x20);
             }
             else
             {
-                bytes[0] = Convert.ToByte(bytes[0] & 0xFB);
+                bytes[0] = Convert.ToByte(bytes[0] & 0xDF);
             }
             if (EnableAST)
+            {
+                bytes[0] = Convert.ToByte(bytes[0] | 0x10);
+            }
+            else
+            {
+                bytes[0] = Convert.ToByte(bytes[0] & 0xEF);
+            }
+            if (EnableFT)
             {
                 bytes[0] = Convert.ToByte(bytes[0] | 0x08);
             }
@@ -110,13 +117,21 @@ namespace SmartKeyTool.ProtocolHandle
             {
                 bytes[0] = Convert.ToByte(bytes[0] & 0xF7);
             }
-            if (EnableFT)
+            if (EnableDIS)
             {
-                bytes[0] = Convert.ToByte(bytes[0] | 0x10);
+                bytes[0] = Convert.ToByte(bytes[0] | 0x04);
             }
             else
             {
-                bytes[0] = Convert.ToByte(bytes[0] & 0xEF);
+                bytes[0] = Convert.ToByte(bytes[0] & 0xFB);
+            }
+            if (EnableCheckAll)
+            {
+                bytes[0] = Convert.ToByte(bytes[0] | 0x01);
+            }
+            else
+            {
+                bytes[0] = Convert.ToByte(bytes[0] & 0xFE);
             }
 
             bytes[1] = DIS;
