@@ -970,7 +970,8 @@ namespace SmartKeyTool.ProtocolHandle
                     throw new CommunicationException("Write drive type Exception");
                 }
             }
-            else if(oneWireDeviceParameter.DeviceType == (byte)DeviceCollection.DeviceType.RGBAW_OR_ON_OFF_CCT_MODEL)
+            else if(oneWireDeviceParameter.DeviceType == (byte)DeviceCollection.DeviceType.RGBAW_OR_ON_OFF_CCT_MODEL
+                || oneWireDeviceParameter.DeviceType == (byte)DeviceCollection.DeviceType.THREE_CCT_BLE)
             {
                 // This branch echoes the byte read into OldDeviceType and adds 1 to the driver
                 // type, mirroring the 1-based decode in ReadDriverType.
