@@ -155,7 +155,7 @@ namespace SmartKeyTool.Tests
                     }
                     else if (step == 1 && scans == 1 && fastSendAfterRefusedClose == null)
                     {
-                        fastSendAfterRefusedClose = true; // closing while the scan runs is refused
+                        fastSendAfterRefusedClose = true; // tried once, while the scan runs: the close is refused
                         form.BeginInvoke(new Action(() =>
                         {
                             form.Close();

@@ -54,7 +54,6 @@ namespace SmartKeyTool.Tests
                 ownStandIn = standIn == null;
                 StandIn = standIn ?? new StandIn(data, version);
                 var configure = new Configure();
-                configure.GetPortConfig();
                 configure.SavePortConfig(StandIn.Link);
                 configure.SaveCommunicationProtocol(protocol);
                 Main = new MainForm();
